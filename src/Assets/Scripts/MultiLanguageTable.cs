@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+using UnityEngine;
+using System.IO;
+
+public partial class MultiLanguageTable
+{
+    private Font chn_simple_font;
+    private Font chn_traditional_font;
+
+    public static Dictionary<string, string[]> table;
+    
+    public static List<string> harmony_strings = new List<string>();
+    public static List<string> string_needs_harmonize = new List<string>();
+    public static string harmony_string_stock = "";
+
+    // 构造函数
+    public MultiLanguageTable()
+    {
+        chn_simple_font = Resources.Load("UI/方正像素12") as Font;
+        chn_traditional_font = Resources.Load("UI/FZCuYuan-M03T") as Font;
+        InitTable();
+        if (!Directory.Exists(Application.persistentDataPath + "/Archives/"))
+            Directory.CreateDirectory(Application.persistentDataPath + "/Archives/");
+    }
+}

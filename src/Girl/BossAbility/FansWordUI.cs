@@ -1,0 +1,10 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class FansWordUI : MonoBehaviour {
+
+    public MultiLanguageUIText fans_name;
+    public MultiLanguageUIText fans_words;
+
+    
+}
