@@ -33,7 +33,7 @@ public class CannotPayUI : CommonWindowUI
         if (Globals.steam_launch)
         {
             Globals.achievements.UnlockAchievement(SteamStatsAndAchievements.Achievement.first_broke);
-            if (Globals.self.difficulty == Difficulty.Easy)
+            if (Globals.self.difficulty == PlayerInfo.Difficulty.Easy)
             {
                 Debug.LogError("easy_mode_broke");
                 Globals.achievements.UnlockAchievement(SteamStatsAndAchievements.Achievement.easy_mode_broke);

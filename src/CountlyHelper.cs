@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Assets.Scripts.Enums;
 using Assets.Scripts.Main.Development;
 using Assets.Scripts.Models;
 

@@ -72,6 +72,7 @@ public class FacilityData : GirlLiveOptionData
 
 		all_others,
 
+        hairstyle,
     }
 
     public enum Size

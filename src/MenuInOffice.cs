@@ -4,8 +4,6 @@ using UnityEngine.SceneManagement;
 using UnityEngine.EventSystems;
 
 using System.IO.Compression;
-using SimpleJSON;
-using Newtonsoft.Json;
 
 
 public class MenuInOffice : Window

@@ -3,15 +3,12 @@ using UnityEngine;
 
 using UnityEngine.UI;
 
-public class MultiLanguageTable
+public partial class MultiLanguageTable
 {
-    public static Dictionary<string, string[]> table;
-
-    public static List<string> string_needs_harmonize;
 
 
 
-    public void SetText(Text uiText, string key, string[] strings = null)
+    public void SetText(Text uiText, string key, params string[] strings)
     {
         if (uiText == null)
         {
@@ -39,7 +36,7 @@ public class MultiLanguageTable
         }
     }
 
-    public static string GetText(string key, string[] strings = null)
+    public static string GetText(string key, params string[] strings)
     {
         if (Application.isPlaying == false)
         {
@@ -52,7 +49,7 @@ public class MultiLanguageTable
         string return_text = string.Empty;
         if (table.ContainsKey(key))
         {
-            if (strings == null)
+            if (strings == null || strings.Length == 0)
             {
                 return_text = table[key][(int)Globals.current_language];
             }

@@ -2,7 +2,6 @@ using System.Security.Cryptography;
 
 using UnityEngine;
 using UnityEngine.UI;
-using FlyingText;
 
 
 public class WaitRefreshPlatformUI : CommonWindowUI {

@@ -3,7 +3,6 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using UnityEngine.Events;
-using com.ootii.Messages;
 using Spine.Unity;
 using Spine;
 
@@ -250,6 +249,13 @@ public class GirlInfo : Window
         detail_text_list.Add(copy);
 
         Canvas.ForceUpdateCanvases();
+    }
+
+    // the girl info is the window on top of the open windows
+    public bool is_top()
+    {
+        List<Window> wnd_list = Globals.office_scene.wnd_list;
+        return wnd_list.Count > 0 && wnd_list[wnd_list.Count - 1] == this;
     }
 
     public override void FrameFunc()

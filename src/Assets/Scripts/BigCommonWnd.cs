@@ -106,7 +106,7 @@ public class BigCommonWnd : Window {
 
     public static void open_thank_boss_UI(
         string title, string thank_words, string boss_respond, string data_text, Sprite icon, Sprite portrait_static,
-        UnityEngine.Events.UnityAction confirm_function, UnityEngine.Events.UnityAction close_function) {
+        UnityEngine.Events.UnityAction confirm_function = null, UnityEngine.Events.UnityAction close_function = null) {
         BigCommonWnd res = CreateWnd();
 
         Globals.languageTable.SetText(res.thank_boss_UI.title, title);

@@ -5,7 +5,7 @@ public class LiveProgramData : GirlLiveOptionData {
     public enum LiveProgram {
         talk, sing, dance, pubg, homework, dota, game_3dm, wang_zhe_rong_yao, game_steam_4399, yoga,
         lol, mi_ni_block, fate_go, tan_wan_lan_yue, guang_bo_ti_cao, zhai_dance, cam_girls, sleep, eat,
-        taobao,
+        taobao, reading, asmr, study, yell, drawing, game, meditation, meeting, gaming, dirty_dance, makeup, vlog,
     }
     public LiveProgram program;
     public bool is_tried;

@@ -3,7 +3,6 @@ using System.Linq;
 
 public partial class MultiLanguageTable { 
 
-	public static Dictionary<string, string[]> table;
 
 	public static void add_fans_meeting_lines()
     {

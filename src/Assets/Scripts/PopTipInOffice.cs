@@ -1,5 +1,4 @@
 using UnityEngine;
-using MagicalPools;
 using UnityEngine.UI;
 
 public class PopTipInOffice : Actor {
@@ -21,7 +20,7 @@ public class PopTipInOffice : Actor {
 		base.Start ();
 	}
 
-	public void SetDelta(float delta, bool will_up){
+	public void SetDelta(float delta, bool will_up = true){
 		tip.text = prefix + delta.ToString ("F0") + suffix;
         if (color_cache.a < Mathf.Epsilon)
         {
@@ -40,7 +39,7 @@ public class PopTipInOffice : Actor {
         }
 	}
 
-	public void SetDeltaByTimeSpeed(float delta, bool will_up){
+	public void SetDeltaByTimeSpeed(float delta, bool will_up = true){
 		tip.text = prefix + delta.ToString ("F0") + suffix;
 		if (color_cache.a < Mathf.Epsilon)
 		{

@@ -27,7 +27,7 @@ public class ShoesOptionUI : MonoBehaviour {
         Globals.languageTable.SetText(option_name, shoes_data.style.ToString(), null);
 
         if (girl_data.shoes_datas.get_current_option_data().style != shoes_data.style) {
-            if (shoes_data.style == GirlData.shoes_data.shoes_style.barefoot) {
+            if (shoes_data.style == ShoesData.ShoesStyle.none_shoes) {
                 Globals.languageTable.SetText(btn_text, "exchange", shoes_data.train_cost.ToString("F0"));
                 Globals.languageTable.SetText(desc, shoes_data.style.ToString() + "_desc", null);
                 buy_btn.onClick.RemoveAllListeners();

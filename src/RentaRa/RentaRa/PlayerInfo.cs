@@ -3275,6 +3275,8 @@ public class PlayerInfo
         first_kpi_player_move,
         rent_a_room_target,
         rent_a_room_player_move,
-        over
+        over,
+        girl_print = first_kpi_player_move,
+        girl_go_to_rest = first_kpi_player_move
     }
 }

@@ -18,6 +18,7 @@ public class PlatformData : ActorData
     public Sprite choosed_icon, unchoosed_icon;
 
     public int over_days;
+    public Platform.PlatformToolTipData pop_texts_data = new Platform.PlatformToolTipData();
 
     public PlatformData(int traffic_origin, string n, int sign_cost, int level, int over_days)
     {
@@ -34,6 +35,7 @@ public class PlatformData : ActorData
 
         set_traffic();
         this.over_days = over_days;
+        pop_texts_data.platfom_data_ref = this;
     }
     public PlatformData(int level)
     {
@@ -52,6 +54,7 @@ public class PlatformData : ActorData
 
         set_traffic();
         set_over_days();
+        pop_texts_data.platfom_data_ref = this;
     }
 
     public int set_random_platform_traffic(int level)

@@ -1,4 +1,3 @@
-using Assets.Scripts.Helpers;
 using Assets.Scripts.Main.Development;
 using HighlightingSystem;
 using System;

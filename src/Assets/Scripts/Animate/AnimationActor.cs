@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Assets.Scripts.Helpers;
 
 public class AnimationActor : Actor {
 	public List<Sprite> sprites;

@@ -1,4 +1,3 @@
-using Assets.Scripts.Helpers;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -32,7 +32,7 @@ public class Globals{
 	public static float game_reality_time_rate;
 
 	#region normal const
-	public enum Languages{schinese=0,english=1,tchinese=2,japanese=3,spanish=4};
+	public enum Languages{schinese=0,english=1,tchinese=2,japanese=3,spanish=4,chinese=schinese};
 	public static Languages current_language = Languages.schinese;
 	public static bool steam_launch = false;
 	public static bool has_seen_harmony_lines = false;

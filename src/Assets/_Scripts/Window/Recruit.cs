@@ -90,7 +90,7 @@ public class Recruit : Window
                 bool has_no_voice = true;
                 foreach (VoiceData vd in d.voices.options)
                 {
-                    if (vd.level > 0 && vd.style != VoiceData.VoiceStyle.none && vd.style != VoiceData.VoiceStyle.wordless)
+                    if (vd.level > 0 && vd.style != VoiceData.VoiceStyle.none_voice && vd.style != VoiceData.VoiceStyle.wordless)
                     {
                         GameObject _prefabObj = Instantiate(resumes[resume_count].voice_skill_prefab.gameObject);
                         _prefabObj.transform.SetParent(resumes[resume_count].voice_skill_layout.transform);

@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using System;
-using Newtonsoft.Json;
-using GaltatroCommonNamespace;
 
 public class LostGirlDialogueUI : CommonWindowUI
 {

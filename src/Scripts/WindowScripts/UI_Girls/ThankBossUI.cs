@@ -1,8 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Events;
-using Newtonsoft.Json;
-using GaltatroCommonNamespace;
 
 public class ThankBossUI : CommonWindowUI
 {

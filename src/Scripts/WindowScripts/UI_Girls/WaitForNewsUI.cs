@@ -1,7 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Newtonsoft.Json;
-using GaltatroCommonNamespace;
 
 public class WaitForNewsUI : CommonWindowUI
 {

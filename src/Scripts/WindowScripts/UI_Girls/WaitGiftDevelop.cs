@@ -1,8 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System;
-using Newtonsoft.Json;
-using GaltatroCommonNamespace;
 
 public class WaitGiftDevelop : CommonWindowUI
 {

@@ -1,7 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using GaltatroCommonNamespace;
-using Newtonsoft.Json;
 
 public class WaitRefreshResumesUI : CommonWindowUI
 {

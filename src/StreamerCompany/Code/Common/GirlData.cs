@@ -972,7 +972,7 @@ public class GirlData : ActorData
 			this.index += temp_index_increase;
 			this.index -= this.decrease;
 
-			if( this.index < Mathf.Epsilon || Globals.self.assist_idx <= PlayerInfo.Assist.SalaryCostAndSatisfaction )
+			if( this.index < Mathf.Epsilon || Globals.self.assist_idx <= PlayerInfo.AssistTutorial.start_up_cash )
 				this.index = 0;
 		}
 	}
@@ -1200,7 +1200,7 @@ public class GirlData : ActorData
 		return rs;
 	}
 
-	public static Sprite GetTrainSpriteByName(string name, string suffix, int lv)
+	public static Sprite GetTrainSpriteByName(string name, string suffix, int lv = -1)
 	{
 		string temp_name;
 
@@ -2922,7 +2922,7 @@ public class GirlData : ActorData
 			this.right_texts = Regex.Split(right_text,"\n", RegexOptions.IgnorePatternWhitespace);
 		}
 
-		public List<string> get_facility_effect_str( FacilityData facility, bool is_train_wnd )
+		public List<string> get_facility_effect_str( FacilityData facility, bool is_train_wnd = true )
 		{
 			List<string> strings = new List<string>();
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Cocos2d;
 using UnityEngine.UI;
 using System.Collections.Generic;
 
@@ -884,7 +883,7 @@ public class Girl : ActorInOffice
         }
     }
 
-    public void RestDays(int days, bool walk_to_leave)
+    public void RestDays(int days, bool walk_to_leave = true)
     {
         girl_data.rest_days = days;
         girl_data.rest_time = new RestTimeData();

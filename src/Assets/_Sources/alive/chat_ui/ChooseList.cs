@@ -4,7 +4,6 @@ using UnityEngine.UI;
 using Spine;
 using Spine.Unity;
 using System.Collections.Generic;
-using GirlData;
 
 public class ChooseList : Actor {
 	public GirlLiveOptionUI option_prefab;

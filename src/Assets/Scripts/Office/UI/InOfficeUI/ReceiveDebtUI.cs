@@ -46,7 +46,7 @@ public class ReceiveDebtUI : CommonWindowUI
 	public void what_do_i_do_btn()
 	{
 		main_words.alignment = TextAnchor.UpperLeft;
-		if (Globals.self.difficulty == GameDifficulty.Easy && Globals.self.investment_rest_times > 0)
+		if (Globals.self.difficulty == PlayerInfo.Difficulty.Easy && Globals.self.investment_rest_times > 0)
 		{
 			main_words.alignment = TextAnchor.UpperCenter;
 			Globals.languageTable.SetText(title, "investment");
@@ -54,7 +54,7 @@ public class ReceiveDebtUI : CommonWindowUI
 			Globals.languageTable.SetText(debt, "receive_investment", new string[] { debt_cash.ToString() });
 		}
 		else
-		if (Globals.self.difficulty == GameDifficulty.Easy && Globals.self.investment_rest_times == 0)
+		if (Globals.self.difficulty == PlayerInfo.Difficulty.Easy && Globals.self.investment_rest_times == 0)
 		{
 			Globals.languageTable.SetText(title, "debt");
 			Globals.languageTable.SetText(main_words, "debt_warning_overcost_too_many_times");
@@ -79,7 +79,7 @@ public class ReceiveDebtUI : CommonWindowUI
 	
 	void Confirm()
 	{
-		if (Globals.self.difficulty == GameDifficulty.Easy && Globals.self.investment_rest_times >= 0)
+		if (Globals.self.difficulty == PlayerInfo.Difficulty.Easy && Globals.self.investment_rest_times >= 0)
 		{
 			Globals.self.investment_rest_times--;
 			if (Globals.self.investment_rest_times == (0 - 1))

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class EntertainmentNewsExposureData: ExposureData
 {
-    public EntertainmentNewsExposureData(GirlData girl, float i, bool e): base(girl, i, e)
+    public EntertainmentNewsExposureData(GirlData girl, float i, bool e = true): base(girl, i, e)
     {
         this.name = "entertainment-news";
     }

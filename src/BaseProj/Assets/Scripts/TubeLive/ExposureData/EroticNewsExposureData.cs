@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class EroticNewsExposureData: ExposureData
 {
-    public EroticNewsExposureData(GirlData girl, float i, bool e): base(girl, i, e)
+    public EroticNewsExposureData(GirlData girl, float i, bool e = true): base(girl, i, e)
     {
         this.name = "erotic-news";
     }

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class WealthNewsExposureData: ExposureData
 {
-    public WealthNewsExposureData(GirlData girl, float i, bool e): base(girl, i, e)
+    public WealthNewsExposureData(GirlData girl, float i, bool e = true): base(girl, i, e)
     {
         this.name = "wealth-news";
     }

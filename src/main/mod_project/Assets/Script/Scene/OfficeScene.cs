@@ -7,7 +7,6 @@ using UnityEngine.EventSystems;
 using System.Text.RegularExpressions;
 using System;
 using CodeStage.AntiCheat.ObscuredTypes;
-using Newtonsoft.Json.Linq;
 
 public class OfficeScene : LevelController
 {
@@ -71,6 +70,7 @@ public class OfficeScene : LevelController
     public GameEndingWindow game_ending_wnd;
 
     public GameObject banner_root;
+    public Image purple_background;
     public Banner sport_car_banner;
     public Banner yacht_banner;
     public Banner house_banner;
@@ -1524,7 +1524,7 @@ public class OfficeScene : LevelController
         base.OnDestroy();
     }
 
-    public bool ChangeCash(float delta, Button btn, bool auto_ask_for_debt=true)
+    public bool ChangeCash(float delta, Button btn = null, bool auto_ask_for_debt=true)
     {
         cash_ui_mover.ScaleToTarget(1.25f, 0.2f);
         SleepThenCallFunction(0.2f, () => { cash_ui_mover.ScaleToTarget(0.9f, 0.3f); }, true);

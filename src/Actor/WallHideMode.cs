@@ -1,0 +1,5 @@
+public enum WallHideMode {
+    Close,
+    All,
+    Half
+}

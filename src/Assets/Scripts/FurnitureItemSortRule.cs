@@ -1,0 +1,8 @@
+public enum FurnitureItemSortRule {
+    Type,
+    Price_Ascend,
+    Price_Descend,
+    Brightness_Descend,
+    Comfort_Descend,
+    Beauty_Descend
+}

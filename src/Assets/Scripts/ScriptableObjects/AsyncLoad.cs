@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class AsyncLoad : MonoBehaviour {
+
+    void Awake() {
+        Globals.asyncLoad = this;
+    }
+}

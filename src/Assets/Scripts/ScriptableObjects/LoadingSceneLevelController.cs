@@ -1,0 +1,8 @@
+// the level controller of the loading scene
+public class LoadingSceneLevelController : LevelController {
+
+    public override void Awake() {
+        Globals.loadingLevelController = this;
+        base.Awake();
+    }
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class ActorData {
+    public string name;
+    public Sprite icon;
+}

@@ -1,0 +1,5 @@
+public class RandomEventFromSave {
+    public string name;
+    public int duration;
+    public int counter;
+}

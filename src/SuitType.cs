@@ -1,0 +1,10 @@
+public enum SuitType {
+    Comfort,
+    Bedroom,
+    Rest,
+    TableChair,
+    VideoAudio,
+    Entertainment,
+    Dresser,
+    SocialDining = Comfort
+}

@@ -1,0 +1,40 @@
+// Stand-in for UnityEngine.Input: answers from what the player was told: the mouse position, the object
+// the pointer is on, and the keys and mouse buttons pressed this frame.
+using System.Collections.Generic;
+
+namespace UnityEngine {
+    public static class Input {
+        public static Vector3 mousePosition;
+        public static GameObject pointer;   // the object the pointer is on (host)
+        static HashSet<KeyCode> keys_pressed = new HashSet<KeyCode>();
+        static HashSet<int> buttons_down = new HashSet<int>();
+
+        public static bool GetKeyDown(KeyCode key) {
+            return keys_pressed.Contains(key);
+        }
+
+        public static bool GetKeyUp(KeyCode key) {
+            return keys_pressed.Contains(key);
+        }
+
+        public static bool GetMouseButtonDown(int button) {
+            return buttons_down.Contains(button);
+        }
+
+        // Host: the key goes down and up during the next frame.
+        public static void press(KeyCode key) {
+            keys_pressed.Add(key);
+        }
+
+        // Host: the pointer moves onto target and the mouse button goes down during the next frame.
+        public static void click(GameObject target, int button = 0) {
+            pointer = target;
+            buttons_down.Add(button);
+        }
+
+        internal static void end_frame() {
+            keys_pressed.Clear();
+            buttons_down.Clear();
+        }
+    }
+}

@@ -1,0 +1,15 @@
+// Stand-in for UnityEngine.KeyCode: the keys the game reads.
+namespace UnityEngine {
+    public enum KeyCode {
+        Escape = 27,
+        Space = 32,
+        Alpha1 = 49,
+        Alpha2 = 50,
+        E = 101,
+        Q = 113,
+        X = 120,
+        Z = 122,
+        Delete = 127,
+        LeftControl = 306
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for UnityEngine.EventSystems.EventTriggerType: the pointer events an EventTrigger answers.
+
+namespace UnityEngine.EventSystems {
+    public enum EventTriggerType {
+        PointerEnter = 0,
+        PointerExit = 1
+    }
+}

@@ -1,0 +1,24 @@
+// Stand-in for UnityEngine.Rect: a 2D rectangle by position and size.
+using System;
+
+namespace UnityEngine {
+    [Serializable]
+    public struct Rect {
+        public float x;
+        public float y;
+        public float width;
+        public float height;
+
+        public Rect(float x, float y, float width, float height) {
+            this.x = x;
+            this.y = y;
+            this.width = width;
+            this.height = height;
+        }
+
+        public Rect(Vector2 position, Vector2 size) : this(position.x, position.y, size.x, size.y) {
+        }
+
+        public Vector2 size { get { return new Vector2(width, height); } }
+    }
+}

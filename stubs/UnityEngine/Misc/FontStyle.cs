@@ -1,0 +1,7 @@
+// Stand-in for UnityEngine.FontStyle.
+
+namespace UnityEngine {
+    public enum FontStyle {
+        Normal
+    }
+}
