@@ -12,6 +12,7 @@ namespace UnityEngine {
         public static float frame_time = 0.05f;
         public static Dictionary<string, Action> scenes = new Dictionary<string, Action>();   // scene name -> builds it (calls Place)
         public static List<Type> shared_types = new List<Type>();                             // scene-wide types: one instance serves every field
+        public static List<Type> item_types = new List<Type>();                               // the scene table's own items: a field of such a type stays null
         public static Dictionary<string, Type[]> prefabs = new Dictionary<string, Type[]>();  // Resources path -> the components of that prefab
         public static Dictionary<string, Type> assets = new Dictionary<string, Type>();       // Resources path -> the asset type an untyped Load answers (default: a prefab)
         public static bool quit_requested;                                                    // set by Application.Quit
@@ -45,12 +46,21 @@ namespace UnityEngine {
         public static Component Place(Type type, string name = null) {
             placing++;
             GameObject go = new GameObject(name ?? type.Name, typeof(RectTransform));
+            go.in_scene = true;
             roots.Add(go);
             unwoken.Add(go);
             Component c = go.add(type);
             fill(c, new List<Type> { type });
             placing--;
             if (placing == 0) wake_placed();
+            return c;
+        }
+
+        // Another component on an object of the scene, blank-filled like the first; it wakes with its object.
+        public static T Add<T>(GameObject go) where T : Component {
+            T c = (T)go.add(typeof(T));
+            fill(c, new List<Type> { typeof(T) });
+            if (placing == 0 && go.activeInHierarchy) wake(go);
             return c;
         }
 
@@ -348,6 +358,7 @@ namespace UnityEngine {
                 asset.name = name;
                 return asset;
             }
+            if (item_types.Exists(s => s.IsAssignableFrom(type))) return null;
             if (shared_types.Exists(s => s.IsAssignableFrom(type))) {
                 foreach (GameObject root in roots) {
                     Component[] found = root.GetComponentsInChildren(type, true);

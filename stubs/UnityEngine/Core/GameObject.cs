@@ -102,13 +102,13 @@ namespace UnityEngine {
             return found.ToArray();
         }
 
+        // the object's own components are found even while it is inactive, its inactive children's only on request
         void collect<T>(Type type, bool include_inactive, List<T> found) {
-            if (!include_inactive && !activeInHierarchy) return;
             foreach (Component c in components) {
                 if (type.IsInstanceOfType(c)) found.Add((T)(object)c);
             }
             foreach (Transform child in transform.children) {
-                child.gameObject.collect(type, include_inactive, found);
+                if (include_inactive || child.gameObject.activeInHierarchy) child.gameObject.collect(type, include_inactive, found);
             }
         }
     }

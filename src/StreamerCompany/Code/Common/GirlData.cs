@@ -1658,11 +1658,12 @@ public class GirlData : ActorData
 			this.exposure = 0;
 		}
 
-		ClientData.ClientType client_type = (ClientData.ClientType)Enum.Parse(typeof(ClientData.ClientType), ini_file.get("ClientType", ClientData.ClientType.none.ToString())); 
+		ClientData.ClientType client_type = (ClientData.ClientType)Enum.Parse(typeof(ClientData.ClientType), ini_file.get("client", ClientData.ClientType.none.ToString())); 
 		if (client_type != ClientData.ClientType.none)
 		{
 			this.client = new ClientData();
 			this.client.girl_data = this;
+			this.client.client_type = client_type;
 			this.client.InitPortrait();
 
 			this.client.wechat_dialogue_idx = ini_file.get( "wechat_dialogue_idx", -1 );

@@ -1,0 +1,39 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+public class ArchiveTests {
+
+    [Fact]
+    public void A_new_archive_is_saved_and_reads_back_with_its_cash_date_and_girls() {
+        Globals.create_self_archive("ArchiveTests", PlayerInfo.Difficulty.Easy);
+        Assert.True(File.Exists(Application.persistentDataPath + "/Archives/ArchiveTests/ini.txt"));
+
+        PlayerInfo self = Globals.self;
+        self.assist_idx = PlayerInfo.AssistTutorial.over;   // past the first step, so the date is read back
+        self.cash_amount = 12345.5f;
+        self.date = new DateTime(2019, 5, 17, 13, 0, 0);
+        GirlData girl = self.girl_datas[2];
+        girl.hired = true;                                  // hired the way Girl.Hired does: into a room
+        girl.room_idx = 1;
+        girl.salary = 4321;
+        self.save_to_file();
+
+        PlayerInfo read = new PlayerInfo();
+        read.read_file("ArchiveTests");
+        Assert.Equal(PlayerInfo.Difficulty.Easy, read.difficulty);
+        Assert.Equal(12345.5f, (float)read.cash_amount);
+        Assert.Equal(new DateTime(2019, 5, 17, 13, 0, 0), read.date);
+        Assert.Equal(self.girl_datas.Count, read.girl_datas.Count);
+        for (int i = 0; i < self.girl_datas.Count; i++) {
+            Assert.Equal(self.girl_datas[i].name, read.girl_datas[i].name);
+            Assert.Equal(self.girl_datas[i].hired, read.girl_datas[i].hired);
+            Assert.Equal(self.girl_datas[i].salary, read.girl_datas[i].salary);
+            Assert.Equal(self.girl_datas[i].room_idx, read.girl_datas[i].room_idx);
+        }
+        Assert.True(read.girl_datas[2].hired);
+        Assert.Equal(4321, read.girl_datas[2].salary);
+        Assert.Same(read.girl_datas[2], read.room_data_list[1].girl_data_ref);
+    }
+}
