@@ -49,6 +49,7 @@ public class TitleSceneController : LevelController {
             PlayerInfo.Difficulty difficulty = (PlayerInfo.Difficulty)ini.get("difficulty", (int)PlayerInfo.Difficulty.Normal);
 
             ArchiveItem item = Instantiate(Resources.Load<GameObject>("Prefabs/ArchiveItem")).GetComponent<ArchiveItem>();
+            item.name = archive_name;
             item.transform.SetParent(archive_list, false);
             item.gameObject.SetActive(true);
             item.archive_item_idx.text = (i + 1).ToString();
