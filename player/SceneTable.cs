@@ -103,6 +103,13 @@ public static class SceneTable {
         girl_list_btn.transform.SetParent(office.button_panel.transform, false);
         girl_list_btn.onClick.AddListener(girl_list.Open);
 
+        // the pop-ups' parts wait, inactive, in the templates that the openers copy
+        foreach (Window template in new Window[] { office.big_common_wnd, office.small_common_wnd }) {
+            foreach (CommonWindowUI ui in template.GetComponentsInChildren<CommonWindowUI>(true)) {
+                ui.gameObject.SetActive(false);
+            }
+        }
+
         // the windows wait, inactive, until they are opened
         foreach (Window wnd in Commands.Active<Window>()) {
             if (wnd.gameObject != office.mainCanvas.gameObject) {

@@ -727,7 +727,7 @@ public class Girl : ActorInOffice
                 {
                     ability_skilled_data.valid_duration_talk += delta_time;
                     ability_skilled_data.valid_duration_game += delta_time;
-                    ability_skilled_data.valid_duration_game += delta_time;
+                    ability_skilled_data.valid_duration_art += delta_time;
                     break;
                 }
             default:
