@@ -1,7 +1,12 @@
 using UnityEngine;
 using Xunit;
 
-public class LanguageTableTests {
+public class LanguageTableTests : System.IDisposable {
+
+    // the other tests read the game in its first language
+    public void Dispose() {
+        Globals.current_language = Globals.Languages.schinese;
+    }
 
     // one key of each add_* method of MultiLanguageTable
     [Theory]
