@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
+using UnityEngine.Events;
 using UnityEngine.EventSystems;
 using Spine.Unity;
 
@@ -11,6 +12,7 @@ public static class SceneTable {
 
     static readonly int[] rooms_of_office_level = { 4, 7, 11, 15 };
     const int girls_in_office = 17;
+    const int gifts_in_game = 15;
     const int force_assist_steps = 30;
     static readonly string[] room_parts = { "电脑_键盘", "ASMR_MIC", "睡觉椅", "瑜伽垫", "椅子" };
 
@@ -24,7 +26,7 @@ public static class SceneTable {
         Engine.prefabs["Particles/effect_make_news"] = new Type[] { typeof(ParticleSystem) };
         Engine.prefabs["UI/MsgBox"] = new Type[] { typeof(MsgBox) };
         foreach (FurnitureSubType sub_type in Enum.GetValues(typeof(FurnitureSubType))) {
-            Engine.prefabs["Prefabs/Furniture/" + sub_type] = new Type[] { typeof(FurnitureGameObj) };
+            Engine.prefabs["Prefabs/Furniture/" + sub_type] = new Type[] { typeof(FurnitureGameObj), typeof(BoxCollider) };
         }
         Engine.assets["UI/方正像素12"] = typeof(Font);
         Engine.assets["UI/FZCuYuan-M03T"] = typeof(Font);
@@ -42,8 +44,11 @@ public static class SceneTable {
         Engine.Place<EventSystem>();
         Engine.Place<InputMgr>();
         Engine.Place<TipDisplayManager>();
-        BGMPlayer bgm_player = Engine.Place<BGMPlayer>();
-        bgm_player.BGM = new AudioClip[] { new AudioClip(), new AudioClip(), new AudioClip() };
+        // the BGM player keeps itself through the scene loads (DontDestroyOnLoad): one, placed with the first office
+        if (Globals.bgm_player == null) {
+            BGMPlayer bgm_player = Engine.Place<BGMPlayer>();
+            bgm_player.BGM = new AudioClip[] { new AudioClip { length = 10f }, new AudioClip { length = 10f }, new AudioClip { length = 10f } };
+        }
         OfficeScene office = Engine.Place<OfficeScene>();
         Look(office);
         for (int i = 0; i < force_assist_steps; i++) {
@@ -58,6 +63,12 @@ public static class SceneTable {
         Engine.Add<TooltipController>(office.boss_ability_wnd_btn.gameObject);
         Engine.Add<Tooltip>(office.boss_ability_wnd_btn.gameObject);
         Engine.Add<TypeWriterText>(office.not_need_help_obj);
+        Engine.Add<UIMover>(office.cash_cost.gameObject);
+        Engine.Add<UIMover>(office.EX_increase_tip.gameObject);
+        Engine.Add<UIColorChanger>(office.EX_slider_slip.gameObject);
+        Engine.Add<Animator>(office.sf_express_prefab);
+        Engine.Add<SfExpress>(office.sf_express_prefab);
+        InWindow<MultiLanguageUIText>(office.red_point.transform, "ability_point_count");
         office.not_need_help_confirm_btn_text.transform.SetParent(office.not_need_help_obj.transform, false);
         InPanel(office.day_to_ceremony.transform);
         InPanel(office.day_to_pay_debt.transform);
@@ -73,6 +84,14 @@ public static class SceneTable {
         for (int level = 0; level < office.office_list.Length; level++) {
             OfficeModels model = Engine.Place<OfficeModels>("office_lv" + level);
             model.Level = level;
+            model.walls_closed_when_hide_0 = Wall(model, "wall_closed_0");
+            model.walls_closed_when_hide_90 = Wall(model, "wall_closed_90");
+            model.walls_closed_when_hide_180 = Wall(model, "wall_closed_180");
+            model.walls_closed_when_hide_270 = Wall(model, "wall_closed_270");
+            model.walls_open_when_hide_0 = Wall(model, "wall_open_0");
+            model.walls_open_when_hide_90 = Wall(model, "wall_open_90");
+            model.walls_open_when_hide_180 = Wall(model, "wall_open_180");
+            model.walls_open_when_hide_270 = Wall(model, "wall_open_270");
             for (int i = 0; i < rooms_of_office_level[level]; i++) {
                 model.rooms.Add(PlaceRoom(model.rooms_root.transform, i));
             }
@@ -83,7 +102,17 @@ public static class SceneTable {
         for (int i = 0; i < girls_in_office; i++) {
             Girl girl = Engine.Place<Girl>(i.ToString());
             Engine.Add<MeshRenderer>(girl.bag);
-            InPanel(girl.talk_in_live_with.transform);
+            girl.talk_in_live_with = null;   // a girl is in no live-with until LiveWith hands her its talk text
+            girl.hired_voices = new AudioClip[] { new AudioClip() };
+            girl.agree_voices = new AudioClip[] { new AudioClip() };
+            girl.grateful_voices = new AudioClip[] { new AudioClip() };
+            girl.greeting_voices = new AudioClip[] { new AudioClip() };
+            girl.gameObject.layer = 8;   // touched on her own collider, on the layer that the office's finger ray looks at
+            girl.box_collider = Engine.Add<BoxCollider>(girl.gameObject);
+            // the clips of her rest, whose lengths time it
+            girl.animator.runtimeAnimatorController.animationClips = new AnimationClip[] {
+                new AnimationClip { name = "rest_start", length = 1f }, new AnimationClip { name = "rest_end", length = 1f },
+                new AnimationClip { name = "rest_0", length = 1f }, new AnimationClip { name = "rest_1", length = 1f }, new AnimationClip { name = "rest_2", length = 1f } };
             office.girls.Add(girl);
         }
 
@@ -103,11 +132,281 @@ public static class SceneTable {
         girl_list_btn.transform.SetParent(office.button_panel.transform, false);
         girl_list_btn.onClick.AddListener(girl_list.Open);
 
+        // the bill: each fee's label opens its detail, the salary detail lists one row a hired girl after the managers' row
+        Finance finance = office.finance_note;
+        finance.pay_btn.onClick.AddListener(finance.PayThisMonth);
+        finance.close_btn.onClick.AddListener(finance.Close);
+        foreach (Text fee in new Text[] { finance.rent, finance.salary, finance.water_gas_power, finance.net, finance.office_stuff, finance.snacks, finance.cleaning }) {
+            Engine.Add<Button>(fee.gameObject).onClick.AddListener(() => finance.CostDetail(fee.gameObject));
+        }
+        WindowButton(finance.detail_panel.transform, "close_detail_btn", finance.CloseDetail);
+        for (int i = 0; i <= girls_in_office; i++) {
+            finance.girl_salary_name_records.Add(InWindow<MultiLanguageUIText>(finance.detail_panel.transform, "salary_name_" + i));
+            finance.girl_salary_number_records.Add(InWindow<MultiLanguageUIText>(finance.detail_panel.transform, "salary_number_" + i));
+        }
+        // the debt's label in the bill opens the repayment window
+        PayDebt pay_debt = Engine.Place<PayDebt>();
+        Engine.Add<Button>(finance.debt.gameObject).onClick.AddListener(pay_debt.Open);
+        pay_debt.pay_debt_btn.onClick.AddListener(pay_debt.PayConfirm);
+
+        // the pause menu's buttons
+        MenuInOffice menu = office.menu;
+        WindowButton(menu.transform, "audio_btn", menu.Audio);
+        WindowButton(menu.transform, "save_btn", menu.SaveAchives);
+        WindowButton(menu.transform, "continue_btn", menu.ContinueGame);
+        WindowButton(menu.transform, "quit_btn", menu.QuitToTitle);
+        WindowButton(menu.save_complete.transform, "close_save_complete_btn", menu.close_save_complete);
+        menu.look_game_ending_data_btn.onClick.AddListener(menu.LookGameEndingData);
+
+        // the Recruit window's three resumes, each with its hire button
+        office.recruit.resumes = new ResumeGirl[3];
+        for (int i = 0; i < office.recruit.resumes.Length; i++) {
+            int idx = i;
+            ResumeGirl resume = Engine.Place<ResumeGirl>("resume_" + i);
+            resume.transform.SetParent(office.recruit.transform, false);
+            resume.hire_btn.onClick.AddListener(() => office.recruit.HireHer(idx));
+            office.recruit.resumes[i] = resume;
+        }
+
+        // the girl info panel: an animation for each live result (bad, normal, good, perfect); the fans meeting button's tooltip
+        GirlInfo girl_info = office.girl_info;
+        girl_info.result_animations = new AnimationActor[Enum.GetValues(typeof(GirlData.Match)).Length];
+        for (int i = 0; i < girl_info.result_animations.Length; i++) {
+            girl_info.result_animations[i] = InWindow<AnimationActor>(girl_info.transform, "result_animation_" + i);
+            girl_info.result_animations[i].anim_name = "result_" + i;
+            girl_info.result_animations[i].sprites = new List<Sprite> { new Sprite() };
+            Engine.Add<Image>(girl_info.result_animations[i].gameObject);
+        }
+        Engine.Add<Image>(girl_info.facility_icon_prefab);
+        Engine.Add<TooltipController>(girl_info.facility_icon_prefab);
+        // its list of the fans' gift messages (and the live-with window's two): a pool of 40 rows, each with the fan's name, the gift's icon and count
+        foreach (GiftsList gifts_list in new GiftsList[] { girl_info.gifts_list, office.live_with_wnd.host_gifts_list, office.live_with_wnd.another_gifts_list }) {
+            for (int i = 0; i < 40; i++) {
+                GameObject msg = new GameObject("msg_" + i);
+                msg.tag = "msg";
+                msg.transform.SetParent(gifts_list.transform, false);
+                InWindow<MultiLanguageUIText>(msg.transform, "name");
+                InWindow<Image>(msg.transform, "gift_icon");
+                InWindow<MultiLanguageUIText>(msg.transform, "gift_count");
+            }
+        }
+
+        // the live program window: the items of its program, voice and clothes lists are buttons; the voice and clothes panel fades
+        ArrangeLiveProgram arrange = office.arrange_live_program_wnd;
+        foreach (ChooseList list in new ChooseList[] { arrange.live_programs_list, arrange.voice_list, arrange.clothes_list }) {
+            Engine.Add<Button>(list.option_prefab.gameObject);
+        }
+        Engine.Add<AlphaFadeUI>(arrange.panel_voice_and_cloth);
+        Engine.Add<AlphaFadeUI>(arrange.dark_panel);
+        Engine.Add<AlphaFadeUI>(arrange.decide_program_btn.gameObject);
+        Engine.Add<AlphaFadeUI>(arrange.redecide_program_btn.gameObject);
+        Engine.Add<UIMover>(arrange.panel_right);
+        arrange.panel_right.SetActive(false);   // the voice and clothes panel waits hidden until a program is decided
+        // the assistant's lines of "please wait for the report" and of "change the arrangement while waiting?" wait hidden in their panels
+        arrange.wait_report_text.transform.SetParent(arrange.please_wait_report.transform, false);
+        arrange.please_wait_report.SetActive(false);
+        girl_info.arrange_change_when_waiting_report_text.transform.SetParent(girl_info.arrange_change_when_waiting_report.transform, false);
+        girl_info.arrange_change_when_waiting_report.SetActive(false);
+        // the marks of a program's trend (talented, accept, refuse) and of a match (bad, normal, good, perfect)
+        arrange.trend_mark_prefab = new Image[Enum.GetValues(typeof(GirlLiveOptionData.Trend)).Length];
+        for (int i = 0; i < arrange.trend_mark_prefab.Length; i++) {
+            arrange.trend_mark_prefab[i] = InWindow<Image>(arrange.transform, "trend_mark_" + i);
+        }
+        arrange.match_result_mark_prefab = new Image[Enum.GetValues(typeof(GirlData.Match)).Length];
+        for (int i = 0; i < arrange.match_result_mark_prefab.Length; i++) {
+            arrange.match_result_mark_prefab[i] = InWindow<Image>(arrange.transform, "match_result_mark_" + i);
+        }
+        // its buttons: decide the program, decide again, all decided, close, no more tips, and train; the girl info opens it and the train window
+        girl_info.arrange_live_btn.onClick.AddListener(girl_info.ArrangeLiveProgramBtnClicked);
+        girl_info.transfigure_btn.onClick.AddListener(office.train.Open);
+        arrange.decide_program_btn.onClick.AddListener(arrange.try_decide_program);
+        arrange.redecide_program_btn.onClick.AddListener(arrange.redecide_program);
+        arrange.all_decided_btn.onClick.AddListener(arrange.decided);
+        arrange.close_btn.onClick.AddListener(arrange.close_btn_clicked);
+        arrange.no_more_tip_btn.onClick.AddListener(arrange.no_more_tip_btn_clicked);
+        arrange.train_btn.onClick.AddListener(office.train.Open);
+
+        // the train window: a tab for each list, the lists in their tabs (snacks, fitness and shoes in the snack tab)
+        Train train = office.train;
+        train.facilities_tab_btn.onClick.AddListener(train.SwitchToFacilities);
+        train.programs_tab_btn.onClick.AddListener(train.SwitchToPrograms);
+        train.voices_tab_btn.onClick.AddListener(train.SwitchToVoices);
+        train.clothes_tab_btn.onClick.AddListener(train.SwitchToClothes);
+        train.snack_tab_btn.onClick.AddListener(train.SwitchToSnack);
+        train.facilities_layout.transform.SetParent(train.facilities_root.transform, false);
+        train.programs_layout.transform.SetParent(train.programs_root.transform, false);
+        train.voices_layout.transform.SetParent(train.voices_root.transform, false);
+        train.clothes_layout.transform.SetParent(train.clothes_root.transform, false);
+        foreach (GameObject layout in new GameObject[] { train.snack_layout, train.fitness_layout, train.shoes_layout }) {
+            layout.transform.SetParent(train.snack_root.transform, false);
+        }
+        train.wait_for_training_wnd = office.big_common_wnd.wait_for_training_UI;   // the pop-up's part, not a stray one of its own
+        UnityEngine.Object.Destroy(train.transform.Find("wait_for_training_wnd").gameObject);
+        // the snack pop-up's buttons of more and fewer snacks, on its amount bar; the shoes pop-up's option is a row of shoes
+        WaitForSnack snack_UI = office.big_common_wnd.wait_for_snack_UI;
+        CopiedButton(snack_UI.amount_slidebar.transform, "amount_increase_btn", snack_UI, "AmountIncrease");
+        CopiedButton(snack_UI.amount_slidebar.transform, "amount_decrease_btn", snack_UI, "AmountDecrease");
+        Engine.Add<ShoesOptionUI>(office.small_common_wnd.exchange_shoes_UI.shoes_option_prefab);
+        Engine.Add<TooltipMouseTrigger>(girl_info.fans_meeting_ui_btn.gameObject);
+        // its buttons of the live jobs: collect the gifts, make news, clear the bad messages, her WeChat
+        girl_info.collect_gifts_btn.onClick.AddListener(girl_info.CollectGift);
+        girl_info.make_news_btn.onClick.AddListener(girl_info.MakeNewsClicked);
+        girl_info.bad_public_opinion_shooter_btn.onClick.AddListener(girl_info.OpenClearBadMsg);
+        WindowButton(girl_info.transform, "wechat_btn", girl_info.OpenWechatBtn);
+
+        // the gifts window: one develop item for each gift
+        GiftsUI gifts_wnd = office.big_common_wnd.wait_gift_develop_UI.gifts_wnd;
+        for (int i = 0; i < gifts_in_game; i++) {
+            InWindow<GiftDevelop>(gifts_wnd.gifts_root.transform, "gift_" + i);
+        }
+        // the collect-gifts pop-up's row of a gift: its icon, name and value
+        Transform gift_gain = office.small_common_wnd.collect_gifts_UI.gift_gain_ui_prefab.transform;
+        InWindow<Image>(gift_gain, "icon");
+        InWindow<MultiLanguageUIText>(gift_gain, "name");
+        InWindow<MultiLanguageUIText>(gift_gain, "value");
+        CollectGiftsUI collect_gifts_UI = office.small_common_wnd.collect_gifts_UI;
+        Engine.Add<UIMover>(collect_gifts_UI.cash_incoming_prefab.gameObject);
+        CopiedButton(collect_gifts_UI.before_collect_panel.transform, "collect_btn", collect_gifts_UI, "Collect");
+        CopiedButton(collect_gifts_UI.after_collect_panel.transform, "collected_btn", office.small_common_wnd, "Close");
+
+        // the bad-public-opinion shooter: its bad and good messages, the tips of a hit and the hit's particles
+        BadPublicOpinionShooterWnd shooter = office.bad_public_opinion_shooter_wnd;
+        foreach (GameObject msg_prefab in new GameObject[] { shooter.bad_msg_prefab, shooter.good_msg_prefab }) {
+            msg_prefab.SetActive(false);   // a message waits inactive: the window shows each copy
+            BulletMsg msg = Engine.Add<BulletMsg>(msg_prefab);
+            msg.wnd = shooter;
+            msg.is_bad_msg = msg_prefab == shooter.bad_msg_prefab;
+            msg.msg_text = Engine.Add<MultiLanguageUIText>(msg_prefab);
+            Engine.Add<AudioSource>(msg_prefab);
+            Engine.Add<UIColorChanger>(msg_prefab).color_type = UIColorChanger.ColorType.Text;
+        }
+        foreach (GameObject tip_prefab in new GameObject[] { shooter.hit_bad_msg_tip_prefab, shooter.hit_good_msg_tip_prefab }) {
+            Engine.Add<PopTipInOffice>(tip_prefab);
+            Engine.Add<UIMover>(tip_prefab);
+        }
+        Engine.Add<AudioSource>(shooter.hitted_particles_prefab);
+
+        // the fans letter pop-up: return the fan's money, or ignore the fan
+        FansLetterUI fans_letter_UI = office.small_common_wnd.fans_letter_UI;
+        Engine.Add<CopiedHandler>(fans_letter_UI.return_money_btn.gameObject).Set(fans_letter_UI, "return_gift");
+        CopiedButton(fans_letter_UI.transform, "ignore_fans_btn", fans_letter_UI, "ignore_fans");
+
+        // the live-with window's row of a girl to choose: her name, fans, portrait and the choose button
+        Transform live_with_girl = office.live_with_wnd.girl_prefab.transform;
+        InWindow<MultiLanguageUIText>(live_with_girl, "name");
+        InWindow<MultiLanguageUIText>(live_with_girl, "girl_fans_count");
+        InWindow<Image>(live_with_girl, "girl-portrait");
+        InWindow<Button>(live_with_girl, "choose-btn");
+        InWindow<MultiLanguageUIText>(live_with_girl, "choose-btn-text");
+
+        // the furniture window's shop item: a button, with the tooltip's pointer watch
+        Engine.Add<Button>(office.edit_window.furniture_item_prefab.gameObject);
+        Engine.Add<MouseOnObject>(office.edit_window.furniture_item_prefab.gameObject);
+        // the furniture editor places on the rooms' floor (the room models' layer) and picks furniture on the default layer
+        office.edit_window.controller.floor_layer = LayerMask.NameToLayer("RoomDataPanelCtrl");
+        office.edit_window.controller.fur_layers = new int[] { 0 };
+        FurEditController fur_edit = office.edit_window.controller;
+        fur_edit.current_choosen_shared_material = null;   // hidden in the inspector: no wall paint is chosen yet
+        foreach (PopTipInOffice tip in new PopTipInOffice[] { fur_edit.stock_count_pop_tip, fur_edit.not_enough_cash_pop_tip, fur_edit.pay_cash_pop_tip,
+            fur_edit.furniture_data_pop_tip, fur_edit.suits_data_pop_tip }) {
+            Engine.Add<Outline>(tip.gameObject);   // the tips' outlined words, floating up
+            Engine.Add<UIMover>(tip.gameObject);
+        }
+        // the room data panel: each number's tooltip sits on the number's panel, one icon for each suit
+        RoomDataPanel room_data_panel = office.edit_window.room_data_panel;
+        foreach (Text num in new Text[] { room_data_panel.brightness_num, room_data_panel.comfort_num, room_data_panel.beauty_num }) {
+            InPanel(num.transform);
+            Engine.Add<TooltipController>(num.transform.parent.gameObject);
+        }
+        office.edit_window.roomdata_panel_controller.current_room_obj = null;   // hidden in the inspector: no room is pointed at yet
+        Engine.Add<TooltipController>(room_data_panel.fit_texts);
+        Engine.Add<TooltipController>(room_data_panel.facescore_texts);
+        for (int suit = 0; suit < 7; suit++) {
+            new GameObject(((SuitType)suit).ToString()).transform.SetParent(room_data_panel.owned_suit_list.transform, false);
+        }
+
+        // the boss ability window: a row of level options for each ability, the buttons named <ability>_<level>
+        BossAbilityWnd boss_ability_wnd = office.boss_ability_wnd;
+        boss_ability_wnd.cooperation_ability_options = AbilityOptions(boss_ability_wnd, "cooperation");
+        boss_ability_wnd.public_relations_options = AbilityOptions(boss_ability_wnd, "public_relations");
+        boss_ability_wnd.finance_options = AbilityOptions(boss_ability_wnd, "finance");
+        boss_ability_wnd.manage_options = AbilityOptions(boss_ability_wnd, "manage");
+        boss_ability_wnd.business_talk_options = AbilityOptions(boss_ability_wnd, "business_talk");
+        boss_ability_wnd.PUA_options = AbilityOptions(boss_ability_wnd, "PUA");
+        boss_ability_wnd.ability_level_up_btn.onClick.AddListener(boss_ability_wnd.up_current_ability_level);
+
+        // the boss jail's backdrop fades in and out
+        Engine.Add<AlphaFadeUI>(office.small_common_wnd.boss_jail_UI.boss_jail_bg);
+
+        // the ceremony: the notice's button leads to it; its skip and award-panel buttons; its nominations, rank rows,
+        // the colours of the first three and its music
+        CeremonyNotice ceremony_notice = office.small_common_wnd.ceremony_notice;
+        Button go_ceremony_btn = Engine.Place<Button>("go_ceremony_btn");
+        go_ceremony_btn.transform.SetParent(ceremony_notice.transform, false);
+        go_ceremony_btn.onClick.AddListener(ceremony_notice.Close);
+        Ceremony ceremony = office.ceremony;
+        ceremony.jump_over_btn.onClick.AddListener(ceremony.jump_over_btn_clicked);
+        ceremony.award_ui_end_btn.onClick.AddListener(ceremony.award_ui_panel_close);
+        Engine.Add<MultiLanguageUIText>(ceremony.nomination_prefab);
+        Engine.Add<RankItem>(ceremony.noraml_rank_item);
+        Engine.Add<RankItem>(ceremony.self_rank_item);
+        ceremony.winner_colors = new Color[] { Color.red, Color.yellow, Color.green };
+        ceremony.BGM = new AudioClip[] { new AudioClip() };
+
+        // the game ending window fades in with its panel, words, data rows and buttons, inside a scroll view
+        GameEndingWindow game_ending_wnd = office.game_ending_wnd;
+        foreach (GameObject faded in new GameObject[] { game_ending_wnd.gameObject, game_ending_wnd.dark_panel, game_ending_wnd.top_text.gameObject,
+            game_ending_wnd.middle_text.gameObject, game_ending_wnd.game_ending_data_item_prefab, game_ending_wnd.btn_group }) {
+            Engine.Add<AlphaFadeUI>(faded);
+        }
+        Engine.Add<MultiLanguageUIText>(game_ending_wnd.game_ending_data_item_prefab);
+        InPanel(game_ending_wnd.scorll_bar.transform);
+        Engine.Add<ScrollRect>(game_ending_wnd.scorll_bar.transform.parent.gameObject);
+        game_ending_wnd.close_btn.onClick.AddListener(game_ending_wnd.Close);
+        game_ending_wnd.copy_btn.onClick.AddListener(game_ending_wnd.click_to_copy);
+        game_ending_wnd.assist_word_text.click_continue_btn.name = "ending_continue_btn";
+
+        // the girl info's buttons for her salary, rest days, live-room managers and contract; her stage name renames her
+        girl_info.salary_btn.onClick.AddListener(girl_info.AdjustSalary);
+        girl_info.rest_days_btn.onClick.AddListener(girl_info.RestClicked);
+        girl_info.live_room_mgr_btn.onClick.AddListener(girl_info.live_room_mgr_btn_clicked);
+        girl_info.fire_girl_btn.onClick.AddListener(girl_info.fire_girl_btn_clicked);
+        Engine.Add<Button>(girl_info.girl_stage_name_text.gameObject).onClick.AddListener(girl_info.rename_stage_name);
+        // the contract window's own button, named apart from the girl info's button that opens the window
+        FireGirl fire_girl_wnd = girl_info.fire_girl_wnd;
+        fire_girl_wnd.fire_girl_btn.name = "sure_to_fire_girl_btn";
+        fire_girl_wnd.fire_girl_btn.onClick.AddListener(fire_girl_wnd.fire_girl);
+        // a live-room manager's row: the hire button, or the hired manager's panel (name, salary, fire, rename)
+        LiveRoomMgrUIItem mgr_item = girl_info.room_mgrs_wnd.live_room_mgr_item_prefab;
+        foreach (Component part in new Component[] { mgr_item.mgr_name, mgr_item.salary, mgr_item.fire_btn }) {
+            part.transform.SetParent(mgr_item.hired_panel.transform, false);
+        }
+        CopiedButton(mgr_item.hired_panel.transform, "rename_btn", mgr_item, "rename");
+        // the pop-ups' own buttons, kept by each copy of the template
+        RestDaysUI rest_days_UI = office.small_common_wnd.rest_days_UI;
+        Engine.Add<CopiedHandler>(rest_days_UI.confirm_btn.gameObject).Set(rest_days_UI, "Confirmed");
+        CopiedButton(rest_days_UI.transform, "increase_days_btn", rest_days_UI, "IncreaseDays");
+        CopiedButton(rest_days_UI.transform, "decrease_days_btn", rest_days_UI, "DecreaseDays");
+        CopiedButton(office.small_common_wnd.rename_girl_stage_name_UI.transform, "name_complete_btn", office.small_common_wnd.rename_girl_stage_name_UI, "NameComplete");
+        CopiedButton(office.small_common_wnd.rename_live_mgr_name_UI.transform, "name_complete_btn", office.small_common_wnd.rename_live_mgr_name_UI, "NameComplete");
+        // the manager's hiring shows the big window's own confirm button (its text is the window's confirm_text)
+        WaitHireLiveRoomMgr wait_hire = office.big_common_wnd.wait_hire_live_room_mgr_UI;
+        wait_hire.confirm_btn.gameObject.SetActive(false);
+        wait_hire.confirm_btn = office.big_common_wnd.confirm_btn;
+        // the resigning girl's news closes her dialogue: she leaves (the window's Confirm is added by the code)
+        LostGirlDialogueUI lost_girl = office.big_common_wnd.lost_girl_dialogue_UI;
+        Engine.Add<CopiedHandler>(lost_girl.close_news_btn.gameObject).Set(lost_girl, "Close");
+
         // the pop-ups' parts wait, inactive, in the templates that the openers copy
         foreach (Window template in new Window[] { office.big_common_wnd, office.small_common_wnd }) {
             foreach (CommonWindowUI ui in template.GetComponentsInChildren<CommonWindowUI>(true)) {
                 ui.gameObject.SetActive(false);
             }
+        }
+        // the pop-ups that wait for game time to pass (they lift the player's pause meanwhile)
+        BigCommonWnd big = office.big_common_wnd;
+        foreach (CommonWindowUI ui in new CommonWindowUI[] { big.wait_refresh_resumes_UI, big.wait_gift_develop_UI, big.wait_for_training_UI, big.wait_for_news_UI, big.wait_for_shoes_UI, big.wait_for_snack_UI, big.wait_for_fitness_UI }) {
+            ui.is_wait_time_ui = true;
         }
 
         // the windows wait, inactive, until they are opened
@@ -116,6 +415,8 @@ public static class SceneTable {
                 wnd.gameObject.SetActive(false);
             }
         }
+        // and so does the room data panel, until a room is chosen
+        office.room_data_panel.gameObject.SetActive(false);
     }
 
     // the scene's camera, under its pivot, looks down on the floor
@@ -125,11 +426,44 @@ public static class SceneTable {
         cam.transform.localRotation = Quaternion.Euler(45, 0, 0);
     }
 
+    // a part of a window, placed under parent
+    static T InWindow<T>(Transform parent, string name) where T : Component {
+        T part = Engine.Place<T>(name);
+        part.transform.SetParent(parent, false);
+        return part;
+    }
+
+    // a button of a window, calling handler
+    static void WindowButton(Transform parent, string name, UnityAction handler) {
+        InWindow<Button>(parent, name).onClick.AddListener(handler);
+    }
+
+    // the options of one boss ability, one for each of its levels 0 to 3
+    static BossAbilityOptionUI[] AbilityOptions(BossAbilityWnd wnd, string ability) {
+        BossAbilityOptionUI[] options = new BossAbilityOptionUI[4];
+        for (int level = 0; level < options.Length; level++) {
+            BossAbilityOptionUI option = Engine.Place<BossAbilityOptionUI>(ability + "_option_" + level);
+            Engine.Add<Image>(option.gameObject);
+            option.transform.SetParent(wnd.transform, false);
+            option.level = level;
+            option.btn.name = ability + "_" + level;
+            options[level] = option;
+        }
+        return options;
+    }
+
     // a panel of its own around an object that the code shows and hides through its parent
     static void InPanel(Transform t) {
         GameObject panel = new GameObject(t.name + "_panel");
         panel.transform.SetParent(t.parent, false);
         t.SetParent(panel.transform, false);
+    }
+
+    // a wall of the office model, in the list of the walls that the camera hides or shows for one view direction
+    static List<GameObject> Wall(OfficeModels model, string name) {
+        GameObject wall = new GameObject(name);
+        wall.transform.SetParent(model.transform, false);
+        return new List<GameObject> { wall };
     }
 
     static Room PlaceRoom(Transform rooms_root, int idx) {
@@ -138,17 +472,64 @@ public static class SceneTable {
         WayPoint(room.way_to_coffee_points_obj, "coffee");
         WayPoint(room.way_to_door_points_obj, "furniture");
         WayPoint(room.door_points_obj, "door");
+        Engine.Add<Image>(room.tired_icon);
+        Engine.Add<Button>(room.tired_icon);
+        Engine.Add<Button>(room.gifts_icon);
+        Engine.Add<PopTipInOffice>(room.fan_increase_prefab);   // the floating "+fans" tip
+        Engine.Add<UIMover>(room.fan_increase_prefab);
         foreach (string part in room_parts) {
             new GameObject(part).transform.SetParent(room.room_in_office.transform, false);
         }
-        room.EditableBlocksInInspector = new List<Vector3>();
+        foreach (FacilityData.Facility facility in Enum.GetValues(typeof(FacilityData.Facility))) {
+            new GameObject(facility.ToString()).transform.SetParent(room.room_in_office.transform, false);
+        }
+        room.EditableBlocksInInspector = RoomFloor(room, idx);
         room.EditableBlocksByWallInInspector = new List<Vector3>();
         return room;
+    }
+
+    // the room's floor, a square of 4 x 4 blocks of its own; the room model (named room_<idx>_in_office) is what the
+    // pointer touches in the room: it stands in the middle of the first block, on the layer the room panel looks for
+    static List<Vector3> RoomFloor(Room room, int idx) {
+        List<Vector3> blocks = new List<Vector3>();
+        for (int x = 0; x < 4; x++) {
+            for (int z = 0; z < 4; z++) {
+                blocks.Add(new Vector3(idx * 6 + x, 0, z));
+            }
+        }
+        GameObject model = room.room_in_office;
+        model.name = "room_" + idx + "_in_office";
+        model.layer = LayerMask.NameToLayer("RoomDataPanelCtrl");
+        model.transform.localPosition = new Vector3(idx * 60 + 5, 0, 5);
+        Engine.Add<BoxCollider>(model);
+        Engine.Add<HighlightingSystem.Highlighter>(model);
+        return blocks;
     }
 
     static void WayPoint(GameObject parent, string name) {
         GameObject point = new GameObject(name);
         point.tag = "way_point";
         point.transform.SetParent(parent.transform, false);
+    }
+
+    // a button of a template or prefab, calling target's method; each copy of it calls the copied target's
+    static void CopiedButton(Transform parent, string name, Component target, string method) {
+        Engine.Add<CopiedHandler>(InWindow<Button>(parent, name).gameObject).Set(target, method);
+    }
+}
+
+// a button's handler as a scene file keeps it (a persistent listener): Instantiate copies it with the button, pointing at
+// the copy of its target, and each copy adds its listener when it wakes
+public class CopiedHandler : MonoBehaviour {
+    public UnityEngine.Object target;
+    public string method;
+
+    public void Set(Component target, string method) {
+        this.target = target;
+        this.method = method;
+    }
+
+    void Awake() {
+        GetComponent<Button>().onClick.AddListener(() => target.GetType().GetMethod(method).Invoke(target, null));
     }
 }

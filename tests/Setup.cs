@@ -12,7 +12,7 @@ public static class Setup {
     // before anything of the game runs: the tests' own data folder, and the player's scene table
     [ModuleInitializer]
     public static void Init() {
-        string path = Path.Combine(Path.GetTempPath(), "streamer-company-tests");
+        string path = Path.Combine(Path.GetTempPath(), "streamer-company-tests-" + Environment.ProcessId);
         if (Directory.Exists(path)) {
             Directory.Delete(path, true);
         }

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine {
     public static class Input {
-        public static Vector3 mousePosition;
+        public static Vector3 mousePosition = new Vector3(Screen.width / 2, Screen.height / 2, 0);   // at rest mid-screen
         public static GameObject pointer;   // the object the pointer is on (host)
         static HashSet<KeyCode> keys_pressed = new HashSet<KeyCode>();
         static HashSet<int> buttons_down = new HashSet<int>();

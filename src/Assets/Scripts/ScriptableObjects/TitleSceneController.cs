@@ -15,15 +15,20 @@ public class TitleSceneController : LevelController {
     public Button normal_btn;
 
     private List<ArchiveItem> archive_items = new List<ArchiveItem>();
+    private static bool services_started;
 
     public override void Awake() {
         Globals.title_scene_controller = this;
         base.Awake();
-        Globals.steam_launch = SteamAPI.Init();
-        if (Globals.steam_launch) {
-            Globals.achievements = new SteamStatsAndAchievements();
+        // Steam and Countly start once, with the first Title scene
+        if (!services_started) {
+            services_started = true;
+            Globals.steam_launch = SteamAPI.Init();
+            if (Globals.steam_launch) {
+                Globals.achievements = new SteamStatsAndAchievements();
+            }
+            CountlyMethods.init_countly();
         }
-        CountlyMethods.init_countly();
 
         easy_btn.onClick.AddListener(() => {
             new_game(PlayerInfo.Difficulty.Easy);

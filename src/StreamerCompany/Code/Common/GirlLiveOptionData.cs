@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class GirlLiveOptionData {
     public enum Trend {
-        talented,
+        talented = 1,   // the marks of a trend are read at (int)trend - 1
         accept,
         refuse,
     }

@@ -12,11 +12,21 @@ public class PopWndsQueue {
 
     private List<PopWnd> wait_list = new List<PopWnd>();
     private Window current;
+    private List<Window> below = new List<Window>();   // the shown pop-ups under the current one
     private bool current_opened;
     private float open_time;
     private bool current_ignore_time_scale;
 
     public void In(Window wnd, float delay, bool ignore_time_scale) {
+        // a pop-up that the shown pop-up opens (its own next step, e.g. the wait for the news) comes on top of it
+        if (current != null && current_opened) {
+            below.Add(current);
+            current = wnd;
+            current_opened = false;
+            current_ignore_time_scale = ignore_time_scale;
+            open_time = now(ignore_time_scale) + delay;
+            return;
+        }
         PopWnd pop_wnd = new PopWnd();
         pop_wnd.wnd = wnd;
         pop_wnd.delay = delay;
@@ -26,6 +36,14 @@ public class PopWndsQueue {
 
     public void Out() {
         current = null;
+        while (current == null && below.Count > 0) {
+            Window under = below[below.Count - 1];
+            below.RemoveAt(below.Count - 1);
+            if (under != null && under.IsOpen()) {
+                current = under;
+                current_opened = true;
+            }
+        }
     }
 
     public Window get_current_pop_wnd() {

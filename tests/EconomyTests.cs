@@ -1,0 +1,326 @@
+using System;
+using System.IO;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+// jobs 5 to 12: the clock, the girls' live data, cash and EXP, the month's bill, debt, bankruptcy, the tutorial, the pause menu
+public class EconomyTests {
+
+    // the game hours that pass while the player waits a second: one an hour at x1
+    static double Hours() {
+        DateTime start = Globals.self.date;
+        Play.Do("wait 1");
+        return (Globals.self.date - start).TotalHours;
+    }
+
+    static void AssertSpeed(int rate) {
+        Assert.InRange(Hours(), rate * 0.9, rate * 1.1);
+    }
+
+    static void HireAGirl() {
+        Play.Do("click recruit_btn");
+        Play.Do("click hire_btn");
+        Play.Do("wait 1");
+        Play.Do("click confirm_btn");
+    }
+
+    // the month ends with so much cash (and debt): its pop-up is closed, and the bill waits to be paid
+    static Finance MonthEnd(float cash, int debt = 0, int debt_month = 0) {
+        Globals.self.cash_amount = cash;
+        Globals.self.debt_cash = debt;
+        Globals.self.debt_month = debt_month;
+        Globals.self.date = new DateTime(2018, 1, 31, 23, 0, 0);
+        Play.Do("wait 2");
+        Play.Do("click close_btn");
+        return Globals.office_scene.finance_note;
+    }
+
+    static T CurrentPopUp<T>() where T : Component {
+        Play.Do("wait 1");
+        return Globals.LevelController.pop_wnds_queue.get_current_pop_wnd().GetComponentInChildren<T>();
+    }
+
+    // job 5
+    [Fact]
+    public void Time_runs_on_the_clock_faster_with_key_2_and_stops_on_the_pause_button() {
+        OfficeScene office = Play.NewGame("EconomyClock");
+        AssertSpeed(1);
+        Play.Do("key Alpha2");
+        Assert.Contains("time_speed_text: X2", Commands.Show());
+        AssertSpeed(2);
+        Play.Do("click pause_and_go_on_icon");
+        Assert.Equal(0, Hours());
+        Play.Do("click pause_and_go_on_icon");
+        AssertSpeed(2);
+        Assert.Contains("clock_time: 2018年1月1日 " + Globals.self.date.Hour + "时", Commands.Show());
+    }
+
+    [Fact]
+    public void The_speed_stays_between_x1_and_x4() {
+        Play.NewGame("EconomySpeed");
+        for (int i = 0; i < 4; i++) {
+            Play.Do("key Alpha2");
+        }
+        AssertSpeed(4);
+        for (int i = 0; i < 4; i++) {
+            Play.Do("key Alpha1");
+        }
+        AssertSpeed(1);
+        Assert.Contains("time_speed_text: X1", Commands.Show());
+    }
+
+    [Fact]
+    public void An_open_window_holds_the_clock_and_the_pause_button_until_it_closes() {
+        OfficeScene office = Play.NewGame("EconomyHold");
+        Play.Do("click finance_btn");
+        Assert.Equal(0, Hours());
+        Assert.False(office.pause_and_go_on_icon.interactable);
+        Play.Do("click close_btn");
+        Assert.True(office.pause_and_go_on_icon.interactable);
+        AssertSpeed(1);
+    }
+
+    // job 6
+    [Fact]
+    public void A_hired_girl_gains_fans_and_gifts_as_time_runs() {
+        Play.NewGame("EconomyGirl");
+        HireAGirl();
+        GirlData girl = Globals.self.GetHiredGirl();
+        Play.Do("wait 20");
+        Assert.True(girl.fans_data.fans_count > 0);
+        Assert.True(girl.get_gifts_gain_total_value(girl.gift_gain_list) > 0);
+    }
+
+    // once a game second: too tired, she grows unhappy; her news exposure wears off
+    [Fact]
+    public void A_tired_girl_grows_unhappy_and_her_exposure_wears_off() {
+        Play.NewGame("EconomyTired");
+        HireAGirl();
+        GirlData girl = Globals.self.GetHiredGirl();
+        girl.tired = 0.8f;
+        girl.exposure = 0.5f;
+        girl.satisfaction = 1f;
+        Play.Do("wait 3");
+        Assert.InRange(girl.satisfaction, 0f, 0.995f);
+        Assert.InRange(girl.exposure, 0.3f, 0.4f);
+        Assert.True(girl.girl_ref.room.tired_icon.activeSelf);
+    }
+
+    // job 7
+    [Fact]
+    public void Hiring_earns_boss_EXP_and_a_paid_bill_shows_its_cost_on_the_cash() {
+        OfficeScene office = Play.NewGame("EconomyCash");
+        HireAGirl();
+        Assert.Equal(BossExIncreaseDatas.hire_girl, Globals.self.boss_data.EXP);
+        Assert.Equal(BossExIncreaseDatas.hire_girl.ToString(), office.EX_increase_tip.tip.text);
+
+        Finance finance = MonthEnd(50000);
+        int fees = Globals.self.GetAllFeeMonthly();
+        Play.Do("click pay_btn");
+        Assert.Equal(50000 - fees, (float)Globals.self.cash_amount);
+        Assert.Contains("cash: ￥" + (50000 - fees), Commands.Show());
+        Assert.Equal((-fees).ToString(), office.cash_cost.tip.text);
+    }
+
+    [Fact]
+    public void Enough_EXP_levels_the_boss_up_with_an_ability_point() {
+        OfficeScene office = Play.NewGame("EconomyLevel");
+        Globals.self.boss_data.EXP = Globals.self.boss_data.EXP_need[1] - 1;
+        HireAGirl();
+        Assert.Equal(2, Globals.self.boss_data.boss_level);
+        Assert.Equal(BossExIncreaseDatas.hire_girl - 1, Globals.self.boss_data.EXP);
+        Assert.Equal(1, Globals.self.boss_data.ability_point);
+        Assert.True(office.red_point.activeSelf);
+    }
+
+    // a payment beyond the cash is refused: a first time, a loan is offered; in debt already, a warning
+    [Theory]
+    [InlineData(0, typeof(ReceiveDebtUI))]
+    [InlineData(50000, typeof(OverCostUI))]
+    public void A_payment_beyond_the_cash_is_refused(int debt, Type pop_up) {
+        Play.NewGame("EconomyOverCost" + debt);
+        Finance finance = MonthEnd(1000, debt);
+        Play.Do("click pay_btn");
+        Assert.Equal(1000, (float)Globals.self.cash_amount);
+        Assert.True(finance.IsOpen());
+        Assert.IsType(pop_up, CurrentPopUp<CommonWindowUI>());
+    }
+
+    // job 8
+    [Fact]
+    public void At_the_month_end_the_bill_is_paid_and_the_month_starts_anew() {
+        OfficeScene office = Play.NewGame("EconomyBill");
+        Globals.self.cash_increase_during_month = 3000;
+        Globals.self.date = new DateTime(2018, 1, 31, 23, 0, 0);
+        Play.Do("wait 2");
+        SmallCommonWnd pop_up = (SmallCommonWnd)Globals.LevelController.pop_wnds_queue.get_current_pop_wnd();
+        Assert.Equal(MultiLanguageTable.GetText("check_finance_title"), pop_up.title.text);
+        Play.Do("click close_btn");
+        Finance finance = office.finance_note;
+        Assert.True(finance.IsOpen());
+        Assert.Contains("rent_number: ￥" + Globals.self.GetOfficeRent(), Commands.Show());
+        int fees = Globals.self.GetAllFeeMonthly();
+        Play.Do("click pay_btn");
+        Assert.False(finance.IsOpen());
+        Assert.Equal(50000 - fees, (float)Globals.self.cash_amount);
+        Assert.Equal(3000, (float)Globals.self.cash_increase_previous_month);
+        Assert.Equal(0, (float)Globals.self.cash_increase_during_month);
+    }
+
+    [Fact]
+    public void The_salary_detail_lists_each_hired_girl() {
+        Play.NewGame("EconomySalary");
+        HireAGirl();
+        GirlData girl = Globals.self.GetHiredGirl();
+        Play.Do("click finance_btn");
+        Play.Do("click salary");
+        string shown = Commands.Show();
+        Assert.Contains("salary_name_1: " + girl.stage_name, shown);
+        Assert.Contains("salary_number_1: ￥" + girl.salary, shown);
+        Assert.Contains("detail_cost_number: ￥" + Globals.self.GetSalarySum(), shown);
+    }
+
+    // job 9
+    [Fact]
+    public void A_loan_covers_the_bill_and_is_repaid_from_the_bill() {
+        Play.NewGame("EconomyDebt");
+        Finance finance = MonthEnd(1000);
+        Play.Do("click pay_btn");
+        Play.Do("wait 1");
+        Play.Do("click confirm_btn");
+        Play.Do("click confirm_btn");
+        int loan = Globals.receive_debt_cash * Globals.self.platform_level;
+        Assert.Equal(loan, Globals.self.debt_cash);
+        Assert.Equal(1000 + loan, (float)Globals.self.cash_amount);
+        Assert.Contains("clear_debt", Globals.self.targets);
+
+        Play.Do("click debt");
+        Play.Do("click pay_debt_btn");
+        Assert.Equal(0, Globals.self.debt_cash);
+        Assert.Equal(0, Globals.self.debt_month);
+        Assert.Equal(1000, (float)Globals.self.cash_amount);
+        Assert.DoesNotContain("clear_debt", Globals.self.targets);
+    }
+
+    [Fact]
+    public void A_debt_is_repaid_only_whole() {
+        OfficeScene office = Play.NewGame("EconomyDebtWhole");
+        Globals.self.debt_cash = 50000;
+        Globals.self.cash_amount = 49999;
+        Play.Do("click finance_btn");
+        Play.Do("click debt");
+        PayDebt pay_debt = (PayDebt)office.wnd_list[office.wnd_list.Count - 1];
+        Assert.False(pay_debt.pay_debt_btn.interactable);
+        Assert.False(office.PayDebt(pay_debt.pay_debt_btn));
+        Assert.Equal(50000, Globals.self.debt_cash);
+    }
+
+    [Fact]
+    public void On_the_easy_difficulty_the_first_loans_are_investments() {
+        Play.NewGame("EconomyEasy");
+        Globals.self.difficulty = PlayerInfo.Difficulty.Easy;
+        MonthEnd(1000);
+        Play.Do("click pay_btn");
+        Play.Do("wait 1");
+        Play.Do("click confirm_btn");
+        Play.Do("click confirm_btn");
+        Assert.Equal(0, Globals.self.debt_cash);
+        Assert.Equal(4, Globals.self.investment_rest_times);
+        Assert.Equal(1000 + Globals.receive_debt_cash, (float)Globals.self.cash_amount);
+    }
+
+    // the debt's time is over: paid back by force when the cash covers it
+    [Fact]
+    public void An_overdue_debt_is_collected_at_the_month_end() {
+        Play.NewGame("EconomyCollect");
+        Finance finance = MonthEnd(100000, 50000, Globals.debt_month_have_to_pay);
+        int fees = Globals.self.GetAllFeeMonthly();
+        Play.Do("click pay_btn");
+        CollectDebtUI collect = CurrentPopUp<CollectDebtUI>();
+        Assert.True(collect.gameObject.activeSelf);
+        collect.pay_debt();   // its button's scene wiring is not copied with the pop-up
+        Assert.Equal(0, Globals.self.debt_cash);
+        Assert.Equal(50000 - fees, (float)Globals.self.cash_amount);
+    }
+
+    // job 10
+    [Fact]
+    public void An_overdue_debt_beyond_the_cash_ends_the_game() {
+        Play.NewGame("EconomyBroke");
+        int losses = GameEndingData.loser_times;
+        MonthEnd(10000, 50000, Globals.debt_month_have_to_pay);
+        Play.Do("click pay_btn");
+        CannotPayUI cannot_pay = CurrentPopUp<CannotPayUI>();
+        Assert.True(cannot_pay.gameObject.activeSelf);
+        cannot_pay.Confirm();   // its button's scene wiring is not copied with the pop-up
+        Play.Do("wait 3");
+        Assert.Equal("Title", SceneManager.GetActiveScene().name);
+        Assert.Equal(losses + 1, GameEndingData.loser_times);
+        Assert.True(new IniFile("EconomyBroke/ini").get("is_game_over", false));
+    }
+
+    // job 11
+    [Fact]
+    public void The_tutorial_steps_on_with_the_players_clicks() {
+        Play.Title();
+        Play.Do("type company_name_input EconomyTutorial");
+        Play.Do("click normal_btn");
+        for (int i = 0; i < 4; i++) {
+            Play.Do("wait 1");
+            Play.Do("click click_continue_btn");
+        }
+        Assert.Equal(PlayerInfo.AssistTutorial.cancel_pause_move, Globals.self.assist_idx);
+        Assert.Equal(new[] { "this_is_pause_btn_target" }, Globals.self.targets);
+        Play.Do("click pause_and_go_on_icon");
+        Play.Do("click pause_and_go_on_icon");
+        Play.Do("wait 2");
+        Assert.Equal(PlayerInfo.AssistTutorial.recruit_tip, Globals.self.assist_idx);
+        Assert.True(Globals.office_scene.force_assist[4].activeSelf);
+    }
+
+    [Fact]
+    public void Without_help_the_company_gives_its_money_and_the_first_goals() {
+        OfficeScene office = Play.NewGame("EconomyNoHelp");
+        Assert.Equal(Globals.initial_cash_by_sys + Globals.initial_cash_by_company, (float)Globals.self.cash_amount);
+        Assert.Equal(0, (float)Globals.self.cash_increase_during_month);
+        Assert.Equal(PlayerInfo.AssistTutorial.first_kpi_player_move, Globals.self.assist_idx);
+        Assert.Equal(4, Globals.self.targets.Count);
+        Assert.True(office.finance_btn.interactable);
+        Assert.False(office.not_need_help_obj.activeSelf);
+    }
+
+    // job 12
+    [Fact]
+    public void Escape_opens_the_pause_menu_which_saves_and_goes_on() {
+        OfficeScene office = Play.NewGame("EconomyMenu");
+        Play.Do("key Escape");
+        Assert.True(office.menu.IsOpen());
+        Assert.Equal(0, Hours());
+        Play.Do("click save_btn");
+        Assert.True(office.menu.save_complete.activeSelf);
+        Assert.True(File.Exists(Application.persistentDataPath + "/Archives/EconomyMenu.zip"));
+        Play.Do("click continue_btn");
+        Assert.False(office.menu.IsOpen());
+        AssertSpeed(1);
+    }
+
+    [Fact]
+    public void The_pause_menu_quits_to_the_title() {
+        OfficeScene office = Play.NewGame("EconomyQuit");
+        Play.Do("key Escape");
+        Play.Do("click quit_btn");
+        Play.Do("wait 3");
+        Assert.Equal("Title", SceneManager.GetActiveScene().name);
+        Assert.Null(Globals.self);
+    }
+
+    [Fact]
+    public void Escape_closes_an_open_window_rather_than_opening_the_menu() {
+        OfficeScene office = Play.NewGame("EconomyEscape");
+        Play.Do("click finance_btn");
+        Play.Do("key Escape");
+        Assert.False(office.finance_note.IsOpen());
+        Assert.False(office.menu.IsOpen());
+    }
+}

@@ -1,0 +1,233 @@
+using System;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+// jobs 13 to 20: recruit a girl, her info panel, the girl list, her live program, train, snack, fitness and shoes
+public class GirlTests {
+
+    // a new company that hires the first girl of the Recruit window and chooses her once she is in her room
+    static GirlData HireGirl(string company) {
+        Play.NewGame(company);
+        Play.Do("click recruit_btn");
+        Play.Do("click hire_btn");
+        Play.Do("wait 1");
+        Play.Do("click confirm_btn");
+        GirlData girl = Globals.self.GetHiredGirlList().Single();
+        for (int i = 0; i < 30 && girl.girl_ref.work_off; i++) {
+            Play.Do("wait 1");
+        }
+        Play.Do("click " + girl.index_id);
+        Play.Do("wait 1");
+        return girl;
+    }
+
+    // the train window of the chosen girl, on its snack tab (snacks, fitness and shoes)
+    static Train OpenSnackTab() {
+        Play.Do("click transfigure_btn");
+        Play.Do("wait 1");
+        Play.Do("click snack_tab_btn");
+        return Globals.office_scene.train;
+    }
+
+    // presses a button of a list whose items share one name: the list's own item, active and interactable
+    static void Press(Button btn) {
+        Assert.True(btn.gameObject.activeInHierarchy && btn.interactable);
+        btn.onClick.Invoke();
+        Engine.Frame();
+    }
+
+    static void PressOption(ChooseList list, string option) {
+        Press(list.option_UIs.Single(o => o.data_ref.name == option).GetComponent<Button>());
+    }
+
+    [Fact]
+    public void Recruit_hires_a_girl_into_a_free_room_after_her_thanks() {
+        Play.NewGame("GirlRecruit");
+        Play.Do("click recruit_btn");
+        Assert.Contains("assistant_text: recruit_intro", Commands.Show());
+        Play.Do("click hire_btn");
+        Play.Do("wait 1");
+        Assert.Contains("thank_words: thank-for-hiring", Commands.Show());
+        Assert.Empty(Globals.self.GetHiredGirlList());
+
+        Play.Do("click confirm_btn");
+        GirlData girl = Globals.self.GetHiredGirlList().Single();
+        Assert.Equal(0, girl.room_idx);
+        Assert.False(girl.resume);
+        Assert.Same(girl, Globals.self.room_data_list[0].girl_data_ref);
+        Assert.False(Globals.office_scene.recruit.IsOpen());
+    }
+
+    [Fact]
+    public void Touching_a_girl_in_her_room_opens_her_info() {
+        GirlData girl = HireGirl("GirlInfo");
+        GirlInfo info = Globals.office_scene.girl_info;
+        Assert.True(info.IsOpen());
+        Assert.Same(girl.girl_ref, info.girl_ref);
+        Assert.Contains("name_text: " + girl.name, Commands.Show());
+        Assert.Contains("program_name: talk（1）", Commands.Show());
+    }
+
+    [Fact]
+    public void The_girl_list_has_a_row_for_each_hired_girl_that_opens_her_info() {
+        GirlData girl = HireGirl("GirlList");
+        Play.Do("key Escape");
+        Play.Do("click girl_list_btn");
+        Assert.Contains("girl_name: " + girl.stage_name, Commands.Show());
+        Play.Do("click check_girl_in_girl_info_btn");
+        Assert.True(Globals.office_scene.girl_info.IsOpen());
+        Assert.Same(girl.girl_ref, Globals.office_scene.choosen_girl);
+    }
+
+    [Fact]
+    public void A_new_live_arrangement_is_set_and_reported_after_72_game_hours() {
+        GirlData girl = HireGirl("GirlArrange");
+        Play.Do("click arrange_live_btn");
+        Play.Do("wait 1");
+        PressOption(Globals.office_scene.arrange_live_program_wnd.voice_list, "serious");
+        Play.Do("click decide_program_btn");
+        Play.Do("wait 1");
+        Play.Do("click all_decided_btn");
+        Play.Do("wait 1");
+        Assert.Contains("voice_name: serious", Commands.Show());
+        Play.Do("click confirm_btn");
+        Play.Do("click click_continue_btn");
+        Assert.Equal(VoiceData.VoiceStyle.serious, girl.voices.current);
+        Assert.Contains(girl, Globals.self.wait_for_report_girls);
+        Assert.False(Globals.office_scene.arrange_live_program_wnd.IsOpen());
+
+        Play.Do("wait 75");
+        Assert.DoesNotContain(girl, Globals.self.wait_for_report_girls);
+        Assert.True(PlayerInfo.ArrangeHistoryList.is_arrange_contained(girl.generate_history()));
+        Assert.Contains("title: arrange_data_reported_title", Commands.Show());
+    }
+
+    [Fact]
+    public void An_arrangement_already_reported_needs_no_new_report() {
+        GirlData girl = HireGirl("GirlArrangeKnown");
+        Play.Do("click arrange_live_btn");
+        Play.Do("wait 1");
+        Play.Do("click decide_program_btn");
+        Play.Do("wait 1");
+        Play.Do("click all_decided_btn");
+        Play.Do("wait 1");
+        Play.Do("click confirm_btn");
+        Assert.DoesNotContain(girl, Globals.self.wait_for_report_girls);
+        Assert.False(Globals.office_scene.arrange_live_program_wnd.IsOpen());
+    }
+
+    [Fact]
+    public void Training_a_program_costs_cash_and_raises_its_level_when_the_time_is_over() {
+        GirlData girl = HireGirl("GirlTrain");
+        LiveProgramData talk = girl.live_programs.get_option_data_by_style(LiveProgramData.LiveProgram.talk);
+        float cost = talk.get_train_or_learn_cost();
+        Play.Do("click transfigure_btn");
+        Play.Do("wait 1");
+        Play.Do("click btn_dev");   // the first program of the list: talk
+        Play.Do("wait 1");
+        Play.Do("click confirm_btn");
+        Assert.Equal(50000 - cost, (float)Globals.self.cash_amount);
+        Assert.Equal(1, talk.level);
+
+        Play.Do("wait 1");
+        Play.Do("click confirm_btn");   // the ability-up pop-up
+        Play.Do("wait 5");
+        Assert.Equal(2, talk.level);
+        Assert.Contains("training_text: exercising_over_lv_up", Commands.Show());
+    }
+
+    [Fact]
+    public void Training_without_the_cash_is_refused() {
+        GirlData girl = HireGirl("GirlTrainPoor");
+        Globals.self.cash_amount = 100;
+        Play.Do("click transfigure_btn");
+        Play.Do("wait 1");
+        Play.Do("click btn_dev");
+        Play.Do("wait 1");
+        Play.Do("click confirm_btn");
+        Play.Do("wait 5");
+        Assert.Equal(100f, (float)Globals.self.cash_amount);
+        Assert.Equal(1, girl.live_programs.get_option_data_by_style(LiveProgramData.LiveProgram.talk).level);
+        Assert.DoesNotContain(girl, Globals.self.training_girls);
+    }
+
+    [Fact]
+    public void Snacks_cost_cash_then_rest_her_and_make_her_heavier() {
+        GirlData girl = HireGirl("GirlSnack");
+        GirlData.AttractiveAbilityData.LookData look = girl.attractive_ability_data.look_data;
+        float weight = look.weight;
+        girl.tired = 0.5f;
+        OpenSnackTab();
+        Play.Do("click btn_dev");   // the first snack
+        Play.Do("click amount_increase_btn");
+        Play.Do("click confirm_btn");
+        Assert.Equal(50000 - 2 * Globals.self.snack_list[0].get_price(), (float)Globals.self.cash_amount, 1);
+
+        Play.Do("key Escape");
+        Play.Do("wait 10");
+        Assert.True(look.weight > weight);
+        Assert.True(girl.tired < 0.5f);
+    }
+
+    [Fact]
+    public void A_girl_at_the_weight_limit_gets_no_snack() {
+        GirlData girl = HireGirl("GirlSnackLimit");
+        girl.attractive_ability_data.look_data.weight = 139.9f;
+        OpenSnackTab();
+        Play.Do("click btn_dev");
+        Play.Do("click amount_increase_btn");
+        Play.Do("click confirm_btn");
+        Play.Do("wait 5");
+        Assert.Equal(50000f, (float)Globals.self.cash_amount);
+        Assert.Equal(139.9f, girl.attractive_ability_data.look_data.weight);
+    }
+
+    [Fact]
+    public void Fitness_costs_cash_then_makes_her_thinner() {
+        GirlData girl = HireGirl("GirlFitness");
+        GirlData.AttractiveAbilityData.LookData look = girl.attractive_ability_data.look_data;
+        float weight = look.weight, waist = look.waist;
+        Train train = OpenSnackTab();
+        Press(train.snacks_options[Globals.self.snack_list.Count].btn_dev);   // the first fitness, after the snacks
+        Play.Do("wait 1");
+        Play.Do("click confirm_btn");
+        Assert.Equal(50000 - new Fitness(0).get_price(), (float)Globals.self.cash_amount, 1);
+
+        Play.Do("wait 10");
+        Assert.True(look.weight < weight);
+        Assert.True(look.waist < waist);
+    }
+
+    [Fact]
+    public void A_girl_at_the_thinness_limit_refuses_fitness() {
+        GirlData girl = HireGirl("GirlFitnessLimit");
+        girl.attractive_ability_data.look_data.waist = 55.1f;
+        Train train = OpenSnackTab();
+        Press(train.snacks_options[Globals.self.snack_list.Count].btn_dev);
+        Play.Do("wait 1");
+        Assert.Contains("title: refuse_fitness", Commands.Show());
+        Play.Do("click confirm_btn");
+        Play.Do("wait 5");
+        Assert.Equal(50000f, (float)Globals.self.cash_amount);
+        Assert.Equal(55.1f, girl.attractive_ability_data.look_data.waist);
+    }
+
+    [Fact]
+    public void New_shoes_cost_cash_and_are_worn_when_they_arrive() {
+        GirlData girl = HireGirl("GirlShoes");
+        Train train = OpenSnackTab();
+        Press(train.shoes_option.btn_dev);
+        Play.Do("wait 1");
+        Play.Do("click buy_btn");   // the first shoes that she does not wear
+        Play.Do("wait 1");
+        Play.Do("click confirm_btn");
+        ShoesData shoes = girl.shoes_datas.get_option_data_by_style(ShoesData.ShoesStyle.sport_shoes);
+        Assert.Equal(50000 - shoes.train_cost, (float)Globals.self.cash_amount, 1);
+        Assert.Equal(ShoesData.ShoesStyle.none_shoes, girl.shoes_datas.current);
+
+        Play.Do("wait 10");
+        Assert.Equal(ShoesData.ShoesStyle.sport_shoes, girl.shoes_datas.current);
+    }
+}

@@ -1,0 +1,60 @@
+using UnityEngine;
+using Xunit;
+
+// job 51: the pop-ups wait in the level controller's queue and are shown one at a time
+public class PopupTests {
+
+    static Window Current() {
+        return Globals.LevelController.pop_wnds_queue.get_current_pop_wnd();
+    }
+
+    [Fact]
+    public void Two_queued_pop_ups_appear_in_turn_and_closing_one_runs_its_close_function() {
+        OfficeScene office = Play.NewGame("PopupQueue");
+        SmallCommonWnd.open_check_finance_UI();
+        BigCommonWnd.open_new_target_UI("a new goal");
+        Play.Do("wait 1");
+        SmallCommonWnd first = (SmallCommonWnd)Current();
+        Assert.True(first.IsOpen());
+        Assert.Equal(2, office.wnd_list.Count);
+
+        Play.Do("click close_btn");
+        Assert.True(first == null);
+        Assert.True(office.finance_note.IsOpen());
+        Play.Do("wait 1");
+        BigCommonWnd second = (BigCommonWnd)Current();
+        Assert.True(second.IsOpen());
+        Assert.Equal("a new goal", second.target_feedback_UI.target_text.text);
+    }
+
+    // the confirm button runs the confirm function and the close button the close function, each alone
+    [Theory]
+    [InlineData(true, "confirmed")]
+    [InlineData(false, "closed")]
+    public void A_big_pop_up_runs_the_function_of_the_button_pressed(bool confirm, string result) {
+        OfficeScene office = Play.NewGame("PopupButtons");
+        string done = "";
+        BigCommonWnd.open_thank_boss_UI("title", "thanks", "respond", "data", null, null, () => done += "confirmed", () => done += "closed");
+        Play.Do("wait 1");
+        BigCommonWnd wnd = (BigCommonWnd)Current();
+        // pressed on the window itself: the thanks UI inside it has a button of its own named close_btn
+        (confirm ? wnd.confirm_btn : wnd.close_btn).onClick.Invoke();
+        Assert.Equal(result, done);
+        Assert.Null(Current());
+        Assert.Equal(1, office.wnd_list.Count);
+        Assert.True(office.pause_and_go_on_icon.interactable);
+    }
+
+    // a pop-up that waits for game time lifts the player's pause while it runs, and puts it back after
+    [Fact]
+    public void A_waiting_pop_up_lifts_the_space_pause_while_it_waits() {
+        OfficeScene office = Play.NewGame("PopupWait");
+        Play.Do("click pause_and_go_on_icon");
+        BigCommonWnd.open_wait_refresh_resumes_UI();
+        Play.Do("wait 1");
+        Assert.False(office.space_pausing);
+        Assert.True(office.pause_and_go_on_icon.interactable);
+        Play.Do("wait 3");
+        Assert.True(office.space_pausing);
+    }
+}
