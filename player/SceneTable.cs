@@ -244,8 +244,8 @@ public static class SceneTable {
         UnityEngine.Object.Destroy(train.transform.Find("wait_for_training_wnd").gameObject);
         // the snack pop-up's buttons of more and fewer snacks, on its amount bar; the shoes pop-up's option is a row of shoes
         WaitForSnack snack_UI = office.big_common_wnd.wait_for_snack_UI;
-        CopiedButton(snack_UI.amount_slidebar.transform, "amount_increase_btn", snack_UI, "AmountIncrease");
-        CopiedButton(snack_UI.amount_slidebar.transform, "amount_decrease_btn", snack_UI, "AmountDecrease");
+        InWindow<Button>(snack_UI.amount_slidebar.transform, "amount_increase_btn").onClick.AddPersistentListener(snack_UI.AmountIncrease);
+        InWindow<Button>(snack_UI.amount_slidebar.transform, "amount_decrease_btn").onClick.AddPersistentListener(snack_UI.AmountDecrease);
         Engine.Add<ShoesOptionUI>(office.small_common_wnd.exchange_shoes_UI.shoes_option_prefab);
         Engine.Add<TooltipMouseTrigger>(girl_info.fans_meeting_ui_btn.gameObject);
         // its buttons of the live jobs: collect the gifts, make news, clear the bad messages, her WeChat
@@ -266,8 +266,8 @@ public static class SceneTable {
         InWindow<MultiLanguageUIText>(gift_gain, "value");
         CollectGiftsUI collect_gifts_UI = office.small_common_wnd.collect_gifts_UI;
         Engine.Add<UIMover>(collect_gifts_UI.cash_incoming_prefab.gameObject);
-        CopiedButton(collect_gifts_UI.before_collect_panel.transform, "collect_btn", collect_gifts_UI, "Collect");
-        CopiedButton(collect_gifts_UI.after_collect_panel.transform, "collected_btn", office.small_common_wnd, "Close");
+        InWindow<Button>(collect_gifts_UI.before_collect_panel.transform, "collect_btn").onClick.AddPersistentListener(collect_gifts_UI.Collect);
+        InWindow<Button>(collect_gifts_UI.after_collect_panel.transform, "collected_btn").onClick.AddPersistentListener(office.small_common_wnd.Close);
 
         // the bad-public-opinion shooter: its bad and good messages, the tips of a hit and the hit's particles
         BadPublicOpinionShooterWnd shooter = office.bad_public_opinion_shooter_wnd;
@@ -288,8 +288,8 @@ public static class SceneTable {
 
         // the fans letter pop-up: return the fan's money, or ignore the fan
         FansLetterUI fans_letter_UI = office.small_common_wnd.fans_letter_UI;
-        Engine.Add<CopiedHandler>(fans_letter_UI.return_money_btn.gameObject).Set(fans_letter_UI, "return_gift");
-        CopiedButton(fans_letter_UI.transform, "ignore_fans_btn", fans_letter_UI, "ignore_fans");
+        fans_letter_UI.return_money_btn.onClick.AddPersistentListener(fans_letter_UI.return_gift);
+        InWindow<Button>(fans_letter_UI.transform, "ignore_fans_btn").onClick.AddPersistentListener(fans_letter_UI.ignore_fans);
 
         // the live-with window's row of a girl to choose: her name, fans, portrait and the choose button
         Transform live_with_girl = office.live_with_wnd.girl_prefab.transform;
@@ -381,21 +381,21 @@ public static class SceneTable {
         foreach (Component part in new Component[] { mgr_item.mgr_name, mgr_item.salary, mgr_item.fire_btn }) {
             part.transform.SetParent(mgr_item.hired_panel.transform, false);
         }
-        CopiedButton(mgr_item.hired_panel.transform, "rename_btn", mgr_item, "rename");
+        InWindow<Button>(mgr_item.hired_panel.transform, "rename_btn").onClick.AddPersistentListener(mgr_item.rename);
         // the pop-ups' own buttons, kept by each copy of the template
         RestDaysUI rest_days_UI = office.small_common_wnd.rest_days_UI;
-        Engine.Add<CopiedHandler>(rest_days_UI.confirm_btn.gameObject).Set(rest_days_UI, "Confirmed");
-        CopiedButton(rest_days_UI.transform, "increase_days_btn", rest_days_UI, "IncreaseDays");
-        CopiedButton(rest_days_UI.transform, "decrease_days_btn", rest_days_UI, "DecreaseDays");
-        CopiedButton(office.small_common_wnd.rename_girl_stage_name_UI.transform, "name_complete_btn", office.small_common_wnd.rename_girl_stage_name_UI, "NameComplete");
-        CopiedButton(office.small_common_wnd.rename_live_mgr_name_UI.transform, "name_complete_btn", office.small_common_wnd.rename_live_mgr_name_UI, "NameComplete");
+        rest_days_UI.confirm_btn.onClick.AddPersistentListener(rest_days_UI.Confirmed);
+        InWindow<Button>(rest_days_UI.transform, "increase_days_btn").onClick.AddPersistentListener(rest_days_UI.IncreaseDays);
+        InWindow<Button>(rest_days_UI.transform, "decrease_days_btn").onClick.AddPersistentListener(rest_days_UI.DecreaseDays);
+        InWindow<Button>(office.small_common_wnd.rename_girl_stage_name_UI.transform, "name_complete_btn").onClick.AddPersistentListener(office.small_common_wnd.rename_girl_stage_name_UI.NameComplete);
+        InWindow<Button>(office.small_common_wnd.rename_live_mgr_name_UI.transform, "name_complete_btn").onClick.AddPersistentListener(office.small_common_wnd.rename_live_mgr_name_UI.NameComplete);
         // the manager's hiring shows the big window's own confirm button (its text is the window's confirm_text)
         WaitHireLiveRoomMgr wait_hire = office.big_common_wnd.wait_hire_live_room_mgr_UI;
         wait_hire.confirm_btn.gameObject.SetActive(false);
         wait_hire.confirm_btn = office.big_common_wnd.confirm_btn;
         // the resigning girl's news closes her dialogue: she leaves (the window's Confirm is added by the code)
         LostGirlDialogueUI lost_girl = office.big_common_wnd.lost_girl_dialogue_UI;
-        Engine.Add<CopiedHandler>(lost_girl.close_news_btn.gameObject).Set(lost_girl, "Close");
+        lost_girl.close_news_btn.onClick.AddPersistentListener(lost_girl.Close);
 
         // the pop-ups' parts wait, inactive, in the templates that the openers copy
         foreach (Window template in new Window[] { office.big_common_wnd, office.small_common_wnd }) {
@@ -510,26 +510,5 @@ public static class SceneTable {
         GameObject point = new GameObject(name);
         point.tag = "way_point";
         point.transform.SetParent(parent.transform, false);
-    }
-
-    // a button of a template or prefab, calling target's method; each copy of it calls the copied target's
-    static void CopiedButton(Transform parent, string name, Component target, string method) {
-        Engine.Add<CopiedHandler>(InWindow<Button>(parent, name).gameObject).Set(target, method);
-    }
-}
-
-// a button's handler as a scene file keeps it (a persistent listener): Instantiate copies it with the button, pointing at
-// the copy of its target, and each copy adds its listener when it wakes
-public class CopiedHandler : MonoBehaviour {
-    public UnityEngine.Object target;
-    public string method;
-
-    public void Set(Component target, string method) {
-        this.target = target;
-        this.method = method;
-    }
-
-    void Awake() {
-        GetComponent<Button>().onClick.AddListener(() => target.GetType().GetMethod(method).Invoke(target, null));
     }
 }

@@ -321,10 +321,10 @@ namespace UnityEngine {
         }
 
         // A reference into the copied hierarchy points at the copy; lists and arrays are new, their items remapped;
-        // an event is new and has no listeners.
+        // an event is new, with the persistent calls on the copies and no runtime listeners.
         static object remap(object value, Dictionary<Object, Object> map) {
             if (value is Object o) return map.TryGetValue(o, out Object copy) ? copy : o;
-            if (value is UnityEventBase) return Activator.CreateInstance(value.GetType());
+            if (value is UnityEventBase e) return e.copy(target => remap(target, map));
             if (value is Array array && array.Rank == 1) {
                 Array copy = Array.CreateInstance(array.GetType().GetElementType(), array.Length);
                 for (int i = 0; i < array.Length; i++) copy.SetValue(remap(array.GetValue(i), map), i);
