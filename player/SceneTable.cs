@@ -335,8 +335,12 @@ public static class SceneTable {
         boss_ability_wnd.PUA_options = AbilityOptions(boss_ability_wnd, "PUA");
         boss_ability_wnd.ability_level_up_btn.onClick.AddListener(boss_ability_wnd.up_current_ability_level);
 
-        // the boss jail's backdrop fades in and out
-        Engine.Add<AlphaFadeUI>(office.small_common_wnd.boss_jail_UI.boss_jail_bg);
+        // the boss jail's backdrop fades in and out; the assistant's welcome back, with its button, waits in its panel
+        BossJailUI boss_jail_UI = office.small_common_wnd.boss_jail_UI;
+        Engine.Add<AlphaFadeUI>(boss_jail_UI.boss_jail_bg);
+        boss_jail_UI.assist_welcome_words.transform.SetParent(boss_jail_UI.assist_welcome_boss.transform, false);
+        boss_jail_UI.assist_welcome_confirm_btn.transform.SetParent(boss_jail_UI.assist_welcome_boss.transform, false);
+        boss_jail_UI.assist_welcome_confirm_btn.onClick.AddPersistentListener(boss_jail_UI.assist_welcome_confirm);
 
         // the ceremony: the notice's button leads to it; its skip and award-panel buttons; its nominations, rank rows,
         // the colours of the first three and its music
@@ -396,6 +400,23 @@ public static class SceneTable {
         // the resigning girl's news closes her dialogue: she leaves (the window's Confirm is added by the code)
         LostGirlDialogueUI lost_girl = office.big_common_wnd.lost_girl_dialogue_UI;
         lost_girl.close_news_btn.onClick.AddPersistentListener(lost_girl.Close);
+        // the thanks UI's own close button, which no code wires, named apart from the close button of its window
+        office.big_common_wnd.thank_boss_UI.close_btn.name = "thanks_close_btn";
+        // the bill's pop-ups: the overdue debt collected, the bankrupt's farewell (its button carries its words),
+        // the cost beyond the cash (its button too) and the loan, which can be refused
+        CollectDebtUI collect_debt_UI = office.small_common_wnd.collect_debt_UI;
+        collect_debt_UI.pay_debt_btn.onClick.AddPersistentListener(collect_debt_UI.pay_debt);
+        CannotPayUI cannot_pay_UI = office.small_common_wnd.cannot_pay_UI;
+        Button come_back_btn = InWindow<Button>(cannot_pay_UI.transform, "i_will_come_back_btn");
+        cannot_pay_UI.confirm_btn_text.transform.SetParent(come_back_btn.transform, false);
+        come_back_btn.onClick.AddPersistentListener(cannot_pay_UI.Confirm);
+        OverCostUI over_cost_UI = office.small_common_wnd.over_cost_UI;
+        Button frugal_btn = InWindow<Button>(over_cost_UI.transform, "i_will_be_frugal_btn");
+        over_cost_UI.confirm_btn_text.transform.SetParent(frugal_btn.transform, false);
+        frugal_btn.onClick.AddPersistentListener(over_cost_UI.confirm);
+        ReceiveDebtUI receive_debt_UI = office.small_common_wnd.receive_debt_UI;
+        receive_debt_UI.refuse_btn_text.transform.SetParent(receive_debt_UI.refuse_btn.transform, false);
+        receive_debt_UI.refuse_btn.onClick.AddPersistentListener(receive_debt_UI.Refuse);
 
         // the pop-ups' parts wait, inactive, in the templates that the openers copy
         foreach (Window template in new Window[] { office.big_common_wnd, office.small_common_wnd }) {

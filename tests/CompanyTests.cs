@@ -56,8 +56,7 @@ public class CompanyTests {
 
     [Fact]
     public void Enough_fans_raise_the_platform_level_and_new_platforms_are_offered() {
-        Play.NewGame("CompanyPlatformLevel");
-        GirlData girl = Hire();
+        GirlData girl = Play.Hire("CompanyPlatformLevel").girl_data;
         girl.fans_data.fans_count = 10001;
         List<PlatformData> before = new List<PlatformData>(Globals.self.current_available_platforms);
 
@@ -121,7 +120,7 @@ public class CompanyTests {
     // the jail's chance is drawn on the office's clock, so the tests open the jail window the way check_jail does
     static BossJailUI GoToJail(float fans, float cash) {
         Play.Do("wait 0.5");
-        Hire().fans_data.fans_count = fans;
+        Play.Hire().girl_data.fans_data.fans_count = fans;
         Globals.self.cash_amount = cash;
         SmallCommonWnd.open_boss_jail_UI();
         Play.Do("wait 1");
@@ -142,8 +141,7 @@ public class CompanyTests {
         Assert.Equal(0, Globals.self.cash_amount % 100);
         Assert.Equal(date.AddDays(1), Globals.self.date);
         Assert.True(jail.assist_welcome_boss.activeSelf);
-        // the welcome's button is wired in the window's prefab, which the stand-in's copy doesn't keep
-        jail.assist_welcome_confirm();
+        Play.Do("click assist_welcome_confirm_btn");
         Assert.Equal(1, Globals.self.boss_data.jail_times);
         Assert.True(office.top_label.activeSelf);
     }
@@ -240,14 +238,5 @@ public class CompanyTests {
         Assert.False(office.mainCanvas.gameObject.activeSelf);
         Play.Do("click close_btn");
         Assert.True(office.mainCanvas.gameObject.activeSelf);
-    }
-
-    // a girl hired through the recruit window, as the office's first streamer
-    static GirlData Hire() {
-        Play.Do("click recruit_btn");
-        Play.Do("click hire_btn");
-        Play.Do("wait 1");
-        Play.Do("click confirm_btn");
-        return Globals.self.GetHiredGirl();
     }
 }

@@ -18,13 +18,6 @@ public class EconomyTests {
         Assert.InRange(Hours(), rate * 0.9, rate * 1.1);
     }
 
-    static void HireAGirl() {
-        Play.Do("click recruit_btn");
-        Play.Do("click hire_btn");
-        Play.Do("wait 1");
-        Play.Do("click confirm_btn");
-    }
-
     // the month ends with so much cash (and debt): its pop-up is closed, and the bill waits to be paid
     static Finance MonthEnd(float cash, int debt = 0, int debt_month = 0) {
         Globals.self.cash_amount = cash;
@@ -38,7 +31,7 @@ public class EconomyTests {
 
     static T CurrentPopUp<T>() where T : Component {
         Play.Do("wait 1");
-        return Globals.LevelController.pop_wnds_queue.get_current_pop_wnd().GetComponentInChildren<T>();
+        return Play.PopUp().GetComponentInChildren<T>();
     }
 
     // job 5
@@ -84,9 +77,7 @@ public class EconomyTests {
     // job 6
     [Fact]
     public void A_hired_girl_gains_fans_and_gifts_as_time_runs() {
-        Play.NewGame("EconomyGirl");
-        HireAGirl();
-        GirlData girl = Globals.self.GetHiredGirl();
+        GirlData girl = Play.Hire("EconomyGirl").girl_data;
         Play.Do("wait 20");
         Assert.True(girl.fans_data.fans_count > 0);
         Assert.True(girl.get_gifts_gain_total_value(girl.gift_gain_list) > 0);
@@ -95,9 +86,7 @@ public class EconomyTests {
     // once a game second: too tired, she grows unhappy; her news exposure wears off
     [Fact]
     public void A_tired_girl_grows_unhappy_and_her_exposure_wears_off() {
-        Play.NewGame("EconomyTired");
-        HireAGirl();
-        GirlData girl = Globals.self.GetHiredGirl();
+        GirlData girl = Play.Hire("EconomyTired").girl_data;
         girl.tired = 0.8f;
         girl.exposure = 0.5f;
         girl.satisfaction = 1f;
@@ -111,7 +100,7 @@ public class EconomyTests {
     [Fact]
     public void Hiring_earns_boss_EXP_and_a_paid_bill_shows_its_cost_on_the_cash() {
         OfficeScene office = Play.NewGame("EconomyCash");
-        HireAGirl();
+        Play.Hire();
         Assert.Equal(BossExIncreaseDatas.hire_girl, Globals.self.boss_data.EXP);
         Assert.Equal(BossExIncreaseDatas.hire_girl.ToString(), office.EX_increase_tip.tip.text);
 
@@ -127,7 +116,7 @@ public class EconomyTests {
     public void Enough_EXP_levels_the_boss_up_with_an_ability_point() {
         OfficeScene office = Play.NewGame("EconomyLevel");
         Globals.self.boss_data.EXP = Globals.self.boss_data.EXP_need[1] - 1;
-        HireAGirl();
+        Play.Hire();
         Assert.Equal(2, Globals.self.boss_data.boss_level);
         Assert.Equal(BossExIncreaseDatas.hire_girl - 1, Globals.self.boss_data.EXP);
         Assert.Equal(1, Globals.self.boss_data.ability_point);
@@ -154,7 +143,7 @@ public class EconomyTests {
         Globals.self.cash_increase_during_month = 3000;
         Globals.self.date = new DateTime(2018, 1, 31, 23, 0, 0);
         Play.Do("wait 2");
-        SmallCommonWnd pop_up = (SmallCommonWnd)Globals.LevelController.pop_wnds_queue.get_current_pop_wnd();
+        SmallCommonWnd pop_up = (SmallCommonWnd)Play.PopUp();
         Assert.Equal(MultiLanguageTable.GetText("check_finance_title"), pop_up.title.text);
         Play.Do("click close_btn");
         Finance finance = office.finance_note;
@@ -170,9 +159,7 @@ public class EconomyTests {
 
     [Fact]
     public void The_salary_detail_lists_each_hired_girl() {
-        Play.NewGame("EconomySalary");
-        HireAGirl();
-        GirlData girl = Globals.self.GetHiredGirl();
+        GirlData girl = Play.Hire("EconomySalary").girl_data;
         Play.Do("click finance_btn");
         Play.Do("click salary");
         string shown = Commands.Show();
@@ -201,6 +188,21 @@ public class EconomyTests {
         Assert.Equal(0, Globals.self.debt_month);
         Assert.Equal(1000, (float)Globals.self.cash_amount);
         Assert.DoesNotContain("clear_debt", Globals.self.targets);
+    }
+
+    [Fact]
+    public void A_refused_loan_takes_no_debt_and_leaves_the_bill_unpaid() {
+        Play.NewGame("EconomyLoanRefused");
+        Finance finance = MonthEnd(1000);
+        Play.Do("click pay_btn");
+        Play.Do("wait 1");
+        Play.Do("click confirm_btn");
+        Play.Do("click refuse_btn");
+        Assert.Null(Play.PopUp());
+        Assert.Equal(0, Globals.self.debt_cash);
+        Assert.Equal(1000, (float)Globals.self.cash_amount);
+        Assert.DoesNotContain("clear_debt", Globals.self.targets);
+        Assert.True(finance.IsOpen());
     }
 
     [Fact]
@@ -239,7 +241,7 @@ public class EconomyTests {
         Play.Do("click pay_btn");
         CollectDebtUI collect = CurrentPopUp<CollectDebtUI>();
         Assert.True(collect.gameObject.activeSelf);
-        collect.pay_debt();   // its button's scene wiring is not copied with the pop-up
+        Play.Do("click pay_debt_btn");
         Assert.Equal(0, Globals.self.debt_cash);
         Assert.Equal(50000 - fees, (float)Globals.self.cash_amount);
     }
@@ -253,7 +255,7 @@ public class EconomyTests {
         Play.Do("click pay_btn");
         CannotPayUI cannot_pay = CurrentPopUp<CannotPayUI>();
         Assert.True(cannot_pay.gameObject.activeSelf);
-        cannot_pay.Confirm();   // its button's scene wiring is not copied with the pop-up
+        Play.Do("click i_will_come_back_btn");
         Play.Do("wait 3");
         Assert.Equal("Title", SceneManager.GetActiveScene().name);
         Assert.Equal(losses + 1, GameEndingData.loser_times);

@@ -5,24 +5,6 @@ using Xunit;
 // the care of a hired girl (JOBS.md 21 to 27): her backdrop, salary, rest days, contract, stage name, live-room managers
 public class GirlCareTests {
 
-    // a new company hires the first resume in the Recruit window, and she walks to her desk
-    static GirlData Hire(string company) {
-        Play.NewGame(company);
-        Play.Do("click recruit_btn");
-        Play.Do("click hire_btn");
-        Play.Do("wait 1");
-        Play.Do("click confirm_btn");
-        Play.Do("wait 3");
-        return Globals.self.GetHiredGirl();
-    }
-
-    // the boss clicks her, and her girl info opens
-    static GirlData Choose(GirlData girl) {
-        Play.Do("click " + girl.girl_ref.name);
-        Assert.True(Globals.office_scene.girl_info.IsOpen());
-        return girl;
-    }
-
     static float Cash() {
         return (float)Globals.self.cash_amount;
     }
@@ -37,7 +19,7 @@ public class GirlCareTests {
 
     [Fact]
     public void Job21_the_boss_exchanges_her_background_board() {
-        GirlData girl = Choose(Hire("CareBoard"));
+        GirlData girl = Play.Choose(Play.Hire("CareBoard")).girl_data;
         var boards = girl.room_data_ref.bg_board_datas;
         BackgroundBoard.BackgroundBoardStyle before = boards.current;
         Play.Do("click transfigure_btn");
@@ -58,7 +40,7 @@ public class GirlCareTests {
 
     [Fact]
     public void Job22_the_boss_raises_her_salary_and_gives_her_a_bonus() {
-        GirlData girl = Choose(Hire("CareSalary"));
+        GirlData girl = Play.Choose(Play.Hire("CareSalary")).girl_data;
         int salary = girl.salary;
         Play.Do("click salary_btn");
         Play.Do("click raise_salary_btn");
@@ -75,12 +57,12 @@ public class GirlCareTests {
 
     [Fact]
     public void Job22_she_asks_for_a_raise_after_earning_five_salaries_and_a_refusal_costs_her_satisfaction() {
-        GirlData girl = Hire("CareAsked");
+        GirlData girl = Play.Hire("CareAsked").girl_data;
         GiftGain gain = girl.gift_gain_list[0];
         gain.count = (int)Math.Ceiling(5f * girl.salary / gain.data_ref.value);
         int earned = gain.count * gain.data_ref.value;
         int lowest = girl.lowest_salary;
-        Choose(girl);
+        Play.Choose(girl.girl_ref);
         Play.Do("click collect_gifts_btn");
         Play.Do("click collect_btn");
         Play.Do("click collected_btn");
@@ -92,7 +74,7 @@ public class GirlCareTests {
 
     [Fact]
     public void Job23_an_underpaid_girl_asks_for_her_salary_at_midnight_and_is_paid() {
-        GirlData girl = Hire("CareUnderpaid");
+        GirlData girl = Play.Hire("CareUnderpaid").girl_data;
         Underpaid(girl);
         float cash = Cash();
         Play.Do("click confirm_btn");
@@ -102,7 +84,7 @@ public class GirlCareTests {
 
     [Fact]
     public void Job23_an_underpaid_girl_refused_resigns_when_her_days_to_leave_are_over() {
-        GirlData girl = Hire("CareResign");
+        GirlData girl = Play.Hire("CareResign").girl_data;
         Underpaid(girl);
         Play.Do("click refuse_btn");
         Assert.InRange(girl.days_to_leave, 3, 6);
@@ -119,7 +101,7 @@ public class GirlCareTests {
 
     [Fact]
     public void Job24_she_rests_for_the_days_chosen_and_comes_back_rested() {
-        GirlData girl = Choose(Hire("CareRest"));
+        GirlData girl = Play.Choose(Play.Hire("CareRest")).girl_data;
         girl.tired = 0.8f;
         Play.Do("click rest_days_btn");
         Play.Do("click increase_days_btn");
@@ -138,7 +120,7 @@ public class GirlCareTests {
     [InlineData("increase_days_btn", 10, 7)]
     [InlineData("decrease_days_btn", 1, 1)]
     public void Job24_her_rest_lasts_one_to_seven_days(string button, int clicks, int days) {
-        GirlData girl = Choose(Hire("CareRest_" + button));
+        GirlData girl = Play.Choose(Play.Hire("CareRest_" + button)).girl_data;
         Play.Do("click rest_days_btn");
         for (int i = 0; i < clicks; i++) {
             Play.Do("click " + button);
@@ -149,7 +131,7 @@ public class GirlCareTests {
 
     [Fact]
     public void Job25_the_boss_ends_her_contract() {
-        GirlData girl = Choose(Hire("CareFire"));
+        GirlData girl = Play.Choose(Play.Hire("CareFire")).girl_data;
         Room room = girl.girl_ref.room;
         Play.Do("click fire_girl_btn");
         Play.Do("click sure_to_fire_girl_btn");
@@ -162,7 +144,7 @@ public class GirlCareTests {
 
     [Fact]
     public void Job26_the_boss_renames_her_stage_name() {
-        GirlData girl = Choose(Hire("CareRename"));
+        GirlData girl = Play.Choose(Play.Hire("CareRename")).girl_data;
         Play.Do("click girl_stage_name_text");
         Play.Do("type msg Lily");
         Play.Do("click name_complete_btn");
@@ -171,7 +153,7 @@ public class GirlCareTests {
 
     [Fact]
     public void Job26_a_stage_name_takes_seven_characters_without_separators() {
-        GirlData girl = Choose(Hire("CareRenameChars"));
+        GirlData girl = Play.Choose(Play.Hire("CareRenameChars")).girl_data;
         Play.Do("click girl_stage_name_text");
         Play.Do("type msg Li_ly+Rose&Mary");
         Play.Do("click name_complete_btn");
@@ -180,7 +162,7 @@ public class GirlCareTests {
 
     [Fact]
     public void Job26_an_empty_stage_name_is_refused() {
-        GirlData girl = Choose(Hire("CareRenameEmpty"));
+        GirlData girl = Play.Choose(Play.Hire("CareRenameEmpty")).girl_data;
         string name = girl.stage_name;
         Play.Do("click girl_stage_name_text");
         Play.Do("type msg");
@@ -190,7 +172,7 @@ public class GirlCareTests {
 
     [Fact]
     public void Job27_the_boss_hires_renames_and_fires_a_live_room_manager() {
-        GirlData girl = Choose(Hire("CareMgr"));
+        GirlData girl = Play.Choose(Play.Hire("CareMgr")).girl_data;
         Play.Do("click live_room_mgr_btn");
         Play.Do("click hire_btn");
         Play.Do("wait 3");
@@ -211,7 +193,7 @@ public class GirlCareTests {
 
     [Fact]
     public void Job27_a_manager_is_not_fired_without_the_cash_for_his_salary() {
-        GirlData girl = Choose(Hire("CareMgrPoor"));
+        GirlData girl = Play.Choose(Play.Hire("CareMgrPoor")).girl_data;
         Play.Do("click live_room_mgr_btn");
         Play.Do("click hire_btn");
         Play.Do("wait 3");

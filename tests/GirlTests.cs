@@ -7,22 +7,6 @@ using Xunit;
 // jobs 13 to 20: recruit a girl, her info panel, the girl list, her live program, train, snack, fitness and shoes
 public class GirlTests {
 
-    // a new company that hires the first girl of the Recruit window and chooses her once she is in her room
-    static GirlData HireGirl(string company) {
-        Play.NewGame(company);
-        Play.Do("click recruit_btn");
-        Play.Do("click hire_btn");
-        Play.Do("wait 1");
-        Play.Do("click confirm_btn");
-        GirlData girl = Globals.self.GetHiredGirlList().Single();
-        for (int i = 0; i < 30 && girl.girl_ref.work_off; i++) {
-            Play.Do("wait 1");
-        }
-        Play.Do("click " + girl.index_id);
-        Play.Do("wait 1");
-        return girl;
-    }
-
     // the train window of the chosen girl, on its snack tab (snacks, fitness and shoes)
     static Train OpenSnackTab() {
         Play.Do("click transfigure_btn");
@@ -62,7 +46,7 @@ public class GirlTests {
 
     [Fact]
     public void Touching_a_girl_in_her_room_opens_her_info() {
-        GirlData girl = HireGirl("GirlInfo");
+        GirlData girl = Play.Choose(Play.Hire("GirlInfo")).girl_data;
         GirlInfo info = Globals.office_scene.girl_info;
         Assert.True(info.IsOpen());
         Assert.Same(girl.girl_ref, info.girl_ref);
@@ -72,7 +56,7 @@ public class GirlTests {
 
     [Fact]
     public void The_girl_list_has_a_row_for_each_hired_girl_that_opens_her_info() {
-        GirlData girl = HireGirl("GirlList");
+        GirlData girl = Play.Choose(Play.Hire("GirlList")).girl_data;
         Play.Do("key Escape");
         Play.Do("click girl_list_btn");
         Assert.Contains("girl_name: " + girl.stage_name, Commands.Show());
@@ -83,7 +67,7 @@ public class GirlTests {
 
     [Fact]
     public void A_new_live_arrangement_is_set_and_reported_after_72_game_hours() {
-        GirlData girl = HireGirl("GirlArrange");
+        GirlData girl = Play.Choose(Play.Hire("GirlArrange")).girl_data;
         Play.Do("click arrange_live_btn");
         Play.Do("wait 1");
         PressOption(Globals.office_scene.arrange_live_program_wnd.voice_list, "serious");
@@ -106,7 +90,7 @@ public class GirlTests {
 
     [Fact]
     public void An_arrangement_already_reported_needs_no_new_report() {
-        GirlData girl = HireGirl("GirlArrangeKnown");
+        GirlData girl = Play.Choose(Play.Hire("GirlArrangeKnown")).girl_data;
         Play.Do("click arrange_live_btn");
         Play.Do("wait 1");
         Play.Do("click decide_program_btn");
@@ -120,7 +104,7 @@ public class GirlTests {
 
     [Fact]
     public void Training_a_program_costs_cash_and_raises_its_level_when_the_time_is_over() {
-        GirlData girl = HireGirl("GirlTrain");
+        GirlData girl = Play.Choose(Play.Hire("GirlTrain")).girl_data;
         LiveProgramData talk = girl.live_programs.get_option_data_by_style(LiveProgramData.LiveProgram.talk);
         float cost = talk.get_train_or_learn_cost();
         Play.Do("click transfigure_btn");
@@ -140,7 +124,7 @@ public class GirlTests {
 
     [Fact]
     public void Training_without_the_cash_is_refused() {
-        GirlData girl = HireGirl("GirlTrainPoor");
+        GirlData girl = Play.Choose(Play.Hire("GirlTrainPoor")).girl_data;
         Globals.self.cash_amount = 100;
         Play.Do("click transfigure_btn");
         Play.Do("wait 1");
@@ -155,7 +139,7 @@ public class GirlTests {
 
     [Fact]
     public void Snacks_cost_cash_then_rest_her_and_make_her_heavier() {
-        GirlData girl = HireGirl("GirlSnack");
+        GirlData girl = Play.Choose(Play.Hire("GirlSnack")).girl_data;
         GirlData.AttractiveAbilityData.LookData look = girl.attractive_ability_data.look_data;
         float weight = look.weight;
         girl.tired = 0.5f;
@@ -173,7 +157,7 @@ public class GirlTests {
 
     [Fact]
     public void A_girl_at_the_weight_limit_gets_no_snack() {
-        GirlData girl = HireGirl("GirlSnackLimit");
+        GirlData girl = Play.Choose(Play.Hire("GirlSnackLimit")).girl_data;
         girl.attractive_ability_data.look_data.weight = 139.9f;
         OpenSnackTab();
         Play.Do("click btn_dev");
@@ -186,7 +170,7 @@ public class GirlTests {
 
     [Fact]
     public void Fitness_costs_cash_then_makes_her_thinner() {
-        GirlData girl = HireGirl("GirlFitness");
+        GirlData girl = Play.Choose(Play.Hire("GirlFitness")).girl_data;
         GirlData.AttractiveAbilityData.LookData look = girl.attractive_ability_data.look_data;
         float weight = look.weight, waist = look.waist;
         Train train = OpenSnackTab();
@@ -202,7 +186,7 @@ public class GirlTests {
 
     [Fact]
     public void A_girl_at_the_thinness_limit_refuses_fitness() {
-        GirlData girl = HireGirl("GirlFitnessLimit");
+        GirlData girl = Play.Choose(Play.Hire("GirlFitnessLimit")).girl_data;
         girl.attractive_ability_data.look_data.waist = 55.1f;
         Train train = OpenSnackTab();
         Press(train.snacks_options[Globals.self.snack_list.Count].btn_dev);
@@ -216,7 +200,7 @@ public class GirlTests {
 
     [Fact]
     public void New_shoes_cost_cash_and_are_worn_when_they_arrive() {
-        GirlData girl = HireGirl("GirlShoes");
+        GirlData girl = Play.Choose(Play.Hire("GirlShoes")).girl_data;
         Train train = OpenSnackTab();
         Press(train.shoes_option.btn_dev);
         Play.Do("wait 1");

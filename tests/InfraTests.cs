@@ -98,12 +98,7 @@ public class InfraTests {
     // job 50: the BGM is muted while the nearest hired girl dances live, and heard again when she stops
     [Fact]
     public void The_BGM_is_muted_near_a_girl_whose_live_program_has_music() {
-        Play.NewGame("InfraBgmMute");
-        Play.Do("click recruit_btn");
-        Play.Do("click hire_btn");
-        Play.Do("wait 1");
-        Play.Do("click confirm_btn");
-        GirlData girl = Globals.self.GetHiredGirl();
+        GirlData girl = Play.Hire("InfraBgmMute").girl_data;
         girl.live_programs.set_current(LiveProgramData.LiveProgram.dance);   // as an arranged program would (job 16)
         Play.Do("wait 0.1");
         Assert.True(Globals.bgm_player.audioSource.mute);

@@ -5,28 +5,17 @@ using Xunit;
 
 // the live jobs (JOBS.md 28-37): gifts, news, punishment, live-with, the shooter, fans letters, random events
 public class LiveTests {
-    // hires the first resume through the Recruit window and waits until she sits in her room
-    static Girl Hire() {
-        Play.Do("click recruit_btn");
-        Play.Do("click hire_btn");
-        Play.Do("wait 1");
-        Play.Do("click confirm_btn");
-        Play.Do("wait 5");
-        return Globals.self.GetHiredGirlList().Last().girl_ref;
-    }
-
     static T Shown<T>() where T : Component {
         return Commands.Active<T>().Single();
     }
 
     [Fact]
     public void Collecting_a_girls_gifts_turns_their_value_into_cash() {
-        Play.NewGame("LiveCollect");
-        Girl girl = Hire();
+        Girl girl = Play.Hire("LiveCollect");
         GiftGain roses = girl.girl_data.gift_gain_list[0];
         roses.count = 10;                                  // what her fans sent (she has none yet to send more)
         double cash = Globals.self.cash_amount;
-        Play.Do("click " + girl.name);
+        Play.Choose(girl);
         Play.Do("click collect_gifts_btn");
         Play.Do("click collect_btn");
         Assert.Equal(cash + 10 * roses.data_ref.value, (double)Globals.self.cash_amount, 1);
@@ -53,12 +42,11 @@ public class LiveTests {
 
     [Fact]
     public void Making_entertainment_news_charges_its_price_and_exposes_the_girl_when_the_news_is_out() {
-        Play.NewGame("LiveNews");
-        Girl girl = Hire();
+        Girl girl = Play.Hire("LiveNews");
         Globals.self.sign_new_platform(Globals.self.current_available_platforms[0]);
         ExposureData news = girl.girl_data.exposure_datas[0];
         double cash = Globals.self.cash_amount;
-        Play.Do("click " + girl.name);
+        Play.Choose(girl);
         Play.Do("click make_news_btn");
         Play.Do("click EntertainmentNews_btn");
         Assert.Equal(cash - news.GetPrice(), (double)Globals.self.cash_amount, 1);
@@ -72,7 +60,7 @@ public class LiveTests {
     [Fact]
     public void Accepting_the_punishment_pays_the_fee_and_two_salaries_and_ends_her_exposure() {
         OfficeScene office = Play.NewGame("LivePunish");
-        Girl girl = Hire();
+        Girl girl = Play.Hire();
         girl.girl_data.exposure = 0.5f;
         double cash = Globals.self.cash_amount;
         office.Punish(girl.girl_data);                      // the platform's forced split: no caller in src
@@ -86,10 +74,10 @@ public class LiveTests {
     [Fact]
     public void Shooting_the_bad_messages_lowers_her_bad_public_opinion_until_all_are_cleared() {
         OfficeScene office = Play.NewGame("LiveShooter");
-        Girl girl = Hire();
+        Girl girl = Play.Hire();
         GirlData.BadPublicOpinionData opinion = girl.girl_data.bad_public_opinion_data;
         opinion.index = 0.02f;
-        Play.Do("click " + girl.name);
+        Play.Choose(girl);
         Play.Do("click bad_public_opinion_shooter_btn");
         BadPublicOpinionShooterWnd shooter = office.bad_public_opinion_shooter_wnd;
         Play.Do("wait 8");
@@ -112,8 +100,7 @@ public class LiveTests {
 
     [Fact]
     public void A_fans_letter_comes_with_more_fans_and_returning_the_gift_pays_the_fan_back() {
-        Play.NewGame("LiveFansLetter");
-        Girl girl = Hire();
+        Girl girl = Play.Hire("LiveFansLetter");
         Globals.self.assist_idx = PlayerInfo.AssistTutorial.over;   // past the first goal of cash
         Globals.self.cash_amount = 1e6f;
         Globals.self.fans_send_letter_times = 1;
@@ -129,8 +116,7 @@ public class LiveTests {
 
     [Fact]
     public void A_random_event_happens_to_a_girl_with_enough_fans_when_its_time_comes() {
-        Play.NewGame("LiveRandomEvent");
-        Girl girl = Hire();
+        Girl girl = Play.Hire("LiveRandomEvent");
         GirlData data = girl.girl_data;
         Globals.self.platform_level = 2;                    // 40000 fans: no platform level-up yet
         data.fans_data.fans_list[data.fans_data.fans_list.Keys.First()] = 40000;
@@ -147,8 +133,8 @@ public class LiveTests {
     [Fact]
     public void On_her_birthday_a_girl_goes_live_with_another_and_their_gifts_are_collected_together() {
         OfficeScene office = Play.NewGame("LiveWith");
-        Girl host = Hire();
-        Girl other = Hire();
+        Girl host = Play.Hire();
+        Girl other = Play.Hire();
         Globals.self.assist_idx = PlayerInfo.AssistTutorial.over;   // past the first goal of cash
         DateTime tomorrow = Globals.self.date.AddDays(1);
         host.girl_data.birthday[0] = tomorrow.Month;
@@ -182,7 +168,7 @@ public class LiveTests {
     [Fact]
     public void A_punishment_that_cash_cannot_pay_on_top_of_a_debt_is_left_unpaid_and_closed() {
         OfficeScene office = Play.NewGame("LivePunishBroke");
-        Girl girl = Hire();
+        Girl girl = Play.Hire();
         Globals.self.cash_amount = 100;
         Globals.self.debt_cash = 10000;
         office.Punish(girl.girl_data);
@@ -195,8 +181,7 @@ public class LiveTests {
 
     [Fact]
     public void A_fans_gift_is_not_returned_without_the_cash() {
-        Play.NewGame("LiveFansLetterNoCash");
-        Girl girl = Hire();
+        Girl girl = Play.Hire("LiveFansLetterNoCash");
         Globals.self.fans_send_letter_times = 1;
         girl.girl_data.fans_data.fans_count = 2.5f * Globals.self.fans_send_letter_need_girl_fans_count_base;
         Play.Do("wait 1");

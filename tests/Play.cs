@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -26,5 +27,37 @@ public static class Play {
         Do("wait 1");
         Do("click click_continue_btn");
         return Globals.office_scene;
+    }
+
+    // a new company that hires the first resume of the Recruit window
+    public static Girl Hire(string company) {
+        NewGame(company);
+        return Hire();
+    }
+
+    // the first resume of the Recruit window hired into the running office: she thanks the boss and walks to her desk
+    public static Girl Hire() {
+        Do("click recruit_btn");
+        Do("click hire_btn");
+        Do("wait 1");
+        Do("click confirm_btn");
+        Girl girl = Globals.self.GetHiredGirlList().Last().girl_ref;
+        for (int i = 0; i < 30 && girl.work_off; i++) {
+            Do("wait 1");
+        }
+        return girl;
+    }
+
+    // the boss touches the girl in her room, and her girl info opens and shows her
+    public static Girl Choose(Girl girl) {
+        Do("click " + girl.name);
+        Assert.True(Globals.office_scene.girl_info.IsOpen());
+        Do("wait 1");
+        return girl;
+    }
+
+    // the pop-up that the level controller's queue shows now
+    public static Window PopUp() {
+        return Globals.LevelController.pop_wnds_queue.get_current_pop_wnd();
     }
 }

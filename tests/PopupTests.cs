@@ -4,17 +4,13 @@ using Xunit;
 // job 51: the pop-ups wait in the level controller's queue and are shown one at a time
 public class PopupTests {
 
-    static Window Current() {
-        return Globals.LevelController.pop_wnds_queue.get_current_pop_wnd();
-    }
-
     [Fact]
     public void Two_queued_pop_ups_appear_in_turn_and_closing_one_runs_its_close_function() {
         OfficeScene office = Play.NewGame("PopupQueue");
         SmallCommonWnd.open_check_finance_UI();
         BigCommonWnd.open_new_target_UI("a new goal");
         Play.Do("wait 1");
-        SmallCommonWnd first = (SmallCommonWnd)Current();
+        SmallCommonWnd first = (SmallCommonWnd)Play.PopUp();
         Assert.True(first.IsOpen());
         Assert.Equal(2, office.wnd_list.Count);
 
@@ -22,7 +18,7 @@ public class PopupTests {
         Assert.True(first == null);
         Assert.True(office.finance_note.IsOpen());
         Play.Do("wait 1");
-        BigCommonWnd second = (BigCommonWnd)Current();
+        BigCommonWnd second = (BigCommonWnd)Play.PopUp();
         Assert.True(second.IsOpen());
         Assert.Equal("a new goal", second.target_feedback_UI.target_text.text);
     }
@@ -36,11 +32,10 @@ public class PopupTests {
         string done = "";
         BigCommonWnd.open_thank_boss_UI("title", "thanks", "respond", "data", null, null, () => done += "confirmed", () => done += "closed");
         Play.Do("wait 1");
-        BigCommonWnd wnd = (BigCommonWnd)Current();
-        // pressed on the window itself: the thanks UI inside it has a button of its own named close_btn
-        (confirm ? wnd.confirm_btn : wnd.close_btn).onClick.Invoke();
+        Assert.True(Assert.IsType<BigCommonWnd>(Play.PopUp()).IsOpen());
+        Play.Do(confirm ? "click confirm_btn" : "click close_btn");
         Assert.Equal(result, done);
-        Assert.Null(Current());
+        Assert.Null(Play.PopUp());
         Assert.Equal(1, office.wnd_list.Count);
         Assert.True(office.pause_and_go_on_icon.interactable);
     }
