@@ -143,16 +143,7 @@ public class GirlCareTests {
     }
 
     [Fact]
-    public void Job26_the_boss_renames_her_stage_name() {
-        GirlData girl = Play.Choose(Play.Hire("CareRename")).girl_data;
-        Play.Do("click girl_stage_name_text");
-        Play.Do("type msg Lily");
-        Play.Do("click name_complete_btn");
-        Assert.Equal("Lily", girl.stage_name);
-    }
-
-    [Fact]
-    public void Job26_a_stage_name_takes_seven_characters_without_separators() {
+    public void Job26_the_boss_renames_her_stage_name_in_seven_characters_without_separators() {
         GirlData girl = Play.Choose(Play.Hire("CareRenameChars")).girl_data;
         Play.Do("click girl_stage_name_text");
         Play.Do("type msg Li_ly+Rose&Mary");
