@@ -45,7 +45,7 @@ public class CompanyTests {
 
         Play.Do("click refresh_btn");
         Play.Do("wait 1");
-        Assert.Contains("look_for_platform", Commands.Show());
+        Assert.Contains(MultiLanguageTable.GetText("look_for_platform"), Commands.Show());
         Play.Do("wait 4");
 
         Assert.Equal(cash - 200, Globals.self.cash_amount, 0);

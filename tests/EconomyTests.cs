@@ -78,7 +78,10 @@ public class EconomyTests {
     [Fact]
     public void A_hired_girl_gains_fans_and_gifts_as_time_runs() {
         GirlData girl = Play.Hire("EconomyGirl").girl_data;
-        Play.Do("wait 20");
+        // a gift comes by chance, about one time in ten each gift gap
+        for (int i = 0; i < 40 && girl.get_gifts_gain_total_value(girl.gift_gain_list) == 0; i++) {
+            Play.Do("wait 5");
+        }
         Assert.True(girl.fans_data.fans_count > 0);
         Assert.True(girl.get_gifts_gain_total_value(girl.gift_gain_list) > 0);
     }

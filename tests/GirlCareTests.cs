@@ -35,7 +35,7 @@ public class GirlCareTests {
         Assert.NotEqual(BackgroundBoard.BackgroundBoardStyle.none_bg_board, boards.current);
         Assert.Equal(cash - boards.get_current_option_data().price, Cash());
         Assert.Equal(1, girl.self_facilities.get_option_data_by_style(FacilityData.Facility.background_board).level);
-        Assert.Contains("new_bg_board_arrived", Commands.Show());
+        Assert.Contains(MultiLanguageTable.GetText("new_bg_board_arrived"), Commands.Show());
     }
 
     [Fact]

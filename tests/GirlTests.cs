@@ -30,7 +30,7 @@ public class GirlTests {
     public void Recruit_hires_a_girl_into_a_free_room_after_her_thanks() {
         Play.NewGame("GirlRecruit");
         Play.Do("click recruit_btn");
-        Assert.Contains("assistant_text: recruit_intro", Commands.Show());
+        Assert.Contains("assistant_text: " + MultiLanguageTable.GetText("recruit_intro"), Commands.Show());
         Play.Do("click hire_btn");
         Play.Do("wait 1");
         Assert.Contains("thank_words: thank-for-hiring", Commands.Show());
@@ -85,7 +85,7 @@ public class GirlTests {
         Play.Do("wait 75");
         Assert.DoesNotContain(girl, Globals.self.wait_for_report_girls);
         Assert.True(PlayerInfo.ArrangeHistoryList.is_arrange_contained(girl.generate_history()));
-        Assert.Contains("title: arrange_data_reported_title", Commands.Show());
+        Assert.Contains("title: " + MultiLanguageTable.GetText("arrange_data_reported_title"), Commands.Show());
     }
 
     [Fact]
@@ -119,7 +119,7 @@ public class GirlTests {
         Play.Do("click confirm_btn");   // the ability-up pop-up
         Play.Do("wait 5");
         Assert.Equal(2, talk.level);
-        Assert.Contains("training_text: exercising_over_lv_up", Commands.Show());
+        Assert.Contains("training_text: " + MultiLanguageTable.GetText("exercising_over_lv_up", MultiLanguageTable.GetText(talk.program.ToString()), MultiLanguageTable.GetText(talk.level.ToString())), Commands.Show());
     }
 
     [Fact]

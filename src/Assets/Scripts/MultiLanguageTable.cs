@@ -32,7 +32,6 @@ public partial class MultiLanguageTable
         add_ability_skilled_tooltip_lines();
         add_girl_live_lines();
         add_furniture_lines();
-        // the office clock: year, month, day, hour
-        table.Add("date", new string[] { "{0}年{1}月{2}日 {3}时", "{1}/{2}/{0} {3}:00", "{0}年{1}月{2}日 {3}時", "{0}年{1}月{2}日 {3}時", "{2}/{1}/{0} {3}:00" });
+        add_ui_lines();
     }
 }
