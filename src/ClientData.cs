@@ -119,7 +119,7 @@ public class ClientData : ActorData
         {
             if (Globals.self.IsNewsHappened("dad_sell_daughter_news_0")) {
                 Globals.languageTable.SetText(news_ui.news_title, "dad_sell_daughter_news_0");
-                Globals.languageTable.SetText(news_ui.news_main_text, "dad_sell_daughter_news_0_description");
+                Globals.languageTable.SetText(news_ui.news_main_text, "dad_sell_daughter_description_0");
                 Globals.self.NewsHappened("dad_sell_daughter_news_0");
 			}
         }

@@ -2667,13 +2667,6 @@ public partial class MultiLanguageTable
 			string.Empty,
 			string.Empty
 		});
-		table.Add("dad_sell_daughter_news_0_description", new string[] {
-			"一位父亲以4万元卖掉了4岁的亲生女儿，一周内挥霍3万多元打赏女主播。",
-			"A father sold his 4-year-old daughter for 40,000 and spent over 30,000 tipping a female streamer within a week.",
-			"一位父親以4萬元賣掉了4歲的親生女兒，一週內揮霍3萬多元打賞女主播。",
-			string.Empty,
-			string.Empty
-		});
 		table.Add("beautyDec", new string[] {
 			"美观度+{0}",
 			"Beauty +{0}",
