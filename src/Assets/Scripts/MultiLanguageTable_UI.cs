@@ -2786,5 +2786,600 @@ public partial class MultiLanguageTable
 			string.Empty,
 			string.Empty
 		});
+		// the news of NewsPop: {0} the girl's stage name, {1} the platform she signed with
+		table.Add("entertainment-news-title-0", new string[] {
+			"{0}深夜现身{1}直播间，神秘笑容引热议",
+			"{0} Pops Up Late at Night on {1}; Her Mystery Smile Sets Tongues Wagging",
+			"{0}深夜現身{1}直播間，神祕笑容引熱議",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("entertainment-news-main-text-0", new string[] {
+			"昨晚{0}在{1}的直播中突然露出神秘微笑，弹幕瞬间刷屏。有网友猜测她即将公布重大消息。",
+			"Last night {0} flashed a mysterious smile on her {1} stream and the chat exploded. Some viewers guess big news is on the way.",
+			"昨晚{0}在{1}的直播中突然露出神祕微笑，彈幕瞬間刷屏。有網友猜測她即將公佈重大消息。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("entertainment-news-title-1", new string[] {
+			"{0}素颜出镜，{1}网友直呼认不出",
+			"{0} Goes Makeup-Free; {1} Viewers Can't Recognize Her",
+			"{0}素顏出鏡，{1}網友直呼認不出",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("entertainment-news-main-text-1", new string[] {
+			"{0}今天在{1}素颜开播，与平时判若两人。粉丝们却纷纷表示，这样的她更真实可爱。",
+			"{0} streamed bare-faced on {1} today, looking like a different person. Her fans say she's even cuter this way.",
+			"{0}今天在{1}素顏開播，與平時判若兩人。粉絲們卻紛紛表示，這樣的她更真實可愛。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("entertainment-news-title-2", new string[] {
+			"{0}疑似恋情曝光？{1}直播间惊现神秘男声",
+			"Is {0} Dating? A Man's Voice Heard on Her {1} Stream",
+			"{0}疑似戀情曝光？{1}直播間驚現神祕男聲",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("entertainment-news-main-text-2", new string[] {
+			"有眼尖的观众发现，{0}在{1}直播时背景里传来一声男声。经纪公司回应称那只是外卖小哥。",
+			"Sharp-eared viewers caught a man's voice behind {0} during her {1} stream. Her agency says it was only the delivery guy.",
+			"有眼尖的觀衆發現，{0}在{1}直播時背景裏傳來一聲男聲。經紀公司回應稱那只是外賣小哥。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("entertainment-news-title-3", new string[] {
+			"{0}直播中落泪，{1}粉丝连夜刷礼物安慰",
+			"{0} Cries on Stream; {1} Fans Send Gifts All Night to Comfort Her",
+			"{0}直播中落淚，{1}粉絲連夜刷禮物安慰",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("entertainment-news-main-text-3", new string[] {
+			"{0}在{1}直播时谈起往事，忍不住当场落泪。粉丝们心疼不已，礼物一直刷到了天亮。",
+			"{0} burst into tears while talking about her past on her {1} stream. Her heartbroken fans kept the gifts coming until dawn.",
+			"{0}在{1}直播時談起往事，忍不住當場落淚。粉絲們心疼不已，禮物一直刷到了天亮。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("entertainment-news-title-4", new string[] {
+			"{0}与当红明星同框？{1}官方：纯属巧合",
+			"{0} Pictured with a Pop Star? {1} Says It's Pure Coincidence",
+			"{0}與當紅明星同框？{1}官方：純屬巧合",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("entertainment-news-main-text-4", new string[] {
+			"一张{0}与某当红明星同框的照片在网上疯传。{1}官方表示两人只是恰好在同一家奶茶店排队。",
+			"A photo of {0} next to a famous pop star is spreading fast online. {1} says the two just happened to queue at the same bubble tea shop.",
+			"一張{0}與某當紅明星同框的照片在網上瘋傳。{1}官方表示兩人只是恰好在同一家奶茶店排隊。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("entertainment-news-title-5", new string[] {
+			"{0}街头被粉丝认出，{1}人气主播亲民签名",
+			"{0} Mobbed by Fans in the Street; the {1} Star Signs Autographs",
+			"{0}街頭被粉絲認出，{1}人氣主播親民簽名",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("entertainment-news-main-text-5", new string[] {
+			"{0}逛街时被粉丝认出，耐心地为大家一一签名合影。{1}的网友纷纷点赞她毫无架子。",
+			"{0} was spotted by fans while shopping and patiently signed and posed for everyone. Viewers on {1} praise her for being so down to earth.",
+			"{0}逛街時被粉絲認出，耐心地爲大家一一簽名合影。{1}的網友紛紛點贊她毫無架子。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("entertainment-news-title-6", new string[] {
+			"{0}新造型曝光，{1}弹幕：这是谁家仙女",
+			"{0}'s New Look Revealed; {1} Chat: Who Is This Angel?",
+			"{0}新造型曝光，{1}彈幕：這是誰家仙女",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("entertainment-news-main-text-6", new string[] {
+			"{0}今晚换上全新造型亮相{1}，人气一路飙升。造型师透露，这套造型准备了整整一个月。",
+			"{0} debuted a brand-new look on {1} tonight and her popularity soared. Her stylist says the look took a whole month to prepare.",
+			"{0}今晚換上全新造型亮相{1}，人氣一路飆升。造型師透露，這套造型準備了整整一個月。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("entertainment-news-title-7", new string[] {
+			"{0}直播翻车名场面，{1}笑到停不下来",
+			"{0}'s Epic Stream Fail Has {1} Laughing Nonstop",
+			"{0}直播翻車名場面，{1}笑到停不下來",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("entertainment-news-main-text-7", new string[] {
+			"{0}在直播中不慎把椅子坐塌，狼狈的样子被做成表情包在{1}疯传。她本人大方回应：摔得值！",
+			"{0} broke her chair live on stream, and the clumsy moment became a meme all over {1}. She laughed it off: worth the fall!",
+			"{0}在直播中不慎把椅子坐塌，狼狽的樣子被做成表情包在{1}瘋傳。她本人大方回應：摔得值！",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("wealth-news-title-0", new string[] {
+			"{0}被曝出身豪门？{1}主播背后的神秘家族",
+			"Is {0} Secretly an Heiress? The Mysterious Family Behind the {1} Streamer",
+			"{0}被曝出身豪門？{1}主播背後的神祕家族",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("wealth-news-main-text-0", new string[] {
+			"有知情人透露，{0}的家族资产过亿，直播只是她的兴趣爱好。{1}的土豪粉丝们表示压力很大。",
+			"An insider claims {0}'s family is worth hundreds of millions and streaming is just her hobby. The big spenders on {1} say they feel the pressure.",
+			"有知情人透露，{0}的家族資產過億，直播只是她的興趣愛好。{1}的土豪粉絲們表示壓力很大。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("wealth-news-title-1", new string[] {
+			"{0}晒出豪车钥匙，{1}网友酸了",
+			"{0} Flashes Supercar Keys; {1} Viewers Turn Green",
+			"{0}曬出豪車鑰匙，{1}網友酸了",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("wealth-news-main-text-1", new string[] {
+			"{0}在直播中不经意露出一把豪车钥匙，引发热议。{1}的网友纷纷感叹：主播这行真赚钱。",
+			"{0} let a supercar key slip into view on stream, setting off a storm of comments. Viewers on {1} sigh: streaming really pays.",
+			"{0}在直播中不經意露出一把豪車鑰匙，引發熱議。{1}的網友紛紛感嘆：主播這行真賺錢。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("wealth-news-title-2", new string[] {
+			"{0}一掷千金做慈善，{1}点赞暖心主播",
+			"{0} Gives a Fortune to Charity; {1} Cheers the Kind-Hearted Streamer",
+			"{0}一擲千金做慈善，{1}點贊暖心主播",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("wealth-news-main-text-2", new string[] {
+			"{0}日前匿名捐出一大笔善款，直到受助方公开致谢才被发现。{1}官方称赞她是主播界的榜样。",
+			"{0} quietly gave a large sum to charity, and it only came out when the recipients thanked her publicly. {1} hails her as a model for every streamer.",
+			"{0}日前匿名捐出一大筆善款，直到受助方公開致謝才被發現。{1}官方稱讚她是主播界的榜樣。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("erotic-news-title-0", new string[] {
+			"{0}直播走光？{1}连夜下架回放",
+			"{0} Wardrobe Malfunction? {1} Pulls the Replay Overnight",
+			"{0}直播走光？{1}連夜下架回放",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("erotic-news-main-text-0", new string[] {
+			"{0}在直播中弯腰捡东西，疑似不慎走光。{1}随即下架回放，但截图早已传遍网络。",
+			"{0} bent down to pick something up on stream and may have shown a little too much. {1} pulled the replay at once, but the screenshots were already everywhere.",
+			"{0}在直播中彎腰撿東西，疑似不慎走光。{1}隨即下架回放，但截圖早已傳遍網絡。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("erotic-news-title-1", new string[] {
+			"{0}泳装照流出，{1}服务器一度瘫痪",
+			"{0}'s Swimsuit Photos Leak; {1} Servers Crash",
+			"{0}泳裝照流出，{1}服務器一度癱瘓",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("erotic-news-main-text-1", new string[] {
+			"一组{0}的泳装私照在网上流传，火辣身材引来无数围观。涌进{1}直播间的观众太多，服务器一度瘫痪。",
+			"A set of private swimsuit photos of {0} is going around online, and her figure has everyone staring. So many viewers rushed to {1} that its servers went down.",
+			"一組{0}的泳裝私照在網上流傳，火辣身材引來無數圍觀。湧進{1}直播間的觀衆太多，服務器一度癱瘓。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("erotic-news-title-2", new string[] {
+			"{0}深夜直播尺度惊人，{1}紧急约谈",
+			"{0}'s Late-Night Stream Goes Too Far; {1} Calls Her In",
+			"{0}深夜直播尺度驚人，{1}緊急約談",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("erotic-news-main-text-2", new string[] {
+			"{0}昨夜直播时穿着清凉、动作撩人，尺度令观众咋舌。{1}表示已与她约谈，要求整改。",
+			"{0} streamed last night in next to nothing, with moves that left viewers speechless. {1} says it has called her in and demanded changes.",
+			"{0}昨夜直播時穿着清涼、動作撩人，尺度令觀衆咋舌。{1}表示已與她約談，要求整改。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("erotic-news-title-3", new string[] {
+			"{0}深夜与神秘男子同回酒店？{1}回应：私事",
+			"{0} Seen Entering a Hotel with a Mystery Man at Night? {1}: A Private Matter",
+			"{0}深夜與神祕男子同回酒店？{1}回應：私事",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("erotic-news-main-text-3", new string[] {
+			"狗仔拍到{0}深夜与一名男子走进酒店，次日清晨才离开。{1}方面拒绝回应，只称是主播私事。",
+			"Paparazzi caught {0} walking into a hotel with a man late at night and leaving only the next morning. {1} refused to comment, calling it her private business.",
+			"狗仔拍到{0}深夜與一名男子走進酒店，次日清晨才離開。{1}方面拒絕回應，只稱是主播私事。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("erotic-news-title-4", new string[] {
+			"{0}热舞视频被疯传，{1}网友：鼻血止不住",
+			"{0}'s Sexy Dance Clip Goes Viral; {1} Viewers: Nosebleeds Everywhere",
+			"{0}熱舞視頻被瘋傳，{1}網友：鼻血止不住",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("erotic-news-main-text-4", new string[] {
+			"{0}一段性感热舞的片段被剪辑后疯传，播放量一夜破千万。{1}的弹幕里满是流鼻血的表情。",
+			"A clip of {0}'s sexy dance was cut up and shared everywhere, passing ten million views overnight. The {1} chat is full of nosebleed emojis.",
+			"{0}一段性感熱舞的片段被剪輯後瘋傳，播放量一夜破千萬。{1}的彈幕裏滿是流鼻血的表情。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("erotic-news-title-5", new string[] {
+			"{0}私房照外泄，{1}称将追究到底",
+			"{0}'s Boudoir Photos Leak; {1} Vows to Find Who Did It",
+			"{0}私房照外泄，{1}稱將追究到底",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("erotic-news-main-text-5", new string[] {
+			"一批{0}的私房写真在论坛流出，尺度颇大。{1}表示将配合警方追查泄露者。",
+			"A batch of racy boudoir shots of {0} has leaked on the forums. {1} says it will help the police track down the leaker.",
+			"一批{0}的私房寫真在論壇流出，尺度頗大。{1}表示將配合警方追查泄露者。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("erotic-news-title-6", new string[] {
+			"{0}性感写真登上杂志封面，{1}粉丝抢购一空",
+			"{0}'s Sexy Shoot Makes a Magazine Cover; {1} Fans Buy Out Every Copy",
+			"{0}性感寫真登上雜誌封面，{1}粉絲搶購一空",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("erotic-news-main-text-6", new string[] {
+			"{0}为杂志拍摄的性感写真刚一发售就被抢空。{1}的粉丝们纷纷晒出成箱的杂志，场面壮观。",
+			"The sexy magazine shoot of {0} sold out the moment it hit the stands. Fans from {1} are posting photos of whole boxes of copies.",
+			"{0}爲雜誌拍攝的性感寫真剛一發售就被搶空。{1}的粉絲們紛紛曬出成箱的雜誌，場面壯觀。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("erotic-news-title-7", new string[] {
+			"{0}换衣忘关摄像头？{1}：技术故障",
+			"{0} Forgot Her Camera Was On While Changing? {1}: A Technical Glitch",
+			"{0}換衣忘關攝像頭？{1}：技術故障",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("erotic-news-main-text-7", new string[] {
+			"有观众称{0}下播后摄像头没关，拍到了她换衣服的画面。{1}坚称那只是一次技术故障。",
+			"Viewers claim {0}'s camera stayed on after her stream and caught her changing clothes. {1} insists it was only a technical glitch.",
+			"有觀衆稱{0}下播後攝像頭沒關，拍到了她換衣服的畫面。{1}堅稱那只是一次技術故障。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("erotic-news-title-8", new string[] {
+			"{0}被曝与富商暧昧，{1}礼物榜一竟是他",
+			"{0} Linked to a Rich Tycoon; He's Her Top Gifter on {1}",
+			"{0}被曝與富商曖昧，{1}禮物榜一竟是他",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("erotic-news-main-text-8", new string[] {
+			"{0}被拍到与一名中年富商举止亲密。眼尖的网友发现，此人正是她{1}直播间的礼物榜一。",
+			"{0} was photographed getting cozy with a middle-aged tycoon. Sharp-eyed fans noticed he is her top gifter on {1}.",
+			"{0}被拍到與一名中年富商舉止親密。眼尖的網友發現，此人正是她{1}直播間的禮物榜一。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("erotic-news-title-9", new string[] {
+			"{0}黑丝美腿照刷屏，{1}：请注意尺度",
+			"{0}'s Black Stocking Photos Flood the Feeds; {1}: Mind the Limits",
+			"{0}黑絲美腿照刷屏，{1}：請注意尺度",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("erotic-news-main-text-9", new string[] {
+			"{0}晒出一组黑丝美腿照，评论区瞬间沦陷。{1}官方提醒主播们注意内容尺度。",
+			"{0} posted a set of photos of her legs in black stockings and the comments went wild. {1} has reminded its streamers to keep things decent.",
+			"{0}曬出一組黑絲美腿照，評論區瞬間淪陷。{1}官方提醒主播們注意內容尺度。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("erotic-news-title-10", new string[] {
+			"{0}浴室直播引争议，{1}紧急叫停",
+			"{0}'s Bathroom Stream Causes an Uproar; {1} Pulls the Plug",
+			"{0}浴室直播引爭議，{1}緊急叫停",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("erotic-news-main-text-10", new string[] {
+			"{0}在浴室里开播，热气中身影若隐若现，观众人数暴涨。{1}在十分钟后紧急切断了直播。",
+			"{0} went live from her bathroom, half hidden in the steam, and viewers poured in. {1} cut the stream after ten minutes.",
+			"{0}在浴室裏開播，熱氣中身影若隱若現，觀衆人數暴漲。{1}在十分鐘後緊急切斷了直播。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("erotic-news-title-11", new string[] {
+			"{0}前男友爆料，{1}直播间涌入大批吃瓜群众",
+			"{0}'s Ex Spills Her Secrets; Gossip Hunters Flood Her {1} Stream",
+			"{0}前男友爆料，{1}直播間湧入大批喫瓜羣衆",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("erotic-news-main-text-11", new string[] {
+			"一名自称{0}前男友的网友发帖爆料两人的亲密往事，细节香艳。{1}直播间瞬间涌入大批吃瓜群众。",
+			"A man claiming to be {0}'s ex posted steamy details of their time together. Crowds of gossip hunters flooded her {1} stream at once.",
+			"一名自稱{0}前男友的網友發帖爆料兩人的親密往事，細節香豔。{1}直播間瞬間湧入大批喫瓜羣衆。",
+			string.Empty,
+			string.Empty
+		});
+		// the awards of the ceremony, one per ceremony_step
+		table.Add("ceremony_begin_award_name", new string[] {
+			"盛典开幕",
+			"Opening Ceremony",
+			"盛典開幕",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("highest_quarterly_income_company_award_name", new string[] {
+			"季度最赚钱公司奖",
+			"Top Quarterly Earner Award",
+			"季度最賺錢公司獎",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("most_attractive_girl_award_name", new string[] {
+			"最具魅力主播奖",
+			"Most Attractive Streamer Award",
+			"最具魅力主播獎",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("best_girl_award_name", new string[] {
+			"年度最佳主播奖",
+			"Streamer of the Year Award",
+			"年度最佳主播獎",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("ceremony_end_award_name", new string[] {
+			"盛典闭幕",
+			"Closing Ceremony",
+			"盛典閉幕",
+			string.Empty,
+			string.Empty
+		});
+		// the ceremony's data of a winner and of ours: {0} the data, {1} the real data when we bribed
+		table.Add("cash_winner_data", new string[] {
+			"季度收入￥{0}",
+			"a quarterly income of ￥{0}",
+			"季度收入￥{0}",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("attractive_ability_winner_data", new string[] {
+			"{0}点魅力",
+			"{0} attractiveness",
+			"{0}點魅力",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("fans_winner_data", new string[] {
+			"{0}名粉丝",
+			"{0} fans",
+			"{0}名粉絲",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("cash_self_data", new string[] {
+			"收入￥{0}",
+			"Income ￥{0}",
+			"收入￥{0}",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("attractive_ability_self_data", new string[] {
+			"魅力{0}",
+			"Attractiveness {0}",
+			"魅力{0}",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("fans_self_data", new string[] {
+			"粉丝{0}",
+			"Fans {0}",
+			"粉絲{0}",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("cash_self_data_have_bribe", new string[] {
+			"收入￥{0}（实际￥{1}）",
+			"Income ￥{0} (really ￥{1})",
+			"收入￥{0}（實際￥{1}）",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("attractive_ability_self_data_have_bribe", new string[] {
+			"魅力{0}（实际{1}）",
+			"Attractiveness {0} (really {1})",
+			"魅力{0}（實際{1}）",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("fans_self_data_have_bribe", new string[] {
+			"粉丝{0}（实际{1}）",
+			"Fans {0} (really {1})",
+			"粉絲{0}（實際{1}）",
+			string.Empty,
+			string.Empty
+		});
+		// how a voice and a cloth match a live program, one per GirlData.Match
+		table.Add("bad_voice_x_program", new string[] {
+			"声线和节目不搭",
+			"Voice: a poor fit",
+			"聲線和節目不搭",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("normal_voice_x_program", new string[] {
+			"声线和节目一般",
+			"Voice: an OK fit",
+			"聲線和節目一般",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("good_voice_x_program", new string[] {
+			"声线和节目很搭",
+			"Voice: a good fit",
+			"聲線和節目很搭",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("perfect_voice_x_program", new string[] {
+			"声线和节目完美契合",
+			"Voice: a perfect fit",
+			"聲線和節目完美契合",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("bad_clothes_x_program", new string[] {
+			"服装和节目不搭",
+			"Clothes: a poor fit",
+			"服裝和節目不搭",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("normal_clothes_x_program", new string[] {
+			"服装和节目一般",
+			"Clothes: an OK fit",
+			"服裝和節目一般",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("good_clothes_x_program", new string[] {
+			"服装和节目很搭",
+			"Clothes: a good fit",
+			"服裝和節目很搭",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("perfect_clothes_x_program", new string[] {
+			"服装和节目完美契合",
+			"Clothes: a perfect fit",
+			"服裝和節目完美契合",
+			string.Empty,
+			string.Empty
+		});
+		// a girl's trend for a live program, one per GirlLiveOptionData.Trend
+		table.Add("talented_desc_in_ability_up", new string[] {
+			"她很有天赋，能力成长翻倍",
+			"She's a natural: her skills grow twice as fast",
+			"她很有天賦，能力成長翻倍",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("accept_desc_in_ability_up", new string[] {
+			"她愿意做，能力正常成长",
+			"She's willing: her skills grow normally",
+			"她願意做，能力正常成長",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("refuse_desc_in_ability_up", new string[] {
+			"她很抗拒，能力难有成长",
+			"She hates it: her skills hardly grow",
+			"她很抗拒，能力難有成長",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("talented_desc_in_arrange_live_program", new string[] {
+			"擅长",
+			"Talented",
+			"擅長",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("accept_desc_in_arrange_live_program", new string[] {
+			"接受",
+			"Accepts",
+			"接受",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("refuse_desc_in_arrange_live_program", new string[] {
+			"抗拒",
+			"Refuses",
+			"抗拒",
+			string.Empty,
+			string.Empty
+		});
+		// the effect of a girl's cup on her looks, one per GirlData.Cup
+		table.Add("A_cup_effect_desc", new string[] {
+			"身材平平，颜值略减",
+			"A flat figure takes a little off her looks",
+			"身材平平，顏值略減",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("B_cup_effect_desc", new string[] {
+			"身材匀称，不加不减",
+			"A balanced figure, neither plus nor minus",
+			"身材勻稱，不加不減",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("C_cup_effect_desc", new string[] {
+			"身材丰满，颜值小有加分",
+			"A full figure adds a little to her looks",
+			"身材豐滿，顏值小有加分",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("D_cup_effect_desc", new string[] {
+			"身材傲人，颜值明显加分",
+			"A proud figure adds clearly to her looks",
+			"身材傲人，顏值明顯加分",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("E_cup_effect_desc", new string[] {
+			"身材火辣，颜值大幅加分",
+			"A hot figure adds a lot to her looks",
+			"身材火辣，顏值大幅加分",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("F_cup_effect_desc", new string[] {
+			"身材惊人，颜值加分极多",
+			"A stunning figure adds hugely to her looks",
+			"身材驚人，顏值加分極多",
+			string.Empty,
+			string.Empty
+		});
+		// a girl's overall live result, one per GirlData.Match: {0} her live score
+		table.Add("bad_arrange", new string[] {
+			"直播效果很差（评分{0}）",
+			"Poor stream (score {0})",
+			"直播效果很差（評分{0}）",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("normal_arrange", new string[] {
+			"直播效果一般（评分{0}）",
+			"Average stream (score {0})",
+			"直播效果一般（評分{0}）",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("good_arrange", new string[] {
+			"直播效果不错（评分{0}）",
+			"Good stream (score {0})",
+			"直播效果不錯（評分{0}）",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("perfect_arrange", new string[] {
+			"直播效果完美（评分{0}）",
+			"Perfect stream (score {0})",
+			"直播效果完美（評分{0}）",
+			string.Empty,
+			string.Empty
+		});
 	}
 }
