@@ -179,6 +179,10 @@ public static class SceneTable {
         }
         Engine.Add<Image>(girl_info.facility_icon_prefab);
         Engine.Add<TooltipController>(girl_info.facility_icon_prefab);
+        // her attractiveness, whose tooltip data the controller brings up to date each physics frame for the chosen girl
+        TooltipController attractive_tool_tip = InWindow<TooltipController>(girl_info.transform, "attractive_ability");
+        attractive_tool_tip.pop_data_type = TooltipController.PopDataType.AttractiveAbility;
+        attractive_tool_tip.need_update = true;
         // its list of the fans' gift messages (and the live-with window's two): a pool of 40 rows, each with the fan's name, the gift's icon and count
         foreach (GiftsList gifts_list in new GiftsList[] { girl_info.gifts_list, office.live_with_wnd.host_gifts_list, office.live_with_wnd.another_gifts_list }) {
             for (int i = 0; i < 40; i++) {
@@ -298,6 +302,25 @@ public static class SceneTable {
         InWindow<Image>(live_with_girl, "girl-portrait");
         InWindow<Button>(live_with_girl, "choose-btn");
         InWindow<MultiLanguageUIText>(live_with_girl, "choose-btn-text");
+        // the rows wait in the choice's scroll view, which LiveWith hides while the live runs
+        office.live_with_wnd.girls_layout.transform.SetParent(office.live_with_wnd.Choose_another_Scroll_View.transform, false);
+
+        // the news window: a label and a price for each kind of news (entertainment, wealth, erotic), and the news pop-ups
+        MakeNewsUI make_news_UI = office.small_common_wnd.make_news_UI;
+        foreach (Button news_btn in new Button[] { make_news_UI.EntertainmentNews_btn, make_news_UI.WealthNews_btn, make_news_UI.EroticNews_btn }) {
+            make_news_UI.options.Add(InWindow<MultiLanguageUIText>(make_news_UI.options_panel.transform, news_btn.name.Replace("_btn", "_name")));
+            make_news_UI.option_btn_texts.Add(InWindow<MultiLanguageUIText>(news_btn.transform, news_btn.name.Replace("_btn", "_price")));
+        }
+        for (int i = 0; i < 3; i++) {
+            make_news_UI.news_pops.Add(InWindow<NewsPop>(make_news_UI.news_panel.transform, "news_pop_" + i));
+        }
+
+        // WeChat's templates of a message (hers, the client's, an emotion) and of the chat tip
+        WeChat we_chat = office.we_chat;
+        foreach (GameObject msg_prefab in new GameObject[] { we_chat.self_talk_prefab, we_chat.other_msg_prefab, we_chat.emotion_msg_prefab }) {
+            Engine.Add<OneChatMsg>(msg_prefab);
+        }
+        Engine.Add<ChatingTip>(we_chat.chating_tip_prefab);
 
         // the furniture window's shop item: a button, with the tooltip's pointer watch
         Engine.Add<Button>(office.edit_window.furniture_item_prefab.gameObject);
@@ -430,6 +453,12 @@ public static class SceneTable {
             ui.is_wait_time_ui = true;
         }
 
+        // every window object carries its canvas, whose sorting order puts the tutorial's assistant over the window on top
+        foreach (Window wnd in Commands.Active<Window>()) {
+            if (wnd.GetComponent<Canvas>() == null) {
+                Engine.Add<Canvas>(wnd.gameObject);
+            }
+        }
         // the windows wait, inactive, until they are opened
         foreach (Window wnd in Commands.Active<Window>()) {
             if (wnd.gameObject != office.mainCanvas.gameObject) {
@@ -490,6 +519,8 @@ public static class SceneTable {
     static Room PlaceRoom(Transform rooms_root, int idx) {
         Room room = Engine.Place<Room>("room_" + idx);
         room.transform.SetParent(rooms_root, false);
+        room.transform.localPosition = new Vector3(idx * 60, 0, 0);   // each room at its own place in the office, its floor's corner
+        room.way_to_coffee_points_obj.transform.localPosition = new Vector3(20, 0, 20);   // her place, where her way to the coffee starts: the floor's middle
         WayPoint(room.way_to_coffee_points_obj, "coffee");
         WayPoint(room.way_to_door_points_obj, "furniture");
         WayPoint(room.door_points_obj, "door");
@@ -498,11 +529,16 @@ public static class SceneTable {
         Engine.Add<Button>(room.gifts_icon);
         Engine.Add<PopTipInOffice>(room.fan_increase_prefab);   // the floating "+fans" tip
         Engine.Add<UIMover>(room.fan_increase_prefab);
+        Engine.Add<Outline>(room.tired_recover.gameObject);   // the coffee's outlined "tired recovered" tip, floating up
+        Engine.Add<UIMover>(room.tired_recover.gameObject);
         foreach (string part in room_parts) {
             new GameObject(part).transform.SetParent(room.room_in_office.transform, false);
         }
-        foreach (FacilityData.Facility facility in Enum.GetValues(typeof(FacilityData.Facility))) {
-            new GameObject(facility.ToString()).transform.SetParent(room.room_in_office.transform, false);
+        // the facilities' objects, named as Room.init_facilities looks them up: <facility>_<level> for each level of one that has levels
+        foreach (FacilityData facility in Globals.self.room_data_list[idx].facilities.options) {
+            for (int level = 1; level <= facility.highest_level; level++) {
+                new GameObject(facility.highest_level > 1 ? facility.type + "_" + level : facility.type.ToString()).transform.SetParent(room.room_in_office.transform, false);
+            }
         }
         room.EditableBlocksInInspector = RoomFloor(room, idx);
         room.EditableBlocksByWallInInspector = new List<Vector3>();
@@ -521,7 +557,7 @@ public static class SceneTable {
         GameObject model = room.room_in_office;
         model.name = "room_" + idx + "_in_office";
         model.layer = LayerMask.NameToLayer("RoomDataPanelCtrl");
-        model.transform.localPosition = new Vector3(idx * 60 + 5, 0, 5);
+        model.transform.localPosition = new Vector3(5, 0, 5);
         Engine.Add<BoxCollider>(model);
         Engine.Add<HighlightingSystem.Highlighter>(model);
         return blocks;

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -77,12 +78,18 @@ public class EconomyTests {
     // job 6
     [Fact]
     public void A_hired_girl_gains_fans_and_gifts_as_time_runs() {
-        GirlData girl = Play.Hire("EconomyGirl").girl_data;
+        Girl her = Play.Hire("EconomyGirl");
+        GirlData girl = her.girl_data;
+        Play.Do("wait 100");                                // past her first coffee break, 36 to 96 game hours after she starts
+        Assert.False(her.work_off);                         // back in her room
+        Assert.Equal(her.room.way_to_coffee_points[0].position, her.transform.position);
+        float fans = girl.fans_data.fans_count;
         // a gift comes by chance, about one time in ten each gift gap
         for (int i = 0; i < 40 && girl.get_gifts_gain_total_value(girl.gift_gain_list) == 0; i++) {
             Play.Do("wait 5");
         }
-        Assert.True(girl.fans_data.fans_count > 0);
+        Play.Do("wait 5");
+        Assert.True(girl.fans_data.fans_count > fans);
         Assert.True(girl.get_gifts_gain_total_value(girl.gift_gain_list) > 0);
     }
 
@@ -282,6 +289,16 @@ public class EconomyTests {
         Play.Do("wait 2");
         Assert.Equal(PlayerInfo.AssistTutorial.recruit_tip, Globals.self.assist_idx);
         Assert.True(Globals.office_scene.force_assist[4].activeSelf);
+        Play.Do("click click_continue_btn");
+        Play.Hire();
+        Play.Do("click click_continue_btn");                // the check on her work: her girl info
+        Play.Do("wait 1");
+        Play.Do("click click_continue_btn");
+        Play.Choose(Globals.self.GetHiredGirlList().Last().girl_ref);
+        Assert.Equal(PlayerInfo.AssistTutorial.this_is_girl_info, Globals.self.assist_idx);
+        Play.Do("click click_continue_btn");
+        Assert.Equal(PlayerInfo.AssistTutorial.this_is_fans_number, Globals.self.assist_idx);
+        Assert.True(Globals.office_scene.force_assist[7].activeSelf);
     }
 
     [Fact]

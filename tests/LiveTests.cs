@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 // the live jobs (JOBS.md 28-37): gifts, news, punishment, live-with, the shooter, fans letters, random events
@@ -48,13 +49,17 @@ public class LiveTests {
         double cash = Globals.self.cash_amount;
         Play.Choose(girl);
         Play.Do("click make_news_btn");
+        Assert.Contains("EntertainmentNews_price: " + MultiLanguageTable.GetText("make_news_price", news.GetPrice().ToString("F0")), Commands.Show());
+        Assert.Contains("EntertainmentNews_name: " + MultiLanguageTable.GetText(news.name), Commands.Show());
         Play.Do("click EntertainmentNews_btn");
         Assert.Equal(cash - news.GetPrice(), (double)Globals.self.cash_amount, 1);
         Assert.Equal(0f, girl.girl_data.exposure);
         Play.Do("wait 5");                                  // the news is out after three game hours
+        Play.Do("wait 2");                                  // its pop-ups show, one after another
         Play.Do("click confirm_btn");
         Assert.True(girl.girl_data.exposure > 0);
         Assert.Equal(1, news.news_count);
+        Assert.True(girl.girl_data.traffic_data.get_total_traffic() > 0);   // her traffic rises in the session she was hired
     }
 
     [Fact]
@@ -149,6 +154,7 @@ public class LiveTests {
         Play.Do("click choose-btn");
         Assert.Same(other, host.another_girl_live_with);
         Assert.Same(host, other.another_girl_live_with);
+        Assert.DoesNotContain(Commands.Active<Button>(), b => b.name == "choose-btn");   // the choice hides while the live runs
         for (int i = 0; i < 61 && !office.live_with_wnd.collect_gifts_btn.gameObject.activeSelf; i++) {
             Play.Do("wait 1");                              // the live lasts 10 to 60 seconds
         }
