@@ -131,6 +131,7 @@ public static class SceneTable {
         Button girl_list_btn = Engine.Place<Button>("girl_list_btn");
         girl_list_btn.transform.SetParent(office.button_panel.transform, false);
         girl_list_btn.onClick.AddListener(girl_list.Open);
+        office.hide_wall_btn.onClick.AddListener(office.campivot.switch_wall_hide_mode);
 
         // the bill: each fee's label opens its detail, the salary detail lists one row a hired girl after the managers' row
         Finance finance = office.finance_note;
@@ -167,6 +168,7 @@ public static class SceneTable {
             resume.hire_btn.onClick.AddListener(() => office.recruit.HireHer(idx));
             office.recruit.resumes[i] = resume;
         }
+        office.recruit.refresh_btn.onClick.AddListener(office.recruit.refresh_resumes);
 
         // the girl info panel: an animation for each live result (bad, normal, good, perfect); the fans meeting button's tooltip
         GirlInfo girl_info = office.girl_info;
@@ -211,6 +213,8 @@ public static class SceneTable {
         arrange.please_wait_report.SetActive(false);
         girl_info.arrange_change_when_waiting_report_text.transform.SetParent(girl_info.arrange_change_when_waiting_report.transform, false);
         girl_info.arrange_change_when_waiting_report.SetActive(false);
+        WindowButton(girl_info.arrange_change_when_waiting_report.transform, "yes_arrange_change_btn", girl_info.yes_arrange_change_when_waiting_report);
+        WindowButton(girl_info.arrange_change_when_waiting_report.transform, "no_arrange_change_btn", girl_info.no_arrange_change_when_waiting_report);
         // the marks of a program's trend (talented, accept, refuse) and of a match (bad, normal, good, perfect)
         arrange.trend_mark_prefab = new Image[Enum.GetValues(typeof(GirlLiveOptionData.Trend)).Length];
         for (int i = 0; i < arrange.trend_mark_prefab.Length; i++) {
@@ -229,6 +233,7 @@ public static class SceneTable {
         arrange.close_btn.onClick.AddListener(arrange.close_btn_clicked);
         arrange.no_more_tip_btn.onClick.AddListener(arrange.no_more_tip_btn_clicked);
         arrange.train_btn.onClick.AddListener(office.train.Open);
+        WindowButton(arrange.transform, "help_btn", arrange.open_help_wnd);
 
         // the train window: a tab for each list, the lists in their tabs (snacks, fitness and shoes in the snack tab)
         Train train = office.train;
@@ -321,6 +326,15 @@ public static class SceneTable {
             Engine.Add<OneChatMsg>(msg_prefab);
         }
         Engine.Add<ChatingTip>(we_chat.chating_tip_prefab);
+        // its skills (with the pointer's description of each) and the answers to the rich client
+        we_chat.social_halo_btn.onClick.AddListener(we_chat.social_halo_btn_clicked);
+        we_chat.heart_sound_btn.onClick.AddListener(we_chat.heart_sound_btn_clicked);
+        we_chat.long_term_backup_btn.onClick.AddListener(we_chat.long_term_backup_btn_clicked);
+        foreach (Button skill_btn in new Button[] { we_chat.social_halo_btn, we_chat.heart_sound_btn, we_chat.long_term_backup_btn }) {
+            Engine.Add<CustomEventTriggerButton>(skill_btn.gameObject);
+        }
+        WindowButton(we_chat.to_rich_client_advises.transform, "yes_to_rich_client_btn", we_chat.yes_to_rich_client);
+        WindowButton(we_chat.to_rich_client_advises.transform, "no_to_rich_client_btn", we_chat.no_to_rich_client);
 
         // the furniture window's shop item: a button, with the tooltip's pointer watch
         Engine.Add<Button>(office.edit_window.furniture_item_prefab.gameObject);
@@ -330,6 +344,9 @@ public static class SceneTable {
         office.edit_window.controller.fur_layers = new int[] { 0 };
         FurEditController fur_edit = office.edit_window.controller;
         fur_edit.current_choosen_shared_material = null;   // hidden in the inspector: no wall paint is chosen yet
+        // the operate panel over a placed piece: move it, delete it
+        WindowButton(office.edit_window.fur_operate_panel.transform, "move_btn", fur_edit.move_current_fur_obj_on_click);
+        WindowButton(office.edit_window.fur_operate_panel.transform, "delete_btn", fur_edit.delete_on_click);
         foreach (PopTipInOffice tip in new PopTipInOffice[] { fur_edit.stock_count_pop_tip, fur_edit.not_enough_cash_pop_tip, fur_edit.pay_cash_pop_tip,
             fur_edit.furniture_data_pop_tip, fur_edit.suits_data_pop_tip }) {
             Engine.Add<Outline>(tip.gameObject);   // the tips' outlined words, floating up
@@ -420,6 +437,17 @@ public static class SceneTable {
         WaitHireLiveRoomMgr wait_hire = office.big_common_wnd.wait_hire_live_room_mgr_UI;
         wait_hire.confirm_btn.gameObject.SetActive(false);
         wait_hire.confirm_btn = office.big_common_wnd.confirm_btn;
+        // and so do the waits for new resumes and for new platforms
+        office.big_common_wnd.wait_refresh_resumes_UI.confirm_btn.gameObject.SetActive(false);
+        office.big_common_wnd.wait_refresh_resumes_UI.confirm_btn = office.big_common_wnd.confirm_btn;
+        office.big_common_wnd.wait_refresh_platform_UI.confirm_btn.gameObject.SetActive(false);
+        office.big_common_wnd.wait_refresh_platform_UI.confirm_btn = office.big_common_wnd.confirm_btn;
+        // the live report's own button: go and see her
+        office.big_common_wnd.girl_reported_UI.confirm_btn.onClick.AddPersistentListener(office.big_common_wnd.girl_reported_UI.go_check);
+        // the salary pop-up's close button closes it; its back button leads back to the choice of a raise or a bonus
+        RaiseSalaryUI raise_salary_UI = office.small_common_wnd.raise_salary_UI;
+        raise_salary_UI.close_btn.onClick.AddPersistentListener(office.small_common_wnd.Close);
+        raise_salary_UI.back_btn.onClick.AddPersistentListener(raise_salary_UI.Back);
         // the resigning girl's news closes her dialogue: she leaves (the window's Confirm is added by the code)
         LostGirlDialogueUI lost_girl = office.big_common_wnd.lost_girl_dialogue_UI;
         lost_girl.close_news_btn.onClick.AddPersistentListener(lost_girl.Close);
@@ -527,6 +555,7 @@ public static class SceneTable {
         Engine.Add<Image>(room.tired_icon);
         Engine.Add<Button>(room.tired_icon);
         Engine.Add<Button>(room.gifts_icon);
+        Engine.Add<Button>(room.rest_statu_icon).onClick.AddListener(room.InRestIconClick);   // the rest icon over a resting girl
         Engine.Add<PopTipInOffice>(room.fan_increase_prefab);   // the floating "+fans" tip
         Engine.Add<UIMover>(room.fan_increase_prefab);
         Engine.Add<Outline>(room.tired_recover.gameObject);   // the coffee's outlined "tired recovered" tip, floating up

@@ -363,6 +363,14 @@ public class CameraPivotController : Actor
         }
     }
 
+    // 隐藏墙面按钮: 依次切换墙面隐藏模式并应用
+    public void switch_wall_hide_mode()
+    {
+        wall_hide_mode = (WallHideMode)(((int)wall_hide_mode + 1) % 3);
+        Walls_Hide_Adjusted = false;
+        Adjust_Wall_Hide();
+    }
+
     public void PivotRotateAction(bool clockwise)
     {
         ClearAllActions();
