@@ -20,6 +20,7 @@ public static class SceneTable {
         Engine.shared_types.Add(typeof(Window));
         Engine.shared_types.Add(typeof(LevelController));
         Engine.shared_types.AddRange(new Type[] { typeof(CameraPivotController), typeof(RoomDataPanel), typeof(RoomDataPanelMouseController) });
+        Engine.shared_types.Add(typeof(SuitLayoutUI));   // the furniture window's one suit panel, which each suit's layout belongs to
         Engine.item_types.AddRange(new Type[] { typeof(Girl), typeof(Room), typeof(FurnitureGameObj) });
         Engine.prefabs["Prefabs/ArchiveItem"] = new Type[] { typeof(Button), typeof(ArchiveItem) };
         Engine.prefabs["Particles/effect_singing"] = new Type[] { typeof(ParticleSystem) };
@@ -364,6 +365,32 @@ public static class SceneTable {
         for (int suit = 0; suit < 7; suit++) {
             new GameObject(((SuitType)suit).ToString()).transform.SetParent(room_data_panel.owned_suit_list.transform, false);
         }
+        // each suit's icon shows the suit's effect in its tooltip when the pointer is on it; the panel's close button
+        for (int suit = 0; suit < 7; suit++) {
+            GameObject suit_icon = room_data_panel.owned_suit_list.transform.GetChild(suit).gameObject;
+            Engine.Add<TooltipController>(suit_icon);
+            Engine.Add<MouseOnObject>(suit_icon);
+            Engine.Add<RoomDataPanelSuitTooltipController>(suit_icon).type = (SuitType)suit;
+        }
+        room_data_panel.close_button.onClick.AddListener(room_data_panel.Close);
+
+        // the furniture window's suit panel: a layout for each suit (its icons, one for each piece); the pointer on the panel
+        // locks the camera's zoom, and the pointer leaving it unlocks it
+        SuitLayoutUI suit_layout_UI = InWindow<SuitLayoutUI>(office.edit_window.transform, "suit_layout_UI");
+        Transform suit_layouts = new GameObject("suit_layouts").transform;
+        suit_layouts.SetParent(suit_layout_UI.transform, false);
+        suit_layout_UI.suitlayout_list = new List<SuitLayout>();
+        for (int suit = 0; suit < Globals.self.furniture_suit_list.Count; suit++) {
+            SuitLayout layout = InWindow<SuitLayout>(suit_layouts, "suit_layout_" + suit);
+            layout.furniture_icons = new List<Image>();
+            for (int i = 0; i < Globals.self.furniture_suit_list[suit].suit_elements.Count; i++) {
+                layout.furniture_icons.Add(InWindow<Image>(layout.transform, "icon_" + i));
+            }
+            suit_layout_UI.suitlayout_list.Add(layout);
+        }
+        EventTrigger suit_layout_trigger = Engine.Add<EventTrigger>(suit_layout_UI.gameObject);
+        suit_layout_trigger.triggers.Add(PointerEntry(EventTriggerType.PointerEnter, data => suit_layout_UI.cam_zoom_lock_event_trigger()));
+        suit_layout_trigger.triggers.Add(PointerEntry(EventTriggerType.PointerExit, data => suit_layout_UI.cam_zoom_unlock_event_trigger()));
 
         // the boss ability window: a row of level options for each ability, the buttons named <ability>_<level>
         BossAbilityWnd boss_ability_wnd = office.boss_ability_wnd;
@@ -528,6 +555,13 @@ public static class SceneTable {
             options[level] = option;
         }
         return options;
+    }
+
+    // an event trigger's entry: the pointer event and its handler
+    static EventTrigger.Entry PointerEntry(EventTriggerType id, UnityAction<BaseEventData> handler) {
+        EventTrigger.Entry entry = new EventTrigger.Entry { eventID = id };
+        entry.callback.AddListener(handler);
+        return entry;
     }
 
     // a panel of its own around an object that the code shows and hides through its parent

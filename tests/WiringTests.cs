@@ -25,4 +25,31 @@ public class WiringTests {
         Assert.Contains("name_text: " + after[0], Commands.Show());
         Assert.Empty(Commands.Active<BigCommonWnd>());
     }
+
+    [Fact]
+    public void The_rest_icon_over_a_resting_girl_tells_of_her_rest() {
+        Girl girl = Play.Choose(Play.Hire("WiringRestIcon"));
+        Play.Do("click rest_days_btn");
+        Play.Do("click confirm_btn");
+        Play.Do("wait 1");
+        Play.Do("click rest_statu_icon");
+        Play.Do("wait 1");
+        Assert.Contains(MultiLanguageTable.GetText("in_resting", girl.room.name), Commands.Show());
+    }
+
+    [Fact]
+    public void The_hide_wall_button_hides_all_walls_then_those_facing_the_camera_then_none() {
+        OfficeScene office = Play.NewGame("WiringWalls");
+        OfficeModels model = office.office_list[0];
+        Play.Do("click hide_wall_btn");
+        Assert.All(model.walls_closed_when_hide_list, walls => Assert.False(walls[0].activeSelf));
+        Assert.All(model.walls_open_when_hide_list, walls => Assert.True(walls[0].activeSelf));
+        Play.Do("click hide_wall_btn");
+        int facing = office.campivot.Pivot_Rotate_State;
+        Assert.False(model.walls_closed_when_hide_list[facing][0].activeSelf);
+        Assert.Equal(3, model.walls_closed_when_hide_list.Count(walls => walls[0].activeSelf));
+        Play.Do("click hide_wall_btn");
+        Assert.All(model.walls_closed_when_hide_list, walls => Assert.True(walls[0].activeSelf));
+        Assert.All(model.walls_open_when_hide_list, walls => Assert.False(walls[0].activeSelf));
+    }
 }
