@@ -26,6 +26,7 @@ public static class Commands {
     public static string Click(string name) {
         Button btn = Active<Button>().FirstOrDefault(b => b.name == name && b.interactable);
         if (btn != null) {
+            if (UnityEngine.EventSystems.EventSystem.current != null) UnityEngine.EventSystems.EventSystem.current.SetSelectedGameObject(btn.gameObject);   // the press selects it, as Unity's Selectable does
             btn.onClick.Invoke();
             return "";
         }

@@ -5,13 +5,15 @@ using Xunit;
 public class PopupTests {
 
     [Fact]
-    public void Two_queued_pop_ups_appear_in_turn_and_closing_one_runs_its_close_function() {
+    public void A_pop_up_that_comes_while_another_is_shown_waits_its_turn_and_closing_one_runs_its_close_function() {
         OfficeScene office = Play.NewGame("PopupQueue");
         SmallCommonWnd.open_check_finance_UI();
-        BigCommonWnd.open_new_target_UI("a new goal");
         Play.Do("wait 1");
         SmallCommonWnd first = (SmallCommonWnd)Play.PopUp();
         Assert.True(first.IsOpen());
+        BigCommonWnd.open_new_target_UI("a new goal");
+        Play.Do("wait 1");
+        Assert.Same(first, Play.PopUp());
         Assert.Equal(2, office.wnd_list.Count);
 
         Play.Do("click close_btn");

@@ -1,10 +1,15 @@
 // Stand-in for UnityEngine.EventSystems.EventSystem: the scene's UI input; the current one is the last enabled.
-// Its raycast answers with the object the pointer is on (Input.pointer).
+// Its raycast answers with the object the pointer is on (Input.pointer); the button last pressed is the selected object.
 using System.Collections.Generic;
 
 namespace UnityEngine.EventSystems {
     public class EventSystem : MonoBehaviour {
         public static EventSystem current { get; private set; }
+        public GameObject currentSelectedGameObject { get; private set; }
+
+        public void SetSelectedGameObject(GameObject selected) {
+            currentSelectedGameObject = selected;
+        }
 
         void OnEnable() {
             current = this;

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
+using UnityEngine.EventSystems;
 
 // the pop-up windows wait here and are shown one at a time: the next one opens when the current one closes
 public class PopWndsQueue {
@@ -18,8 +19,10 @@ public class PopWndsQueue {
     private bool current_ignore_time_scale;
 
     public void In(Window wnd, float delay, bool ignore_time_scale) {
-        // a pop-up that the shown pop-up opens (its own next step, e.g. the wait for the news) comes on top of it
-        if (current != null && current_opened) {
+        // a pop-up that the shown pop-up opens (its own next step, e.g. the wait for the news) comes on top of it:
+        // the button pressed is the shown pop-up's; any other pop-up waits its turn
+        GameObject pressed = EventSystem.current != null ? EventSystem.current.currentSelectedGameObject : null;
+        if (current != null && current_opened && pressed != null && pressed.GetComponentInParent<Window>() == current) {
             below.Add(current);
             current = wnd;
             current_opened = false;
