@@ -17,11 +17,29 @@ public class TitleTests {
 
         Engine.Quit();
         Assert.True(File.Exists(Application.persistentDataPath + "/Archives/TitleTests.zip"));
+        Globals.extract_zip();   // what the next start of the program does first (its first Title scene), which this process can't repeat
         Play.Title();
         Assert.Contains("company_name: TitleTests", Commands.Show());
         Play.Do("click TitleTests");
         Assert.Equal("TitleTests", Globals.self.company_name);
         Assert.InRange(Globals.self.date, date, date.AddHours(1));
         Assert.Contains("cash: ￥50000", Commands.Show());
+    }
+
+    // the pause menu's quit keeps what the autosave wrote after the last zip (the save button's)
+    [Fact]
+    public void Quitting_to_the_Title_keeps_the_change_since_the_last_save() {
+        Play.NewGame("TitleQuit");
+        Play.Do("key Escape");
+        Play.Do("click save_btn");
+        Play.Do("click continue_btn");
+        Play.Hire();
+
+        Play.Do("key Escape");
+        Play.Do("click quit_btn");
+        Play.Do("wait 2");
+        Assert.Contains("company_name: TitleQuit", Commands.Show());
+        Play.Do("click TitleQuit");
+        Assert.Equal(1, Globals.self.GetHiredCount());
     }
 }

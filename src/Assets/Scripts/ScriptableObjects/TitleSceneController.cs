@@ -20,9 +20,10 @@ public class TitleSceneController : LevelController {
     public override void Awake() {
         Globals.title_scene_controller = this;
         base.Awake();
-        // Steam and Countly start once, with the first Title scene
+        // Steam and Countly start once, with the first Title scene, and the zipped archives are extracted then
         if (!services_started) {
             services_started = true;
+            Globals.extract_zip();
             Globals.steam_launch = SteamAPI.Init();
             if (Globals.steam_launch) {
                 Globals.achievements = new SteamStatsAndAchievements();
@@ -46,7 +47,6 @@ public class TitleSceneController : LevelController {
         }
         archive_items.Clear();
 
-        Globals.extract_zip();
         string[] dirs = Directory.GetDirectories(Application.persistentDataPath + "/Archives/");
         for (int i = 0; i < dirs.Length; i++) {
             string archive_name = Path.GetFileName(dirs[i]);
