@@ -263,6 +263,10 @@ public class EconomyTests {
         Assert.Equal("Title", SceneManager.GetActiveScene().name);
         Assert.Equal(losses + 1, GameEndingData.loser_times);
         Assert.True(new IniFile("EconomyBroke/ini").get("is_game_over", false));
+        Assert.Contains("company_name: EconomyBroke", Commands.Show());
+        Play.Do("click EconomyBroke");
+        Play.Do("wait 1");
+        Assert.Equal("Title", SceneManager.GetActiveScene().name);
     }
 
     // job 11

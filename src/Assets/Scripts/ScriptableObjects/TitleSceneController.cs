@@ -65,6 +65,7 @@ public class TitleSceneController : LevelController {
             item.btn.onClick.AddListener(() => {
                 start_game(archive_name, difficulty);
             });
+            item.btn.interactable = !ini.get("is_game_over", false);   // a bankrupt company's archive is over: it can only be deleted
             item.delete_button.onClick.AddListener(() => {
                 delete_archive(archive_name);
             });
