@@ -122,7 +122,9 @@ public static class SceneTable {
         office.recruit_btn.onClick.AddListener(office.recruit.Open);
         office.finance_btn.onClick.AddListener(office.finance_note.Open);
         office.platforms_btn.onClick.AddListener(office.platforms_ui_panel.Open);
-        office.office_level_up_btn.onClick.AddListener(office.office_level_up);
+        OfficeLevelUp office_level_up_wnd = office.office_list[0].office_level_up;
+        office.office_level_up_btn.onClick.AddListener(office_level_up_wnd.Open);
+        office_level_up_wnd.level_up_btn.onClick.AddPersistentListener(office_level_up_wnd.level_up);
         office.boss_ability_wnd_btn.onClick.AddListener(office.boss_ability_wnd.Open);
         office.furniture_btn.onClick.AddListener(office.edit_window.Open);
         office.gifts_btn.onClick.AddListener(office.big_common_wnd.wait_gift_develop_UI.gifts_wnd.Open);

@@ -73,16 +73,36 @@ public class CompanyTests {
     }
 
     [Fact]
-    public void The_office_level_up_button_moves_the_company_to_the_next_office() {
+    public void The_office_level_up_is_refused_without_the_next_offices_girls_and_moves_the_company_when_its_needs_are_met() {
         OfficeScene office = Play.NewGame("CompanyOfficeLevel");
-
+        Globals.self.cash_amount = 100000;
+        Globals.self.cash_increase_during_month_max = 30000;
         Play.Do("click office_level_up_btn");
+        string shown = Commands.Show();
+        Assert.Contains("girl_count: 0/3", shown);
+        Assert.Contains("cash_amount: 100000/100000", shown);
+        Play.Do("click level_up_btn");
         Play.Do("wait 2");
+        Assert.Equal(0, Globals.self.office_level);
+        Play.Do("key Escape");
+
+        Play.LevelUpOffice();
 
         Assert.Equal(1, Globals.self.office_level);
         Assert.False(office.office_list[0].gameObject.activeSelf);
         Assert.True(office.office_list[1].gameObject.activeSelf);
         Assert.Same(office.office_list[1].rooms, office.room_data_panel.controller_ref.room_list_ref);
+    }
+
+    // past the top office the button opens nothing (there is no next office to move to)
+    [Fact]
+    public void In_the_top_office_the_level_up_opens_nothing() {
+        OfficeScene office = Play.NewGame("CompanyTopOffice");
+        Globals.self.office_level = office.office_list.Length - 1;
+        Play.Do("click office_level_up_btn");
+        Play.Do("wait 2");
+        Assert.False(office.office_list[0].office_level_up.IsOpen());
+        Assert.Equal(office.office_list.Length - 1, Globals.self.office_level);
     }
 
     [Fact]

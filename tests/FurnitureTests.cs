@@ -123,8 +123,7 @@ public class FurnitureTests {
         PlaceChairInRoom1();
         Play.Do("key Escape");
 
-        Play.Do("click office_level_up_btn");
-        Play.Do("wait 2");
+        Play.LevelUpOffice();
 
         Assert.Empty(office.office_list[0].rooms[1].room_data_ref.fur_datas);
         Assert.Equal(FurnitureSubType.椅子_木质靠背椅, Globals.self.in_stock_fur_data_list.Single().sub_type);

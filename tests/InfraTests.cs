@@ -12,8 +12,7 @@ public class InfraTests {
     public void Leveling_up_the_office_unlocks_its_Steam_achievement() {
         Play.NewGame("InfraSteam");
         Assert.True(Globals.steam_launch);
-        Play.Do("click office_level_up_btn");
-        Play.Do("wait 2");
+        Play.LevelUpOffice();
         Assert.Equal(1, Globals.self.office_level);
         Assert.True(Globals.achievements.m_Achievements[(int)SteamStatsAndAchievements.Achievement.office_lv2].m_bAchieved);
         SteamUserStats.GetAchievement("office_lv2", out bool achieved);
@@ -27,8 +26,7 @@ public class InfraTests {
         Assert.Equal("https://asia-try.count.ly/", Countly.server_url);
         Assert.Contains(Countly.sessions, s => s.StartsWith("begin"));
         int events = Countly.events.Count;
-        Play.Do("click office_level_up_btn");
-        Play.Do("wait 2");
+        Play.LevelUpOffice();
         KeyValuePair<string, IDictionary<string, object>> recorded = Assert.Single(Countly.events.Skip(events));
         Assert.Equal("office_level_up", recorded.Key);
         Assert.Equal(0, recorded.Value["previous_office_level"]);

@@ -56,6 +56,19 @@ public static class Play {
         return girl;
     }
 
+    // the company meets the second office's needs (three girls hired, the cash, the best month's income),
+    // and the office level-up window, opened, moves it there
+    public static void LevelUpOffice() {
+        for (int i = 0; i < 3; i++) {
+            Hire();
+        }
+        Globals.self.cash_amount = 100000;
+        Globals.self.cash_increase_during_month_max = 30000;
+        Do("click office_level_up_btn");
+        Do("click level_up_btn");
+        Do("wait 2");
+    }
+
     // the pop-up that the level controller's queue shows now
     public static Window PopUp() {
         return Globals.LevelController.pop_wnds_queue.get_current_pop_wnd();
