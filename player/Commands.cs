@@ -30,6 +30,11 @@ public static class Commands {
             btn.onClick.Invoke();
             return "";
         }
+        Toggle toggle = Active<Toggle>().FirstOrDefault(t => t.name == name && t.interactable);
+        if (toggle != null) {
+            toggle.isOn = !toggle.isOn;   // a click turns the toggle over
+            return "";
+        }
         GameObject target = Active<Transform>().Select(t => t.gameObject).FirstOrDefault(g => g.name == name);
         if (target == null) {
             return "nothing active is named " + name;
@@ -60,6 +65,9 @@ public static class Commands {
             if (text.enabled && text.text != "") {
                 lines.Add(text.name + ": " + text.text);
             }
+        }
+        foreach (Toggle toggle in Active<Toggle>()) {   // and whether each toggle is on
+            lines.Add(toggle.name + ": " + (toggle.isOn ? "on" : "off"));
         }
         return string.Join("\n", lines);
     }

@@ -154,6 +154,7 @@ public static class SceneTable {
         // the pause menu's buttons
         MenuInOffice menu = office.menu;
         WindowButton(menu.transform, "audio_btn", menu.Audio);
+        office.audio_settings.girl_voice_toggle.onValueChanged.AddListener(office.audio_settings.girl_voice_enabled);
         WindowButton(menu.transform, "save_btn", menu.SaveAchives);
         WindowButton(menu.transform, "continue_btn", menu.ContinueGame);
         WindowButton(menu.transform, "quit_btn", menu.QuitToTitle);

@@ -269,6 +269,22 @@ public class EconomyTests {
         Assert.Equal("Title", SceneManager.GetActiveScene().name);
     }
 
+    // the pause menu's audio window: its toggle turns the girls' voices off, and a new girl hired says nothing
+    [Fact]
+    public void The_pause_menus_audio_window_turns_the_girls_voices_off() {
+        Play.NewGame("EconomyAudio");
+        Play.Do("key Escape");
+        Play.Do("click audio_btn");
+        Assert.Contains("girl_voice_toggle: on", Commands.Show());
+        Play.Do("click girl_voice_toggle");
+        Assert.Contains("girl_voice_toggle: off", Commands.Show());
+        Play.Do("key Escape");
+        Play.Do("click continue_btn");
+
+        Girl girl = Play.Hire();
+        Assert.False(girl.voice_audio.isPlaying);
+    }
+
     // job 11
     [Fact]
     public void The_tutorial_steps_on_with_the_players_clicks() {
