@@ -41,5 +41,15 @@ public class TitleTests {
         Assert.Contains("company_name: TitleQuit", Commands.Show());
         Play.Do("click TitleQuit");
         Assert.Equal(1, Globals.self.GetHiredCount());
+
+        // and the program that ends on the Title keeps it for its next start
+        Play.Do("key Escape");
+        Play.Do("click quit_btn");
+        Play.Do("wait 2");
+        Engine.Quit();
+        Globals.extract_zip();
+        Play.Title();
+        Play.Do("click TitleQuit");
+        Assert.Equal(1, Globals.self.GetHiredCount());
     }
 }

@@ -84,6 +84,11 @@ public class TitleSceneController : LevelController {
         SceneManager.LoadScene("office");
     }
 
+    // the program ends on the Title: the archives are zipped, as the office zips them when it ends there
+    private void OnApplicationQuit() {
+        Globals.create_zip_and_delete_directory();
+    }
+
     public void delete_archive(string archive_name) {
         string path = Application.persistentDataPath + "/Archives/" + archive_name;
         Directory.Delete(path, true);
