@@ -8,13 +8,16 @@ using UnityEngine.SceneManagement;
 // the typed commands: the stand-in for the mouse, the keyboard and the screen
 public static class Commands {
 
+    // words: the command, a name, and the rest of the line (click: N, or X Z; type: the text)
     public static string Do(string[] words) {
         string answer = "";
+        string[] numbers = words.Length > 2 ? words[2].Split(' ', StringSplitOptions.RemoveEmptyEntries) : new string[0];
         switch (words[0]) {
-            case "click": answer = Click(words[1]); break;
+            case "click": answer = numbers.Length == 2 ? Touch(words[1], Number(numbers[0]), Number(numbers[1])) : Click(words[1], numbers.Length == 1 ? int.Parse(numbers[0]) : 1); break;
+            case "point": answer = Point(words[1], numbers.Length == 1 ? int.Parse(numbers[0]) : 1); break;
             case "type": answer = Type(words[1], words.Length > 2 ? words[2] : ""); break;
             case "key": Input.press(Enum.Parse<KeyCode>(words[1])); break;
-            case "wait": Engine.Run(float.Parse(words[1], System.Globalization.CultureInfo.InvariantCulture)); break;
+            case "wait": Engine.Run(Number(words[1])); break;
             case "show": return Show();
             default: return "unknown command: " + words[0];
         }
@@ -22,19 +25,52 @@ public static class Commands {
         return answer;
     }
 
-    // press the active, interactable button named name, or else touch the active object of that name
-    public static string Click(string name) {
-        Button btn = Active<Button>().FirstOrDefault(b => b.name == name && b.interactable);
+    // press the n-th active, interactable button named name, or else touch the n-th active object of that name
+    // (a handler's exception is logged, as Unity does)
+    public static string Click(string name, int n) {
+        Button btn = Active<Button>().Where(b => b.name == name && b.interactable).ElementAtOrDefault(n - 1);
         if (btn != null) {
-            btn.onClick.Invoke();
+            Engine.Call(btn.onClick.Invoke);
             return "";
         }
-        GameObject target = Active<Transform>().Select(t => t.gameObject).FirstOrDefault(g => g.name == name);
+        GameObject target = Named(name, n);
         if (target == null) {
-            return "nothing active is named " + name;
+            return Missing(name, n);
         }
-        Input.click(target);
+        Input.click(target, Vector3.zero);
         return "";
+    }
+
+    // touch the first active object named name at the point x, z from its position
+    public static string Touch(string name, float x, float z) {
+        GameObject target = Named(name, 1);
+        if (target == null) {
+            return Missing(name, 1);
+        }
+        Input.click(target, new Vector3(x, 0, z));
+        return "";
+    }
+
+    // move the pointer onto the n-th active object named name, without pressing
+    public static string Point(string name, int n) {
+        GameObject target = Named(name, n);
+        if (target == null) {
+            return Missing(name, n);
+        }
+        Input.point(target, Vector3.zero);
+        return "";
+    }
+
+    static GameObject Named(string name, int n) {
+        return Active<Transform>().Select(t => t.gameObject).Where(g => g.name == name).ElementAtOrDefault(n - 1);
+    }
+
+    static string Missing(string name, int n) {
+        return n == 1 ? "nothing active is named " + name : "fewer than " + n + " active objects are named " + name;
+    }
+
+    static float Number(string text) {
+        return float.Parse(text, System.Globalization.CultureInfo.InvariantCulture);
     }
 
     public static string Type(string name, string text) {
@@ -52,13 +88,21 @@ public static class Commands {
         return "";
     }
 
-    // the texts that the active objects show, under the name of the object that holds them
+    // the texts that the active objects show, under the name of the object that holds them, then the names of the
+    // buttons to press (a name once, with how many there are when more than one)
     public static string Show() {
         List<string> lines = new List<string>();
         foreach (Text text in Active<Text>()) {
             if (text.enabled && text.text != "") {
                 lines.Add(text.name + ": " + text.text);
             }
+        }
+        List<string> buttons = Active<Button>().Where(b => b.interactable).Select(b => b.name).ToList();
+        if (buttons.Count > 0) {
+            lines.Add("buttons: " + string.Join(", ", buttons.Distinct().Select(name => {
+                int count = buttons.Count(b => b == name);
+                return count > 1 ? name + " (" + count + ")" : name;
+            })));
         }
         return string.Join("\n", lines);
     }

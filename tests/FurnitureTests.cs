@@ -7,9 +7,9 @@ public class FurnitureTests {
 
     const string chair = "椅子_木质靠背椅";
 
-    // in the furniture window: a look at room 1, then a chair picked from the list and put down there
+    // in the furniture window: the pointer on room 1, then a chair picked from the list and put down there
     static void PlaceChairInRoom1() {
-        Play.Do("click room_1_in_office");
+        Play.Do("point room_1_in_office");
         Play.Do("click " + chair);
         Play.Do("click room_1_in_office");
     }
@@ -31,6 +31,20 @@ public class FurnitureTests {
         Assert.Equal(3, room.beauty);
         Play.Do("wait 0.5");
         Assert.Contains("comfort_num: 4", Commands.Show());
+    }
+
+    [Fact]
+    public void Two_chairs_are_placed_in_one_room_on_two_blocks() {
+        OfficeScene office = Play.NewGame("FurnitureTwo");
+        RoomData room = office.office_list[0].rooms[1].room_data_ref;
+
+        Play.Do("click furniture_btn");
+        PlaceChairInRoom1();
+        Play.Do("click room_1_in_office 20 20");             // two blocks on in x and in z
+
+        Assert.Equal(2, room.fur_datas.Count);
+        Assert.Equal(new Vector3(20, 0, 20), room.fur_datas[1].pos - room.fur_datas[0].pos);
+        Assert.Equal(8, room.comfort);
     }
 
     [Fact]

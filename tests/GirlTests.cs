@@ -15,17 +15,6 @@ public class GirlTests {
         return Globals.office_scene.train;
     }
 
-    // presses a button of a list whose items share one name: the list's own item, active and interactable
-    static void Press(Button btn) {
-        Assert.True(btn.gameObject.activeInHierarchy && btn.interactable);
-        btn.onClick.Invoke();
-        Engine.Frame();
-    }
-
-    static void PressOption(ChooseList list, string option) {
-        Press(list.option_UIs.Single(o => o.data_ref.name == option).GetComponent<Button>());
-    }
-
     [Fact]
     public void Recruit_hires_a_girl_into_a_free_room_after_her_thanks() {
         Play.NewGame("GirlRecruit");
@@ -67,18 +56,25 @@ public class GirlTests {
 
     [Fact]
     public void A_new_live_arrangement_is_set_and_reported_after_72_game_hours() {
-        GirlData girl = Play.Choose(Play.Hire("GirlArrange")).girl_data;
+        GirlData girl = Play.Choose(Play.Hire("GirlArrange")).girl_data;   // shan_ni: talk, sleep, eat, taobao
         Play.Do("click arrange_live_btn");
         Play.Do("wait 1");
-        PressOption(Globals.office_scene.arrange_live_program_wnd.voice_list, "serious");
+        Play.Do("click option_prefab(Clone) 2");            // sleep
         Play.Do("click decide_program_btn");
         Play.Do("wait 1");
+        Play.Do("click option_prefab(Clone) 3");            // the voices none_voice, wordless, serious
+        Play.Do("click option_prefab(Clone) 5");            // the clothes none_cloth_style, cloth_style_sweet_idol
         Play.Do("click all_decided_btn");
         Play.Do("wait 1");
-        Assert.Contains("voice_name: serious", Commands.Show());
+        string shown = Commands.Show();
+        Assert.Contains("program_name: sleep", shown);
+        Assert.Contains("voice_name: serious", shown);
+        Assert.Contains("clothes_name: cloth_style_sweet_idol", shown);
         Play.Do("click confirm_btn");
         Play.Do("click click_continue_btn");
+        Assert.Equal(LiveProgramData.LiveProgram.sleep, girl.live_programs.current);
         Assert.Equal(VoiceData.VoiceStyle.serious, girl.voices.current);
+        Assert.Equal(ClothStyleData.ClothStyleType.cloth_style_sweet_idol, girl.clothes.current);
         Assert.Contains(girl, Globals.self.wait_for_report_girls);
         Assert.False(Globals.office_scene.arrange_live_program_wnd.IsOpen());
 
@@ -173,8 +169,8 @@ public class GirlTests {
         GirlData girl = Play.Choose(Play.Hire("GirlFitness")).girl_data;
         GirlData.AttractiveAbilityData.LookData look = girl.attractive_ability_data.look_data;
         float weight = look.weight, waist = look.waist;
-        Train train = OpenSnackTab();
-        Press(train.snacks_options[Globals.self.snack_list.Count].btn_dev);   // the first fitness, after the snacks
+        OpenSnackTab();
+        Play.Do("click btn_dev 8");   // the first fitness, after the seven snacks
         Play.Do("wait 1");
         Play.Do("click confirm_btn");
         Assert.Equal(50000 - new Fitness(0).get_price(), (float)Globals.self.cash_amount, 1);
@@ -188,8 +184,8 @@ public class GirlTests {
     public void A_girl_at_the_thinness_limit_refuses_fitness() {
         GirlData girl = Play.Choose(Play.Hire("GirlFitnessLimit")).girl_data;
         girl.attractive_ability_data.look_data.waist = 55.1f;
-        Train train = OpenSnackTab();
-        Press(train.snacks_options[Globals.self.snack_list.Count].btn_dev);
+        OpenSnackTab();
+        Play.Do("click btn_dev 8");
         Play.Do("wait 1");
         Assert.Contains("title: refuse_fitness", Commands.Show());
         Play.Do("click confirm_btn");
@@ -201,8 +197,8 @@ public class GirlTests {
     [Fact]
     public void New_shoes_cost_cash_and_are_worn_when_they_arrive() {
         GirlData girl = Play.Choose(Play.Hire("GirlShoes")).girl_data;
-        Train train = OpenSnackTab();
-        Press(train.shoes_option.btn_dev);
+        OpenSnackTab();
+        Play.Do("click btn_dev 11");   // the shoes, after the three fitness rows
         Play.Do("wait 1");
         Play.Do("click buy_btn");   // the first shoes that she does not wear
         Play.Do("wait 1");

@@ -1,9 +1,17 @@
-// Stand-in for Rewired.Player (Rewired): a player's input actions. The actions the game reads (Up, Down, Left,
-// Right, Mouse Scroll) map to no key or axis that UnityEngine.Input's stand-in has, and no controller is bound:
-// no action button is held and every action axis rests at 0.
+// Stand-in for Rewired.Player (Rewired): a player's input actions. The keyboard's arrow keys are bound to the
+// actions Up, Down, Left and Right (held while UnityEngine.Input's stand-in has the key down); no axis is bound, so
+// every action axis (Mouse Scroll) rests at 0.
+using UnityEngine;
+
 namespace Rewired {
     public class Player {
         public bool GetButton(string actionName) {
+            switch (actionName) {
+                case "Up": return Input.GetKeyDown(KeyCode.UpArrow);
+                case "Down": return Input.GetKeyDown(KeyCode.DownArrow);
+                case "Left": return Input.GetKeyDown(KeyCode.LeftArrow);
+                case "Right": return Input.GetKeyDown(KeyCode.RightArrow);
+            }
             return false;
         }
 

@@ -153,9 +153,21 @@ namespace UnityEngine {
             try {
                 m.Invoke(b, null);
             } catch (TargetInvocationException e) {
-                Exception inner = e.InnerException;
-                Debug.log(LogType.Exception, inner.GetType().Name + ": " + inner.Message, inner.StackTrace);
+                log(e.InnerException);
             }
+        }
+
+        // Host: calls action, as the input calls a handler; an exception is logged as the frame loop logs one.
+        public static void Call(Action action) {
+            try {
+                action();
+            } catch (Exception e) {
+                log(e);
+            }
+        }
+
+        static void log(Exception e) {
+            Debug.log(LogType.Exception, e.GetType().Name + ": " + e.Message, e.StackTrace);
         }
 
         static MethodInfo method(Type type, string name) {

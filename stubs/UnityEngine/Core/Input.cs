@@ -1,11 +1,12 @@
 // Stand-in for UnityEngine.Input: answers from what the player was told: the mouse position, the object
-// the pointer is on, and the keys and mouse buttons pressed this frame.
+// the pointer is on (and the point of it), and the keys and mouse buttons pressed this frame.
 using System.Collections.Generic;
 
 namespace UnityEngine {
     public static class Input {
         public static Vector3 mousePosition = new Vector3(Screen.width / 2, Screen.height / 2, 0);   // at rest mid-screen
         public static GameObject pointer;   // the object the pointer is on (host)
+        public static Vector3 pointer_offset;   // the point of it that the pointer is on, from its position (host)
         static HashSet<KeyCode> keys_pressed = new HashSet<KeyCode>();
         static HashSet<int> buttons_down = new HashSet<int>();
 
@@ -26,9 +27,15 @@ namespace UnityEngine {
             keys_pressed.Add(key);
         }
 
-        // Host: the pointer moves onto target and the mouse button goes down during the next frame.
-        public static void click(GameObject target, int button = 0) {
+        // Host: the pointer moves onto a point of target, offset from its position.
+        public static void point(GameObject target, Vector3 offset) {
             pointer = target;
+            pointer_offset = offset;
+        }
+
+        // Host: the pointer moves onto a point of target and the mouse button goes down during the next frame.
+        public static void click(GameObject target, Vector3 offset, int button = 0) {
+            point(target, offset);
             buttons_down.Add(button);
         }
 

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.KeyCode: the keys the game reads.
+// Stand-in for UnityEngine.KeyCode: the keys the game reads (the arrow keys through Rewired's actions).
 namespace UnityEngine {
     public enum KeyCode {
         Escape = 27,
@@ -10,6 +10,10 @@ namespace UnityEngine {
         X = 120,
         Z = 122,
         Delete = 127,
+        UpArrow = 273,
+        DownArrow = 274,
+        RightArrow = 275,
+        LeftArrow = 276,
         LeftControl = 306
     }
 }

@@ -1,5 +1,5 @@
-// Stand-in for UnityEngine.Physics: a ray hits the object the pointer is on (Input.pointer) if it carries an
-// enabled collider on a layer of the mask; a sphere overlaps the scene's colliders whose bounds it reaches.
+// Stand-in for UnityEngine.Physics: a ray hits the object the pointer is on (Input.pointer), at the point of it
+// that the pointer is on, if it carries an enabled collider on a layer of the mask; a sphere overlaps the scene's colliders whose bounds it reaches.
 using System;
 using System.Collections.Generic;
 
@@ -12,7 +12,7 @@ namespace UnityEngine {
             Collider collider = target.GetComponent<Collider>();
             if (collider == null || !collider.enabled) return false;
             hit.collider = collider;
-            hit.point = target.transform.position;
+            hit.point = target.transform.position + Input.pointer_offset;
             return true;
         }
 

@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine.EventSystems.EventTrigger: calls its entries' callbacks when the pointer comes
-// onto or leaves the object.
+// onto or leaves the object, and when it presses and clicks the object.
 using System;
 using System.Collections.Generic;
 using UnityEngine.Events;
@@ -14,6 +14,14 @@ namespace UnityEngine.EventSystems {
 
         public void OnPointerExit(PointerEventData eventData) {
             execute(EventTriggerType.PointerExit, eventData);
+        }
+
+        public void OnPointerDown(PointerEventData eventData) {
+            execute(EventTriggerType.PointerDown, eventData);
+        }
+
+        public void OnPointerClick(PointerEventData eventData) {
+            execute(EventTriggerType.PointerClick, eventData);
         }
 
         void execute(EventTriggerType id, BaseEventData eventData) {

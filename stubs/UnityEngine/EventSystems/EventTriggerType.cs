@@ -3,6 +3,8 @@
 namespace UnityEngine.EventSystems {
     public enum EventTriggerType {
         PointerEnter = 0,
-        PointerExit = 1
+        PointerExit = 1,
+        PointerDown = 2,
+        PointerClick = 4
     }
 }
