@@ -13,8 +13,8 @@ public static class Commands {
         string answer = "";
         string[] numbers = words.Length > 2 ? words[2].Split(' ', StringSplitOptions.RemoveEmptyEntries) : new string[0];
         switch (words[0]) {
-            case "click": answer = numbers.Length == 2 ? Touch(words[1], Number(numbers[0]), Number(numbers[1])) : Click(words[1], numbers.Length == 1 ? int.Parse(numbers[0]) : 1); break;
-            case "point": answer = Point(words[1], numbers.Length == 1 ? int.Parse(numbers[0]) : 1); break;
+            case "click": answer = numbers.Length == 2 ? Touch(words[1], Number(numbers[0]), Number(numbers[1])) : Click(words[1], Nth(numbers)); break;
+            case "point": answer = Point(words[1], Nth(numbers)); break;
             case "type": answer = Type(words[1], words.Length > 2 ? words[2] : ""); break;
             case "key": Input.press(Enum.Parse<KeyCode>(words[1])); break;
             case "wait": Engine.Run(Number(words[1])); break;
@@ -67,6 +67,11 @@ public static class Commands {
 
     static string Missing(string name, int n) {
         return n == 1 ? "nothing active is named " + name : "fewer than " + n + " active objects are named " + name;
+    }
+
+    // N, from 1; the first when none is given
+    static int Nth(string[] numbers) {
+        return numbers.Length == 1 ? int.Parse(numbers[0]) : 1;
     }
 
     static float Number(string text) {

@@ -333,7 +333,8 @@ namespace UnityEngine {
         }
 
         // A reference into the copied hierarchy points at the copy; lists and arrays are new, their items remapped;
-        // an event is new, with the persistent calls on the copies and no runtime listeners.
+        // an event is new, with the persistent calls on the copies and no runtime listeners; an item of a serializable
+        // class of the stand-in (an EventTrigger's entry) is new, its fields remapped.
         static object remap(object value, Dictionary<Object, Object> map) {
             if (value is Object o) return map.TryGetValue(o, out Object copy) ? copy : o;
             if (value is UnityEventBase e) return e.copy(target => remap(target, map));
@@ -345,6 +346,14 @@ namespace UnityEngine {
             if (value != null && value.GetType().IsGenericType && value.GetType().GetGenericTypeDefinition() == typeof(List<>)) {
                 IList copy = (IList)Activator.CreateInstance(value.GetType());
                 foreach (object item in (IList)value) copy.Add(remap(item, map));
+                return copy;
+            }
+            if (value != null && value.GetType().IsClass && value.GetType().Assembly == typeof(Object).Assembly
+                && value.GetType().IsDefined(typeof(SerializableAttribute), false)) {
+                object copy = Activator.CreateInstance(value.GetType());
+                foreach (FieldInfo f in value.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)) {
+                    f.SetValue(copy, remap(f.GetValue(value), map));
+                }
                 return copy;
             }
             return value;
