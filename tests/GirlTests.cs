@@ -1,18 +1,16 @@
 using System;
 using System.Linq;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 // jobs 13 to 20: recruit a girl, her info panel, the girl list, her live program, train, snack, fitness and shoes
 public class GirlTests {
 
     // the train window of the chosen girl, on its snack tab (snacks, fitness and shoes)
-    static Train OpenSnackTab() {
+    static void OpenSnackTab() {
         Play.Do("click transfigure_btn");
         Play.Do("wait 1");
         Play.Do("click snack_tab_btn");
-        return Globals.office_scene.train;
     }
 
     [Fact]
@@ -59,6 +57,7 @@ public class GirlTests {
         GirlData girl = Play.Choose(Play.Hire("GirlArrange")).girl_data;   // shan_ni: talk, sleep, eat, taobao
         Play.Do("click arrange_live_btn");
         Play.Do("wait 1");
+        Assert.Contains("option_prefab(Clone) (9)", Commands.Show());   // her programs, voices and clothes
         Play.Do("click option_prefab(Clone) 2");            // sleep
         Play.Do("click decide_program_btn");
         Play.Do("wait 1");
