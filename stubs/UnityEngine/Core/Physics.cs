@@ -1,5 +1,6 @@
 // Stand-in for UnityEngine.Physics: a ray hits the object the pointer is on (Input.pointer), at the point of it
-// that the pointer is on, if it carries an enabled collider on a layer of the mask; a sphere overlaps the scene's colliders whose bounds it reaches.
+// that the pointer is on, if it carries an enabled collider on a layer of the mask; a sphere overlaps the scene's
+// colliders whose bounds it reaches.
 using System;
 using System.Collections.Generic;
 
