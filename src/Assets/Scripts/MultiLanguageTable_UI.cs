@@ -2010,9 +2010,9 @@ public partial class MultiLanguageTable
 			string.Empty
 		});
 		table.Add("girl_want_suitable_salary_desc", new string[] {
-			"你上个月付给她￥{0}。",
-			"You paid her ￥{0} last month.",
-			"你上個月付給她￥{0}。",
+			"补上她工资的差额￥{0}。",
+			"Make up the ￥{0} her salary falls short.",
+			"補上她工資的差額￥{0}。",
 			string.Empty,
 			string.Empty
 		});
@@ -3378,6 +3378,6817 @@ public partial class MultiLanguageTable
 			"直播效果完美（评分{0}）",
 			"Perfect stream (score {0})",
 			"直播效果完美（評分{0}）",
+			string.Empty,
+			string.Empty
+		});
+		// the girls, one name per id of PlayerInfo.init_girl_datas; <id>_desc: {0} her age; <id>_old_work: her work before
+		table.Add("luo_sha", new string[] {
+			"罗莎",
+			"Rosa",
+			"羅莎",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("luo_sha_desc", new string[] {
+			"{0}岁的主播。",
+			"A {0}-year-old streamer.",
+			"{0}歲的主播。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("luo_sha_old_work", new string[] {
+			"前职业：\n模特",
+			"Former job:\nModel",
+			"前職業：\n模特",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("7_ge", new string[] {
+			"柒哥",
+			"Qige",
+			"柒哥",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("7_ge_desc", new string[] {
+			"{0}岁的主播。",
+			"A {0}-year-old streamer.",
+			"{0}歲的主播。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("7_ge_old_work", new string[] {
+			"前职业：\n篮球队员",
+			"Former job:\nBasketball player",
+			"前職業：\n籃球隊員",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("shan_ni", new string[] {
+			"珊妮",
+			"Sunny",
+			"珊妮",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("shan_ni_desc", new string[] {
+			"{0}岁的主播。",
+			"A {0}-year-old streamer.",
+			"{0}歲的主播。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("shan_ni_old_work", new string[] {
+			"前职业：\n大学生",
+			"Former job:\nCollege student",
+			"前職業：\n大學生",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("jing_jing", new string[] {
+			"晶晶",
+			"Jingjing",
+			"晶晶",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("jing_jing_desc", new string[] {
+			"{0}岁的主播。",
+			"A {0}-year-old streamer.",
+			"{0}歲的主播。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("jing_jing_old_work", new string[] {
+			"前职业：\n店员",
+			"Former job:\nShop assistant",
+			"前職業：\n店員",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("qian_qiao", new string[] {
+			"千乔",
+			"Qianqiao",
+			"千喬",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("qian_qiao_desc", new string[] {
+			"{0}岁的主播。",
+			"A {0}-year-old streamer.",
+			"{0}歲的主播。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("qian_qiao_old_work", new string[] {
+			"前职业：\n舞蹈老师",
+			"Former job:\nDance teacher",
+			"前職業：\n舞蹈老師",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("yi_lin", new string[] {
+			"依琳",
+			"Yilin",
+			"依琳",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("yi_lin_desc", new string[] {
+			"{0}岁的主播。",
+			"A {0}-year-old streamer.",
+			"{0}歲的主播。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("yi_lin_old_work", new string[] {
+			"前职业：\n文员",
+			"Former job:\nClerk",
+			"前職業：\n文員",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("mi_ni", new string[] {
+			"咪妮",
+			"Mini",
+			"咪妮",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("mi_ni_desc", new string[] {
+			"{0}岁的主播。",
+			"A {0}-year-old streamer.",
+			"{0}歲的主播。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("mi_ni_old_work", new string[] {
+			"前职业：\n歌手",
+			"Former job:\nSinger",
+			"前職業：\n歌手",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("an_ran", new string[] {
+			"安然",
+			"Anran",
+			"安然",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("an_ran_desc", new string[] {
+			"{0}岁的主播。",
+			"A {0}-year-old streamer.",
+			"{0}歲的主播。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("an_ran_old_work", new string[] {
+			"前职业：\n护士",
+			"Former job:\nNurse",
+			"前職業：\n護士",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("lei_ya", new string[] {
+			"蕾雅",
+			"Leia",
+			"蕾雅",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("lei_ya_desc", new string[] {
+			"{0}岁的主播。",
+			"A {0}-year-old streamer.",
+			"{0}歲的主播。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("lei_ya_old_work", new string[] {
+			"前职业：\n白领",
+			"Former job:\nOffice worker",
+			"前職業：\n白領",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("ai_lin", new string[] {
+			"艾琳",
+			"Irene",
+			"艾琳",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("ai_lin_desc", new string[] {
+			"{0}岁的主播。",
+			"A {0}-year-old streamer.",
+			"{0}歲的主播。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("ai_lin_old_work", new string[] {
+			"前职业：\n画师",
+			"Former job:\nIllustrator",
+			"前職業：\n畫師",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("dai_xi", new string[] {
+			"黛茜",
+			"Daisy",
+			"黛茜",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("dai_xi_desc", new string[] {
+			"{0}岁的主播。",
+			"A {0}-year-old streamer.",
+			"{0}歲的主播。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("dai_xi_old_work", new string[] {
+			"前职业：\n健身教练",
+			"Former job:\nFitness coach",
+			"前職業：\n健身教練",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("qiu_yu_shen_mu", new string[] {
+			"秋雨深沐",
+			"Qiuyu Shenmu",
+			"秋雨深沐",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("qiu_yu_shen_mu_desc", new string[] {
+			"{0}岁的主播。",
+			"A {0}-year-old streamer.",
+			"{0}歲的主播。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("qiu_yu_shen_mu_old_work", new string[] {
+			"前职业：\n作家",
+			"Former job:\nWriter",
+			"前職業：\n作家",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("xiao_lin", new string[] {
+			"小琳",
+			"Xiaolin",
+			"小琳",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("xiao_lin_desc", new string[] {
+			"{0}岁的主播。",
+			"A {0}-year-old streamer.",
+			"{0}歲的主播。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("xiao_lin_old_work", new string[] {
+			"前职业：\n服务员",
+			"Former job:\nWaitress",
+			"前職業：\n服務員",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("lolo", new string[] {
+			"萝萝",
+			"Lolo",
+			"蘿蘿",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("lolo_desc", new string[] {
+			"{0}岁的主播。",
+			"A {0}-year-old streamer.",
+			"{0}歲的主播。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("lolo_old_work", new string[] {
+			"前职业：\n无",
+			"Former job:\nNone",
+			"前職業：\n無",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("jojo", new string[] {
+			"乔乔",
+			"Jojo",
+			"喬喬",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("jojo_desc", new string[] {
+			"{0}岁的主播。",
+			"A {0}-year-old streamer.",
+			"{0}歲的主播。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("jojo_old_work", new string[] {
+			"前职业：\n游戏陪玩",
+			"Former job:\nGame companion",
+			"前職業：\n遊戲陪玩",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("wegame", new string[] {
+			"微游",
+			"WeGame",
+			"微遊",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("wegame_desc", new string[] {
+			"{0}岁的主播。",
+			"A {0}-year-old streamer.",
+			"{0}歲的主播。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("wegame_old_work", new string[] {
+			"前职业：\n游戏测试员",
+			"Former job:\nGame tester",
+			"前職業：\n遊戲測試員",
+			string.Empty,
+			string.Empty
+		});
+		// the live programs, one per LiveProgramData.LiveProgram, and what each is
+		table.Add("talk", new string[] {
+			"聊天",
+			"Chatting",
+			"聊天",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("talk_desc", new string[] {
+			"和观众聊天。",
+			"Chat with the viewers.",
+			"和觀眾聊天。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("sing", new string[] {
+			"唱歌",
+			"Singing",
+			"唱歌",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("sing_desc", new string[] {
+			"给观众唱歌。",
+			"Sing for the viewers.",
+			"給觀眾唱歌。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("dance", new string[] {
+			"跳舞",
+			"Dancing",
+			"跳舞",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("dance_desc", new string[] {
+			"给观众跳舞。",
+			"Dance for the viewers.",
+			"給觀眾跳舞。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("pubg", new string[] {
+			"吃鸡",
+			"PUBG",
+			"吃雞",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("pubg_desc", new string[] {
+			"直播玩吃鸡。",
+			"Stream a game of PUBG.",
+			"直播玩吃雞。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("homework", new string[] {
+			"写作业",
+			"Homework",
+			"寫作業",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("homework_desc", new string[] {
+			"直播写作业。",
+			"Do homework on stream.",
+			"直播寫作業。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("dota", new string[] {
+			"DOTA",
+			"DOTA",
+			"DOTA",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("dota_desc", new string[] {
+			"直播玩DOTA。",
+			"Stream a game of DOTA.",
+			"直播玩DOTA。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("game_3dm", new string[] {
+			"单机游戏",
+			"PC games",
+			"單機遊戲",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("game_3dm_desc", new string[] {
+			"直播玩单机游戏。",
+			"Stream single-player PC games.",
+			"直播玩單機遊戲。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("wang_zhe_rong_yao", new string[] {
+			"王者荣耀",
+			"Honor of Kings",
+			"王者榮耀",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("wang_zhe_rong_yao_desc", new string[] {
+			"直播玩王者荣耀。",
+			"Stream a game of Honor of Kings.",
+			"直播玩王者榮耀。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("game_steam_4399", new string[] {
+			"小游戏",
+			"Mini games",
+			"小遊戲",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("game_steam_4399_desc", new string[] {
+			"直播玩小游戏。",
+			"Stream small web games.",
+			"直播玩小遊戲。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("yoga", new string[] {
+			"瑜伽",
+			"Yoga",
+			"瑜伽",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("yoga_desc", new string[] {
+			"直播做瑜伽。",
+			"Do yoga on stream.",
+			"直播做瑜伽。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("lol", new string[] {
+			"撸啊撸",
+			"LoL",
+			"擼啊擼",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("lol_desc", new string[] {
+			"直播玩撸啊撸。",
+			"Stream a game of LoL.",
+			"直播玩擼啊擼。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("mi_ni_block", new string[] {
+			"迷你方块",
+			"Mini blocks",
+			"迷你方塊",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("mi_ni_block_desc", new string[] {
+			"直播玩迷你方块。",
+			"Stream a block-building game.",
+			"直播玩迷你方塊。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("fate_go", new string[] {
+			"FGO",
+			"FGO",
+			"FGO",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("fate_go_desc", new string[] {
+			"直播玩FGO。",
+			"Stream a game of FGO.",
+			"直播玩FGO。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("tan_wan_lan_yue", new string[] {
+			"贪玩蓝月",
+			"Blue Moon",
+			"貪玩藍月",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("tan_wan_lan_yue_desc", new string[] {
+			"直播玩贪玩蓝月。",
+			"Stream a game of Blue Moon.",
+			"直播玩貪玩藍月。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("guang_bo_ti_cao", new string[] {
+			"广播体操",
+			"Radio exercises",
+			"廣播體操",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("guang_bo_ti_cao_desc", new string[] {
+			"直播做广播体操。",
+			"Do radio exercises on stream.",
+			"直播做廣播體操。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("zhai_dance", new string[] {
+			"宅舞",
+			"Otaku dance",
+			"宅舞",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("zhai_dance_desc", new string[] {
+			"直播跳宅舞。",
+			"Dance otaku dances on stream.",
+			"直播跳宅舞。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("cam_girls", new string[] {
+			"秀场",
+			"Cam show",
+			"秀場",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("cam_girls_desc", new string[] {
+			"在秀场和观众互动。",
+			"Entertain the viewers in a cam show.",
+			"在秀場和觀眾互動。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("sleep", new string[] {
+			"睡觉",
+			"Sleeping",
+			"睡覺",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("sleep_desc", new string[] {
+			"直播睡觉。",
+			"Sleep on stream.",
+			"直播睡覺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("eat", new string[] {
+			"吃播",
+			"Eating",
+			"吃播",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("eat_desc", new string[] {
+			"直播吃东西。",
+			"Eat on stream.",
+			"直播吃東西。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("taobao", new string[] {
+			"带货",
+			"Selling",
+			"帶貨",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("taobao_desc", new string[] {
+			"直播卖货。",
+			"Sell goods on stream.",
+			"直播賣貨。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("reading", new string[] {
+			"读书",
+			"Reading",
+			"讀書",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("reading_desc", new string[] {
+			"直播读书。",
+			"Read books on stream.",
+			"直播讀書。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("asmr", new string[] {
+			"ASMR",
+			"ASMR",
+			"ASMR",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("asmr_desc", new string[] {
+			"轻声细语的ASMR直播。",
+			"A soft-spoken ASMR stream.",
+			"輕聲細語的ASMR直播。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("study", new string[] {
+			"学习",
+			"Studying",
+			"學習",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("study_desc", new string[] {
+			"直播学习。",
+			"Study on stream.",
+			"直播學習。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("yell", new string[] {
+			"喊麦",
+			"Yelling",
+			"喊麥",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("yell_desc", new string[] {
+			"直播喊麦。",
+			"Yell-rap on stream.",
+			"直播喊麥。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("drawing", new string[] {
+			"画画",
+			"Drawing",
+			"畫畫",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("drawing_desc", new string[] {
+			"直播画画。",
+			"Draw on stream.",
+			"直播畫畫。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("game", new string[] {
+			"游戏",
+			"Games",
+			"遊戲",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("game_desc", new string[] {
+			"直播玩游戏。",
+			"Play games on stream.",
+			"直播玩遊戲。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("meditation", new string[] {
+			"冥想",
+			"Meditation",
+			"冥想",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("meditation_desc", new string[] {
+			"直播冥想。",
+			"Meditate on stream.",
+			"直播冥想。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("meeting", new string[] {
+			"开会",
+			"Meeting",
+			"開會",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("meeting_desc", new string[] {
+			"直播开会。",
+			"Hold a meeting on stream.",
+			"直播開會。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("gaming", new string[] {
+			"电竞",
+			"E-sports",
+			"電競",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("gaming_desc", new string[] {
+			"直播电竞比赛。",
+			"Stream an e-sports match.",
+			"直播電競比賽。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("dirty_dance", new string[] {
+			"热舞",
+			"Hot dance",
+			"熱舞",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("dirty_dance_desc", new string[] {
+			"直播跳热舞。",
+			"Dance hot dances on stream.",
+			"直播跳熱舞。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("makeup", new string[] {
+			"化妆",
+			"Makeup",
+			"化妝",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("makeup_desc", new string[] {
+			"直播化妆。",
+			"Do makeup on stream.",
+			"直播化妝。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("vlog", new string[] {
+			"Vlog",
+			"Vlog",
+			"Vlog",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("vlog_desc", new string[] {
+			"拍摄日常Vlog。",
+			"Film a daily vlog.",
+			"拍攝日常Vlog。",
+			string.Empty,
+			string.Empty
+		});
+		// the voices, one per VoiceData.VoiceStyle
+		table.Add("none_voice", new string[] {
+			"原声",
+			"Natural voice",
+			"原聲",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("none_voice_desc", new string[] {
+			"用自己本来的声音。",
+			"Her own natural voice.",
+			"用自己本來的聲音。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("wordless", new string[] {
+			"不说话",
+			"Silent",
+			"不說話",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("wordless_desc", new string[] {
+			"直播时一句话也不说。",
+			"Says not a word on stream.",
+			"直播時一句話也不說。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("serious", new string[] {
+			"正经",
+			"Serious",
+			"正經",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("serious_desc", new string[] {
+			"正经地说话。",
+			"Speaks seriously.",
+			"正經地說話。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("happy", new string[] {
+			"开心",
+			"Cheerful",
+			"開心",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("happy_desc", new string[] {
+			"开开心心地说话。",
+			"Speaks cheerfully.",
+			"開開心心地說話。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("angry", new string[] {
+			"生气",
+			"Angry",
+			"生氣",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("angry_desc", new string[] {
+			"气呼呼地说话。",
+			"Speaks angrily.",
+			"氣呼呼地說話。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("sorrow", new string[] {
+			"伤感",
+			"Sad",
+			"傷感",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("sorrow_desc", new string[] {
+			"伤感地说话。",
+			"Speaks sadly.",
+			"傷感地說話。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("shout", new string[] {
+			"大喊",
+			"Shouting",
+			"大喊",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("shout_desc", new string[] {
+			"大声喊着说话。",
+			"Speaks by shouting.",
+			"大聲喊著說話。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("erotic", new string[] {
+			"撩人",
+			"Seductive",
+			"撩人",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("erotic_desc", new string[] {
+			"撩人的声音。",
+			"A seductive voice.",
+			"撩人的聲音。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("chanting", new string[] {
+			"念经",
+			"Chanting",
+			"唸經",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("chanting_desc", new string[] {
+			"像念经一样说话。",
+			"Speaks like chanting.",
+			"像唸經一樣說話。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("metaphor", new string[] {
+			"暗示",
+			"Hinting",
+			"暗示",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("metaphor_desc", new string[] {
+			"说话总带着暗示。",
+			"Always speaks in hints.",
+			"說話總帶著暗示。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("dirty", new string[] {
+			"粗口",
+			"Foul-mouthed",
+			"粗口",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("dirty_desc", new string[] {
+			"说话带粗口。",
+			"Speaks with swear words.",
+			"說話帶粗口。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("childish", new string[] {
+			"卖萌",
+			"Cute",
+			"賣萌",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("childish_desc", new string[] {
+			"卖萌的声音。",
+			"A cute, childish voice.",
+			"賣萌的聲音。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("friendly", new string[] {
+			"亲切",
+			"Friendly",
+			"親切",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("friendly_desc", new string[] {
+			"亲切地说话。",
+			"Speaks kindly.",
+			"親切地說話。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("funny", new string[] {
+			"搞笑",
+			"Funny",
+			"搞笑",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("funny_desc", new string[] {
+			"搞笑地说话。",
+			"Speaks funnily.",
+			"搞笑地說話。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("sweet", new string[] {
+			"甜美",
+			"Sweet",
+			"甜美",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("sweet_desc", new string[] {
+			"甜美的声音。",
+			"A sweet voice.",
+			"甜美的聲音。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("spicy", new string[] {
+			"毒舌",
+			"Sharp-tongued",
+			"毒舌",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("spicy_desc", new string[] {
+			"说话毒舌。",
+			"Speaks with a sharp tongue.",
+			"說話毒舌。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("cool", new string[] {
+			"高冷",
+			"Cool",
+			"高冷",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("cool_desc", new string[] {
+			"高冷的声音。",
+			"A cool, aloof voice.",
+			"高冷的聲音。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("feminine", new string[] {
+			"御姐",
+			"Mature",
+			"御姐",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("feminine_desc", new string[] {
+			"成熟的御姐音。",
+			"A mature woman's voice.",
+			"成熟的御姐音。",
+			string.Empty,
+			string.Empty
+		});
+		// the clothes, one per ClothStyleData.ClothStyleType
+		table.Add("none_cloth_style", new string[] {
+			"便装",
+			"Plain clothes",
+			"便裝",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("none_cloth_style_desc", new string[] {
+			"平常穿的衣服。",
+			"Her everyday clothes.",
+			"平常穿的衣服。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("cloth_style_sweet_idol", new string[] {
+			"甜心偶像装",
+			"Sweet idol outfit",
+			"甜心偶像裝",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("cloth_style_sweet_idol_desc", new string[] {
+			"甜美的偶像服装。",
+			"A sweet idol outfit.",
+			"甜美的偶像服裝。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("cloth_style_jk", new string[] {
+			"JK制服",
+			"JK uniform",
+			"JK制服",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("cloth_style_jk_desc", new string[] {
+			"日式校服。",
+			"A Japanese school uniform.",
+			"日式校服。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("cloth_style_academy", new string[] {
+			"学院风",
+			"Academy style",
+			"學院風",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("cloth_style_academy_desc", new string[] {
+			"学院风的衣服。",
+			"Academy-style clothes.",
+			"學院風的衣服。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("cloth_style_idol_basketball", new string[] {
+			"篮球偶像装",
+			"Basketball idol outfit",
+			"籃球偶像裝",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("cloth_style_idol_basketball_desc", new string[] {
+			"偶像风的篮球服。",
+			"An idol-style basketball outfit.",
+			"偶像風的籃球服。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("cloth_style_unglam", new string[] {
+			"邋遢装",
+			"Scruffy clothes",
+			"邋遢裝",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("cloth_style_unglam_desc", new string[] {
+			"邋里邋遢的衣服。",
+			"Scruffy clothes.",
+			"邋里邋遢的衣服。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("sexy_cloth_style", new string[] {
+			"性感装",
+			"Sexy outfit",
+			"性感裝",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("sexy_cloth_style_desc", new string[] {
+			"性感的衣服。",
+			"A sexy outfit.",
+			"性感的衣服。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("funny_cloth_style", new string[] {
+			"搞怪装",
+			"Funny outfit",
+			"搞怪裝",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("funny_cloth_style_desc", new string[] {
+			"搞怪的衣服。",
+			"A funny outfit.",
+			"搞怪的衣服。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("elegant_cloth_style", new string[] {
+			"优雅装",
+			"Elegant dress",
+			"優雅裝",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("elegant_cloth_style_desc", new string[] {
+			"优雅的衣服。",
+			"An elegant dress.",
+			"優雅的衣服。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("sport_cloth_style", new string[] {
+			"运动装",
+			"Sportswear",
+			"運動裝",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("sport_cloth_style_desc", new string[] {
+			"运动服。",
+			"Sportswear.",
+			"運動服。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("casual_cloth_style", new string[] {
+			"休闲装",
+			"Casual wear",
+			"休閒裝",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("casual_cloth_style_desc", new string[] {
+			"休闲的衣服。",
+			"Casual clothes.",
+			"休閒的衣服。",
+			string.Empty,
+			string.Empty
+		});
+		// the shoes, one per ShoesData.ShoesStyle
+		table.Add("none_shoes", new string[] {
+			"光脚",
+			"Barefoot",
+			"光腳",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("none_shoes_desc", new string[] {
+			"不穿鞋。",
+			"No shoes.",
+			"不穿鞋。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("sport_shoes", new string[] {
+			"运动鞋",
+			"Sports shoes",
+			"運動鞋",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("sport_shoes_desc", new string[] {
+			"一双运动鞋。",
+			"A pair of sports shoes.",
+			"一雙運動鞋。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("dance_shoes", new string[] {
+			"舞鞋",
+			"Dance shoes",
+			"舞鞋",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("dance_shoes_desc", new string[] {
+			"一双舞鞋。",
+			"A pair of dance shoes.",
+			"一雙舞鞋。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("sneakers", new string[] {
+			"板鞋",
+			"Sneakers",
+			"板鞋",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("sneakers_desc", new string[] {
+			"一双板鞋。",
+			"A pair of sneakers.",
+			"一雙板鞋。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("slippers", new string[] {
+			"拖鞋",
+			"Slippers",
+			"拖鞋",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("slippers_desc", new string[] {
+			"一双拖鞋。",
+			"A pair of slippers.",
+			"一雙拖鞋。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("high_heels", new string[] {
+			"高跟鞋",
+			"High heels",
+			"高跟鞋",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("high_heels_desc", new string[] {
+			"一双高跟鞋，让她显得更高。",
+			"A pair of high heels that make her taller.",
+			"一雙高跟鞋，讓她顯得更高。",
+			string.Empty,
+			string.Empty
+		});
+		// the facilities, one per FacilityData.Facility; the upgradable ones by level
+		table.Add("circle_light", new string[] {
+			"环形灯",
+			"Ring light",
+			"環形燈",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("desk", new string[] {
+			"桌子",
+			"Desk",
+			"桌子",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("background_board", new string[] {
+			"背景布",
+			"Backdrop",
+			"背景布",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("falsies", new string[] {
+			"义乳",
+			"Breast pads",
+			"義乳",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("falsies_desc", new string[] {
+			"让罩杯看起来更大。",
+			"Makes her cup look bigger.",
+			"讓罩杯看起來更大。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("camera", new string[] {
+			"摄像头",
+			"Camera",
+			"攝像頭",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("MIC", new string[] {
+			"麦克风",
+			"Microphone",
+			"麥克風",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("LED", new string[] {
+			"LED灯",
+			"LED light",
+			"LED燈",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("LED_desc", new string[] {
+			"让直播间更亮。",
+			"Lights up the live room.",
+			"讓直播間更亮。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("all_others", new string[] {
+			"其他",
+			"Others",
+			"其他",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("hairstyle", new string[] {
+			"发型",
+			"Hairstyle",
+			"髮型",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("hairstyle_desc", new string[] {
+			"做一个好看的发型。",
+			"A nice new hairstyle.",
+			"做一個好看的髮型。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("circle_light_1", new string[] {
+			"初级环形灯",
+			"Basic ring light",
+			"初級環形燈",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("circle_light_1_desc", new string[] {
+			"让脸蛋更好看。",
+			"Makes her face look better.",
+			"讓臉蛋更好看。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("circle_light_2", new string[] {
+			"中级环形灯",
+			"Better ring light",
+			"中級環形燈",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("circle_light_2_desc", new string[] {
+			"让脸蛋更好看。",
+			"Makes her face look better.",
+			"讓臉蛋更好看。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("circle_light_3", new string[] {
+			"高级环形灯",
+			"Best ring light",
+			"高級環形燈",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("circle_light_3_desc", new string[] {
+			"让脸蛋更好看。",
+			"Makes her face look better.",
+			"讓臉蛋更好看。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("camera_1", new string[] {
+			"初级摄像头",
+			"Basic camera",
+			"初級攝像頭",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("camera_1_desc", new string[] {
+			"让脸蛋更好看。",
+			"Makes her face look better.",
+			"讓臉蛋更好看。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("camera_2", new string[] {
+			"中级摄像头",
+			"Better camera",
+			"中級攝像頭",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("camera_2_desc", new string[] {
+			"让脸蛋更好看。",
+			"Makes her face look better.",
+			"讓臉蛋更好看。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("camera_3", new string[] {
+			"高级摄像头",
+			"Best camera",
+			"高級攝像頭",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("camera_3_desc", new string[] {
+			"让脸蛋更好看。",
+			"Makes her face look better.",
+			"讓臉蛋更好看。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("MIC_1", new string[] {
+			"初级麦克风",
+			"Basic microphone",
+			"初級麥克風",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("MIC_1_desc", new string[] {
+			"让唱歌的节目评分更高。",
+			"Raises the score of singing programs.",
+			"讓唱歌的節目評分更高。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("MIC_2", new string[] {
+			"中级麦克风",
+			"Better microphone",
+			"中級麥克風",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("MIC_2_desc", new string[] {
+			"让唱歌的节目评分更高。",
+			"Raises the score of singing programs.",
+			"讓唱歌的節目評分更高。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("MIC_3", new string[] {
+			"高级麦克风",
+			"Best microphone",
+			"高級麥克風",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("MIC_3_desc", new string[] {
+			"让唱歌的节目评分更高。",
+			"Raises the score of singing programs.",
+			"讓唱歌的節目評分更高。",
+			string.Empty,
+			string.Empty
+		});
+		// the backdrops, one per BackgroundBoard.BackgroundBoardStyle
+		table.Add("none_bg_board", new string[] {
+			"无背景布",
+			"No backdrop",
+			"無背景布",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("none_bg_board_desc", new string[] {
+			"没有背景布。",
+			"No backdrop.",
+			"沒有背景布。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("背景布_甜心公主", new string[] {
+			"甜心公主背景布",
+			"Sweet princess backdrop",
+			"甜心公主背景布",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("背景布_甜心公主_desc", new string[] {
+			"甜心公主风格的背景布。",
+			"A sweet princess backdrop.",
+			"甜心公主風格的背景布。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("背景布_温馨家居", new string[] {
+			"温馨家居背景布",
+			"Cozy home backdrop",
+			"溫馨家居背景布",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("背景布_温馨家居_desc", new string[] {
+			"温馨家居风格的背景布。",
+			"A cozy home backdrop.",
+			"溫馨家居風格的背景布。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("背景布_御宅文化", new string[] {
+			"御宅文化背景布",
+			"Otaku backdrop",
+			"御宅文化背景布",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("背景布_御宅文化_desc", new string[] {
+			"御宅文化风格的背景布。",
+			"An otaku backdrop.",
+			"御宅文化風格的背景布。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("背景布_大气豪奢", new string[] {
+			"大气豪奢背景布",
+			"Luxury backdrop",
+			"大氣豪奢背景布",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("背景布_大气豪奢_desc", new string[] {
+			"大气豪奢风格的背景布。",
+			"A luxury backdrop.",
+			"大氣豪奢風格的背景布。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("背景布_电子竞技", new string[] {
+			"电子竞技背景布",
+			"E-sports backdrop",
+			"電子競技背景布",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("背景布_电子竞技_desc", new string[] {
+			"电子竞技风格的背景布。",
+			"An e-sports backdrop.",
+			"電子競技風格的背景布。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("背景布_风情夜店", new string[] {
+			"风情夜店背景布",
+			"Nightclub backdrop",
+			"風情夜店背景布",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("背景布_风情夜店_desc", new string[] {
+			"风情夜店风格的背景布。",
+			"A nightclub backdrop.",
+			"風情夜店風格的背景布。",
+			string.Empty,
+			string.Empty
+		});
+		// Train's price labels: {0} the cost
+		table.Add("learn_cost", new string[] {
+			"学习：￥{0}",
+			"Learn: ￥{0}",
+			"學習：￥{0}",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("exercise_cost", new string[] {
+			"练习：￥{0}",
+			"Practise: ￥{0}",
+			"練習：￥{0}",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("upgrade_cost", new string[] {
+			"升级：￥{0}",
+			"Upgrade: ￥{0}",
+			"升級：￥{0}",
+			string.Empty,
+			string.Empty
+		});
+		// the snacks
+		table.Add("la_tiao", new string[] {
+			"辣条",
+			"Spicy strips",
+			"辣條",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("la_tiao_desc", new string[] {
+			"好吃的零食，会让她长胖一点。",
+			"A tasty snack; she puts on a little weight.",
+			"好吃的零食，會讓她長胖一點。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("potato_chips", new string[] {
+			"薯片",
+			"Potato chips",
+			"薯片",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("potato_chips_desc", new string[] {
+			"好吃的零食，会让她长胖一点。",
+			"A tasty snack; she puts on a little weight.",
+			"好吃的零食，會讓她長胖一點。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("cola", new string[] {
+			"可乐",
+			"Cola",
+			"可樂",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("cola_desc", new string[] {
+			"好喝的饮料，会让她长胖一点。",
+			"A tasty drink; she puts on a little weight.",
+			"好喝的飲料，會讓她長胖一點。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("milk_tea", new string[] {
+			"奶茶",
+			"Milk tea",
+			"奶茶",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("milk_tea_desc", new string[] {
+			"好喝的饮料，会让她长胖一点。",
+			"A tasty drink; she puts on a little weight.",
+			"好喝的飲料，會讓她長胖一點。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("hamburger", new string[] {
+			"汉堡",
+			"Hamburger",
+			"漢堡",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("hamburger_desc", new string[] {
+			"好吃的食物，会让她长胖一些。",
+			"Tasty food; she puts on some weight.",
+			"好吃的食物，會讓她長胖一些。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("hot_dog", new string[] {
+			"热狗",
+			"Hot dog",
+			"熱狗",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("hot_dog_desc", new string[] {
+			"好吃的食物，会让她长胖一些。",
+			"Tasty food; she puts on some weight.",
+			"好吃的食物，會讓她長胖一些。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("chocolate_food", new string[] {
+			"巧克力",
+			"Chocolate",
+			"巧克力",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("chocolate_food_desc", new string[] {
+			"甜甜的巧克力，会让她长胖一些。",
+			"Sweet chocolate; she puts on some weight.",
+			"甜甜的巧克力，會讓她長胖一些。",
+			string.Empty,
+			string.Empty
+		});
+		// the snacks' and fitness' tips and the girl's answers
+		table.Add("zero_snack", new string[] {
+			"零食已经吃完了",
+			"The snacks are all gone",
+			"零食已經吃完了",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("waist_too_big", new string[] {
+			"腰围太粗了，不能再吃了",
+			"Her waist is too big to eat more",
+			"腰圍太粗了，不能再吃了",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("waist_too_small", new string[] {
+			"腰围太细了，不能再练了",
+			"Her waist is too small to work out more",
+			"腰圍太細了，不能再練了",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("weight_too_big", new string[] {
+			"体重太重了，不能再吃了",
+			"She weighs too much to eat more",
+			"體重太重了，不能再吃了",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("weight_too_small", new string[] {
+			"体重太轻了，不能再练了",
+			"She weighs too little to work out more",
+			"體重太輕了，不能再練了",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("refuse_snack", new string[] {
+			"我不想再吃了",
+			"I don't want to eat any more",
+			"我不想再吃了",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("refuse_fitness", new string[] {
+			"我不想再练了",
+			"I don't want to work out any more",
+			"我不想再練了",
+			string.Empty,
+			string.Empty
+		});
+		// a girl's tiredness and how she feels after rest, one per GirlData.TiredData
+		table.Add("girl_not_tired", new string[] {
+			"精力充沛",
+			"Full of energy",
+			"精力充沛",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("girl_normal", new string[] {
+			"有点累",
+			"A little tired",
+			"有點累",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("girl_tired", new string[] {
+			"很累",
+			"Tired",
+			"很累",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("girl_very_tired", new string[] {
+			"非常累",
+			"Very tired",
+			"非常累",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("girl_feel_great", new string[] {
+			"我感觉棒极了！",
+			"I feel great!",
+			"我感覺棒極了！",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("girl_feel_good", new string[] {
+			"我感觉很好！",
+			"I feel good!",
+			"我感覺很好！",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("girl_feel_better", new string[] {
+			"我感觉好多了。",
+			"I feel better.",
+			"我感覺好多了。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("girl_still_tired", new string[] {
+			"我还是有点累……",
+			"I'm still a bit tired...",
+			"我還是有點累……",
+			string.Empty,
+			string.Empty
+		});
+		// the gifts, and a gift's value: {0} its value
+		table.Add("rose", new string[] {
+			"玫瑰",
+			"Rose",
+			"玫瑰",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("rocket", new string[] {
+			"火箭",
+			"Rocket",
+			"火箭",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("kiss", new string[] {
+			"么么哒",
+			"Kiss",
+			"麼麼噠",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("666", new string[] {
+			"666",
+			"666",
+			"666",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("green_hat", new string[] {
+			"绿帽子",
+			"Green hat",
+			"綠帽子",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("yellow_duck", new string[] {
+			"小黄鸭",
+			"Yellow duck",
+			"小黃鴨",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("necklace", new string[] {
+			"项链",
+			"Necklace",
+			"項鍊",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("ring", new string[] {
+			"戒指",
+			"Ring",
+			"戒指",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("crown", new string[] {
+			"皇冠",
+			"Crown",
+			"皇冠",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("gold_bar", new string[] {
+			"金条",
+			"Gold bar",
+			"金條",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("sport_car", new string[] {
+			"跑车",
+			"Sports car",
+			"跑車",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("yacht", new string[] {
+			"游艇",
+			"Yacht",
+			"遊艇",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("house", new string[] {
+			"别墅",
+			"Villa",
+			"別墅",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("airplane", new string[] {
+			"飞机",
+			"Airplane",
+			"飛機",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("propose", new string[] {
+			"求婚",
+			"Proposal",
+			"求婚",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("gifts-consume-add", new string[] {
+			"价值：￥{0}",
+			"Value: ￥{0}",
+			"價值：￥{0}",
+			string.Empty,
+			string.Empty
+		});
+		// the girls' lines in a joint live: ahead in gifts (1-3), behind (4-5)
+		table.Add("ask-gifts-1", new string[] {
+			"谢谢大家的礼物！",
+			"Thanks for the gifts, everyone!",
+			"謝謝大家的禮物！",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("ask-gifts-2", new string[] {
+			"我们领先啦，继续加油！",
+			"We're ahead, keep it up!",
+			"我們領先啦，繼續加油！",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("ask-gifts-3", new string[] {
+			"大家太给力了！",
+			"You're all amazing!",
+			"大家太給力了！",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("ask-gifts-4", new string[] {
+			"快给我刷礼物呀！",
+			"Send me gifts, quick!",
+			"快給我刷禮物呀！",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("ask-gifts-5", new string[] {
+			"我们落后了，大家帮帮我！",
+			"We're behind, help me out!",
+			"我們落後了，大家幫幫我！",
+			string.Empty,
+			string.Empty
+		});
+		// the monthly fees' details
+		table.Add("snacks_detail", new string[] {
+			"零食的花费",
+			"What the snacks cost",
+			"零食的花費",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("water_gas_power_detail", new string[] {
+			"水电煤气的花费",
+			"What water, gas and power cost",
+			"水電煤氣的花費",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("office_stuff_detail", new string[] {
+			"办公用品的花费",
+			"What the office supplies cost",
+			"辦公用品的花費",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("cleaning_detail", new string[] {
+			"保洁的花费",
+			"What the cleaning costs",
+			"保潔的花費",
+			string.Empty,
+			string.Empty
+		});
+		// a girl's words when the boss clicks her away from her live, and what the window says of her
+		table.Add("going_holidays", new string[] {
+			"我在休假呢。",
+			"I'm on holiday.",
+			"我在休假呢。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("she_going_holidays", new string[] {
+			"她在休假",
+			"She is on holiday",
+			"她在休假",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("on_the_way_to_work", new string[] {
+			"我在来上班的路上。",
+			"I'm on my way to work.",
+			"我在來上班的路上。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("she_on_the_way_back", new string[] {
+			"她在来公司的路上",
+			"She is on her way to the office",
+			"她在來公司的路上",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("she_back_from_rest", new string[] {
+			"她休假回来了",
+			"She is back from her holiday",
+			"她休假回來了",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("off_a_little_while", new string[] {
+			"我出去休息一会儿。",
+			"I'm taking a short break.",
+			"我出去休息一會兒。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("in_break", new string[] {
+			"她在休息",
+			"She is on a break",
+			"她在休息",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("im_resting", new string[] {
+			"我在休息。",
+			"I'm resting.",
+			"我在休息。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("oh_ok", new string[] {
+			"哦，好的",
+			"Oh, OK",
+			"哦，好的",
+			string.Empty,
+			string.Empty
+		});
+		// a girl's words in her info when she is tired or unhappy
+		table.Add("tired-1", new string[] {
+			"好累啊……",
+			"So tired...",
+			"好累啊……",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("tired-2", new string[] {
+			"我想休息一下。",
+			"I want a rest.",
+			"我想休息一下。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("tired-3", new string[] {
+			"累得不想说话了。",
+			"Too tired to talk.",
+			"累得不想說話了。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("not_satisfied-1", new string[] {
+			"我不太开心。",
+			"I'm not very happy.",
+			"我不太開心。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("not_satisfied-2", new string[] {
+			"老板，我有点不满意。",
+			"Boss, I'm a bit unhappy.",
+			"老闆，我有點不滿意。",
+			string.Empty,
+			string.Empty
+		});
+		// how the arrangement's parts match, and how it went: the prediction, the report
+		table.Add("perfect_arrange_predict", new string[] {
+			"这样安排一定会很棒！",
+			"This arrangement will be perfect!",
+			"這樣安排一定會很棒！",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("good_arrange_predict", new string[] {
+			"这样安排应该不错。",
+			"This arrangement should go well.",
+			"這樣安排應該不錯。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("normal_arrange_predict", new string[] {
+			"这样安排一般般吧。",
+			"This arrangement will be so-so.",
+			"這樣安排一般般吧。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("bad_arrange_predict", new string[] {
+			"这样安排恐怕不太好。",
+			"I'm afraid this arrangement won't go well.",
+			"這樣安排恐怕不太好。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("perfect_report_arrange", new string[] {
+			"直播效果完美！",
+			"The stream went perfectly!",
+			"直播效果完美！",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("good_report_arrange", new string[] {
+			"直播效果不错。",
+			"The stream went well.",
+			"直播效果不錯。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("normal_report_arrange", new string[] {
+			"直播效果一般。",
+			"The stream was average.",
+			"直播效果一般。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("bad_report_arrange", new string[] {
+			"直播效果很差。",
+			"The stream went badly.",
+			"直播效果很差。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("perfect_voice_x_program_in_tooltip", new string[] {
+			"声线和节目完美搭配",
+			"The voice matches the program perfectly",
+			"聲線和節目完美搭配",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("good_voice_x_program_in_tooltip", new string[] {
+			"声线和节目很搭",
+			"The voice matches the program well",
+			"聲線和節目很搭",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("normal_voice_x_program_in_tooltip", new string[] {
+			"声线和节目一般",
+			"The voice suits the program so-so",
+			"聲線和節目一般",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("bad_voice_x_program_in_tooltip", new string[] {
+			"声线和节目不搭",
+			"The voice doesn't match the program",
+			"聲線和節目不搭",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("perfect_clothes_x_program_in_tooltip", new string[] {
+			"服装和节目完美搭配",
+			"The outfit matches the program perfectly",
+			"服裝和節目完美搭配",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("good_clothes_x_program_in_tooltip", new string[] {
+			"服装和节目很搭",
+			"The outfit matches the program well",
+			"服裝和節目很搭",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("normal_clothes_x_program_in_tooltip", new string[] {
+			"服装和节目一般",
+			"The outfit suits the program so-so",
+			"服裝和節目一般",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("bad_clothes_x_program_in_tooltip", new string[] {
+			"服装和节目不搭",
+			"The outfit doesn't match the program",
+			"服裝和節目不搭",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("perfect_shoes_x_cloth", new string[] {
+			"鞋子和服装完美搭配",
+			"The shoes match the outfit perfectly",
+			"鞋子和服裝完美搭配",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("good_shoes_x_cloth", new string[] {
+			"鞋子和服装很搭",
+			"The shoes match the outfit well",
+			"鞋子和服裝很搭",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("normal_shoes_x_cloth", new string[] {
+			"鞋子和服装一般",
+			"The shoes suit the outfit so-so",
+			"鞋子和服裝一般",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("bad_shoes_x_cloth", new string[] {
+			"鞋子和服装不搭",
+			"The shoes don't match the outfit",
+			"鞋子和服裝不搭",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("good_bg_board", new string[] {
+			"背景布和节目很搭：+{0}",
+			"The backdrop matches the program: +{0}",
+			"背景布和節目很搭：+{0}",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("normal_bg_board", new string[] {
+			"背景布和节目一般：+{0}",
+			"The backdrop suits the program so-so: +{0}",
+			"背景布和節目一般：+{0}",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("perfect_job", new string[] {
+			"干得漂亮！",
+			"Perfect job!",
+			"幹得漂亮！",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("good_job", new string[] {
+			"干得不错！",
+			"Good job!",
+			"幹得不錯！",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("normal_job", new string[] {
+			"还行吧。",
+			"Not bad.",
+			"還行吧。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("bad_job", new string[] {
+			"干得很差。",
+			"Poor job.",
+			"乾得很差。",
+			string.Empty,
+			string.Empty
+		});
+		// the effect of a girl's tiredness and satisfaction on her live
+		table.Add("girl_not_tired_in_effect", new string[] {
+			"精力充沛，直播效果正常",
+			"Full of energy: the stream goes as usual",
+			"精力充沛，直播效果正常",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("girl_normal_in_effect", new string[] {
+			"有点累，直播效果稍差",
+			"A little tired: the stream goes a bit worse",
+			"有點累，直播效果稍差",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("girl_tired_in_effect", new string[] {
+			"很累，直播效果变差",
+			"Tired: the stream goes worse",
+			"很累，直播效果變差",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("girl_very_tired_in_effect", new string[] {
+			"非常累，直播效果很差",
+			"Very tired: the stream goes badly",
+			"非常累，直播效果很差",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("satisfaction_high_in_effect", new string[] {
+			"满意度高，干劲十足",
+			"Highly satisfied: she works hard",
+			"滿意度高，幹勁十足",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("satisfaction_normal_in_effect", new string[] {
+			"满意度一般",
+			"Satisfaction is average",
+			"滿意度一般",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("satisfaction_low_in_effect", new string[] {
+			"满意度低，有些消极",
+			"Low satisfaction: she slacks a little",
+			"滿意度低，有些消極",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("satisfaction_very_low_in_effect", new string[] {
+			"满意度很低，想要离开",
+			"Very low satisfaction: she wants to leave",
+			"滿意度很低，想要離開",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("satisfaction_high_in_effect_in_live_data", new string[] {
+			"满意度高，直播更卖力",
+			"Highly satisfied: she streams harder",
+			"滿意度高，直播更賣力",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("satisfaction_normal_in_effect_in_live_data", new string[] {
+			"满意度一般，直播效果正常",
+			"Average satisfaction: the stream goes as usual",
+			"滿意度一般，直播效果正常",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("satisfaction_low_in_effect_in_live_data", new string[] {
+			"满意度低，直播效果变差",
+			"Low satisfaction: the stream goes worse",
+			"滿意度低，直播效果變差",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("satisfaction_very_low_in_effect_in_live_data", new string[] {
+			"满意度很低，直播效果很差",
+			"Very low satisfaction: the stream goes badly",
+			"滿意度很低，直播效果很差",
+			string.Empty,
+			string.Empty
+		});
+		// the boss's abilities: the names by level, what each level does, and the effects ({0} the amount)
+		table.Add("PUA", new string[] {
+			"话术",
+			"Persuasion",
+			"話術",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("PUA_0", new string[] {
+			"话术：未学习",
+			"Persuasion: not learnt",
+			"話術：未學習",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("PUA_1", new string[] {
+			"话术：初级",
+			"Persuasion: basic",
+			"話術：初級",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("PUA_2", new string[] {
+			"话术：中级",
+			"Persuasion: advanced",
+			"話術：中級",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("PUA_3", new string[] {
+			"话术：高级",
+			"Persuasion: expert",
+			"話術：高級",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("PUA_0_desc", new string[] {
+			"还没有学习话术。",
+			"Persuasion is not learnt yet.",
+			"還沒有學習話術。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("PUA_1_desc", new string[] {
+			"会说几句安慰主播的话。",
+			"Can say a few comforting words to the streamers.",
+			"會說幾句安慰主播的話。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("PUA_2_desc", new string[] {
+			"很会安慰主播。",
+			"Good at comforting the streamers.",
+			"很會安慰主播。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("PUA_3_desc", new string[] {
+			"安慰主播的高手。",
+			"A master at comforting the streamers.",
+			"安慰主播的高手。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("cooperation", new string[] {
+			"合作",
+			"Cooperation",
+			"合作",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("cooperation_0", new string[] {
+			"合作：未学习",
+			"Cooperation: not learnt",
+			"合作：未學習",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("cooperation_1", new string[] {
+			"合作：初级",
+			"Cooperation: basic",
+			"合作：初級",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("cooperation_2", new string[] {
+			"合作：中级",
+			"Cooperation: advanced",
+			"合作：中級",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("cooperation_3", new string[] {
+			"合作：高级",
+			"Cooperation: expert",
+			"合作：高級",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("cooperation_0_desc", new string[] {
+			"还没有学习合作。",
+			"Cooperation is not learnt yet.",
+			"還沒有學習合作。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("cooperation_1_desc", new string[] {
+			"和供应商谈下一些折扣。",
+			"Gets some discounts from suppliers.",
+			"和供應商談下一些折扣。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("cooperation_2_desc", new string[] {
+			"和供应商谈下更多折扣。",
+			"Gets more discounts from suppliers.",
+			"和供應商談下更多折扣。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("cooperation_3_desc", new string[] {
+			"和供应商谈下很大的折扣。",
+			"Gets big discounts from suppliers.",
+			"和供應商談下很大的折扣。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("public_relations", new string[] {
+			"公关",
+			"Public relations",
+			"公關",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("public_relations_0", new string[] {
+			"公关：未学习",
+			"Public relations: not learnt",
+			"公關：未學習",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("public_relations_1", new string[] {
+			"公关：初级",
+			"Public relations: basic",
+			"公關：初級",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("public_relations_2", new string[] {
+			"公关：中级",
+			"Public relations: advanced",
+			"公關：中級",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("public_relations_3", new string[] {
+			"公关：高级",
+			"Public relations: expert",
+			"公關：高級",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("public_relations_0_desc", new string[] {
+			"还没有学习公关。",
+			"Public relations is not learnt yet.",
+			"還沒有學習公關。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("public_relations_1_desc", new string[] {
+			"宣传更有效，舆论更好。",
+			"Promotion works better, opinion is kinder.",
+			"宣傳更有效，輿論更好。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("public_relations_2_desc", new string[] {
+			"宣传更有效，舆论更好。",
+			"Promotion works better, opinion is kinder.",
+			"宣傳更有效，輿論更好。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("public_relations_3_desc", new string[] {
+			"宣传非常有效，舆论很好。",
+			"Promotion works very well, opinion is kind.",
+			"宣傳非常有效，輿論很好。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("finance", new string[] {
+			"财务",
+			"Finance",
+			"財務",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("finance_0", new string[] {
+			"财务：未学习",
+			"Finance: not learnt",
+			"財務：未學習",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("finance_1", new string[] {
+			"财务：初级",
+			"Finance: basic",
+			"財務：初級",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("finance_2", new string[] {
+			"财务：中级",
+			"Finance: advanced",
+			"財務：中級",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("finance_3", new string[] {
+			"财务：高级",
+			"Finance: expert",
+			"財務：高級",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("finance_0_desc", new string[] {
+			"还没有学习财务。",
+			"Finance is not learnt yet.",
+			"還沒有學習財務。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("finance_1_desc", new string[] {
+			"自动收取礼物，节省开支。",
+			"Collects gifts by itself and saves costs.",
+			"自動收取禮物，節省開支。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("finance_2_desc", new string[] {
+			"更快地自动收取礼物，节省更多开支。",
+			"Collects gifts sooner and saves more.",
+			"更快地自動收取禮物，節省更多開支。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("finance_3_desc", new string[] {
+			"很快地自动收取礼物，节省很多开支。",
+			"Collects gifts very soon and saves a lot.",
+			"很快地自動收取禮物，節省很多開支。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("manage", new string[] {
+			"管理",
+			"Management",
+			"管理",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("manage_0", new string[] {
+			"管理：未学习",
+			"Management: not learnt",
+			"管理：未學習",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("manage_1", new string[] {
+			"管理：初级",
+			"Management: basic",
+			"管理：初級",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("manage_2", new string[] {
+			"管理：中级",
+			"Management: advanced",
+			"管理：中級",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("manage_3", new string[] {
+			"管理：高级",
+			"Management: expert",
+			"管理：高級",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("manage_0_desc", new string[] {
+			"还没有学习管理。",
+			"Management is not learnt yet.",
+			"還沒有學習管理。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("manage_1_desc", new string[] {
+			"主播不那么容易累，更容易满意。",
+			"Streamers tire less and are happier.",
+			"主播不那麼容易累，更容易滿意。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("manage_2_desc", new string[] {
+			"主播更不容易累，更容易满意。",
+			"Streamers tire even less and are happier.",
+			"主播更不容易累，更容易滿意。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("manage_3_desc", new string[] {
+			"主播很难累，很容易满意。",
+			"Streamers hardly tire and are very happy.",
+			"主播很難累，很容易滿意。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("business_talk", new string[] {
+			"商务",
+			"Business",
+			"商務",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("business_talk_0", new string[] {
+			"商务：未学习",
+			"Business: not learnt",
+			"商務：未學習",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("business_talk_1", new string[] {
+			"商务：初级",
+			"Business: basic",
+			"商務：初級",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("business_talk_2", new string[] {
+			"商务：中级",
+			"Business: advanced",
+			"商務：中級",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("business_talk_3", new string[] {
+			"商务：高级",
+			"Business: expert",
+			"商務：高級",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("business_talk_0_desc", new string[] {
+			"还没有学习商务。",
+			"Business is not learnt yet.",
+			"還沒有學習商務。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("business_talk_1_desc", new string[] {
+			"签约平台更便宜，流量更多。",
+			"Platforms sign for less and bring more traffic.",
+			"簽約平臺更便宜，流量更多。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("business_talk_2_desc", new string[] {
+			"签约平台更便宜，流量更多。",
+			"Platforms sign for less and bring more traffic.",
+			"簽約平臺更便宜，流量更多。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("business_talk_3_desc", new string[] {
+			"签约平台便宜很多，流量多很多。",
+			"Platforms sign for much less and bring much more traffic.",
+			"簽約平臺便宜很多，流量多很多。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("decrease_refresh_expend", new string[] {
+			"刷新简历费用-{0}%",
+			"Resume refresh cost -{0}%",
+			"刷新簡歷費用-{0}%",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("decrease_train_expend", new string[] {
+			"训练费用-{0}%",
+			"Training cost -{0}%",
+			"訓練費用-{0}%",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("increase_exposure_by_make_news", new string[] {
+			"宣传曝光度+{0}%",
+			"Exposure from promotion +{0}%",
+			"宣傳曝光度+{0}%",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("decrease_bad_public_opinion_index_by_make_news", new string[] {
+			"宣传的负面舆论-{0}%",
+			"Bad opinion from promotion -{0}%",
+			"宣傳的負面輿論-{0}%",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("decrease_bad_public_opinion_increase_by_fans_count", new string[] {
+			"粉丝带来的负面舆论-{0}%",
+			"Bad opinion from fans -{0}%",
+			"粉絲帶來的負面輿論-{0}%",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("auto_collect_gifts", new string[] {
+			"每{0}秒自动收取礼物",
+			"Collects gifts every {0} seconds",
+			"每{0}秒自動收取禮物",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("decrease_other_expend", new string[] {
+			"其他开支-{0}%",
+			"Other costs -{0}%",
+			"其他開支-{0}%",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("decrease_girls_tired_increase", new string[] {
+			"主播疲劳增长-{0}%",
+			"Streamers' tiredness gain -{0}%",
+			"主播疲勞增長-{0}%",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("increase_girls_satisfaction_recover", new string[] {
+			"主播满意度恢复+{0}%",
+			"Streamers' satisfaction recovery +{0}%",
+			"主播滿意度恢復+{0}%",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("decrease_expend_by_sign_platform", new string[] {
+			"签约平台费用-{0}%",
+			"Platform signing cost -{0}%",
+			"簽約平臺費用-{0}%",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("increase_traffic_from_platform", new string[] {
+			"平台流量+{0}%",
+			"Traffic from platforms +{0}%",
+			"平臺流量+{0}%",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("increase_gifts_income_speed", new string[] {
+			"礼物收入速度+{0}%",
+			"Gift income speed +{0}%",
+			"禮物收入速度+{0}%",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("decrease_bad_public_opinion_increase", new string[] {
+			"负面舆论增长-{0}",
+			"Bad opinion gain -{0}",
+			"負面輿論增長-{0}",
+			string.Empty,
+			string.Empty
+		});
+		// the platforms' audiences, one per PersonaType
+		table.Add("pupils", new string[] {
+			"小学生",
+			"Pupils",
+			"小學生",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("juniors", new string[] {
+			"初中生",
+			"Junior high students",
+			"初中生",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("seniors", new string[] {
+			"高中生",
+			"Senior high students",
+			"高中生",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("college_students", new string[] {
+			"大学生",
+			"College students",
+			"大學生",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("young_staff", new string[] {
+			"年轻上班族",
+			"Young workers",
+			"年輕上班族",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("mid_ages", new string[] {
+			"中年人",
+			"Middle-aged",
+			"中年人",
+			string.Empty,
+			string.Empty
+		});
+		// the rival companies of the ceremony and of GirlWantSuitableSalaryUI
+		table.Add("hong_chuang_fang", new string[] {
+			"红窗坊",
+			"Red Window",
+			"紅窗坊",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("mai_bo", new string[] {
+			"麦播",
+			"MaiBo",
+			"麥播",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("shi_dai_xing_yuan", new string[] {
+			"时代星元",
+			"Era Star",
+			"時代星元",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("tun_shou_tian_shuai", new string[] {
+			"吞兽天帅",
+			"Beast King",
+			"吞獸天帥",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("ya_du_dong", new string[] {
+			"雅度东",
+			"Yadudong",
+			"雅度東",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("jie_yu_chu_meng", new string[] {
+			"解语初梦",
+			"First Dream",
+			"解語初夢",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("qing_dao", new string[] {
+			"青岛",
+			"Qingdao",
+			"青島",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("jun_mo", new string[] {
+			"君陌",
+			"Junmo",
+			"君陌",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("kai_di", new string[] {
+			"凯迪",
+			"Kaidi",
+			"凱迪",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("qun_xing_shi_jue", new string[] {
+			"群星视觉",
+			"Star Vision",
+			"群星視覺",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("hui_teng", new string[] {
+			"辉腾",
+			"Huiteng",
+			"輝騰",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("qing_yu", new string[] {
+			"青鱼",
+			"Green Fish",
+			"青魚",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("shang_bo", new string[] {
+			"尚播",
+			"ShangBo",
+			"尚播",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("yuan_qian", new string[] {
+			"元乾",
+			"Yuanqian",
+			"元乾",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("you_xing_ku", new string[] {
+			"优星库",
+			"Star Pool",
+			"優星庫",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("gao_yu", new string[] {
+			"高语",
+			"Gaoyu",
+			"高語",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("xing_feng", new string[] {
+			"星风",
+			"Star Wind",
+			"星風",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("mi_lai_wu", new string[] {
+			"米莱坞",
+			"Millywood",
+			"米萊塢",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("yi_ling", new string[] {
+			"伊灵",
+			"Yiling",
+			"伊靈",
+			string.Empty,
+			string.Empty
+		});
+		// the rival girls of the ceremony
+		table.Add("jia_yi", new string[] {
+			"佳怡",
+			"Jiayi",
+			"佳怡",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("meng_duo", new string[] {
+			"萌朵",
+			"Mengduo",
+			"萌朵",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("meng_xiao_mao", new string[] {
+			"萌小猫",
+			"Cute Kitty",
+			"萌小貓",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("xiao_jiu_gu_niang", new string[] {
+			"小九姑娘",
+			"Miss Nine",
+			"小九姑娘",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("ling_ting_hua_lei", new string[] {
+			"聆听花蕾",
+			"Listening Bud",
+			"聆聽花蕾",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("mai_mai", new string[] {
+			"麦麦",
+			"Maimai",
+			"麥麥",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("xiao_xiao_gu_niang", new string[] {
+			"小小姑娘",
+			"Little Girl",
+			"小小姑娘",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("weng_chun_yi_miao", new string[] {
+			"瓮春一喵",
+			"Spring Meow",
+			"甕春一喵",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("xin_yao", new string[] {
+			"心瑶",
+			"Xinyao",
+			"心瑤",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("jing_er_jie_jie", new string[] {
+			"静儿姐姐",
+			"Sister Jing",
+			"靜兒姐姐",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("chang_tui_chang_chang", new string[] {
+			"长腿畅畅",
+			"Long-legged Changchang",
+			"長腿暢暢",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("qi_feng_tian", new string[] {
+			"绮凤天",
+			"Qi Fengtian",
+			"綺鳳天",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("yang_shi_sha_gu_niang", new string[] {
+			"杨氏傻姑娘",
+			"Silly Miss Yang",
+			"楊氏傻姑娘",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("lv_xi_zi", new string[] {
+			"吕兮子",
+			"Lv Xizi",
+			"呂兮子",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("man_ni", new string[] {
+			"曼妮",
+			"Manni",
+			"曼妮",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("tang_bao_xiao_xue_mei", new string[] {
+			"汤包小学妹",
+			"Little Dumpling",
+			"湯包小學妹",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("bing_chun", new string[] {
+			"冰纯",
+			"Bingchun",
+			"冰純",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("you_you_ya_tou", new string[] {
+			"悠悠丫头",
+			"Youyou",
+			"悠悠丫頭",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("wen_baby", new string[] {
+			"文Baby",
+			"Wen Baby",
+			"文Baby",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("yue_er", new string[] {
+			"月儿",
+			"Yue'er",
+			"月兒",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("bi_ci_ruo_xiang_xi", new string[] {
+			"彼此若相惜",
+			"Cherish Each Other",
+			"彼此若相惜",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("ban_lan_gen_er", new string[] {
+			"板蓝根儿",
+			"Banlangen",
+			"板藍根兒",
+			string.Empty,
+			string.Empty
+		});
+		// the ceremony host's lines, and the award record's result
+		table.Add("welcome_host_ceremony", new string[] {
+			"欢迎来到本季度的直播颁奖典礼！",
+			"Welcome to this quarter's streaming award ceremony!",
+			"歡迎來到本季度的直播頒獎典禮！",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("three_award_host_ceremony", new string[] {
+			"今天我们将颁发三个奖项。",
+			"Tonight we give out three awards.",
+			"今天我們將頒發三個獎項。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("money_for_winner_host_ceremony", new string[] {
+			"获奖者将得到丰厚的奖金！",
+			"The winners get a generous prize!",
+			"獲獎者將得到豐厚的獎金！",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("richest_host_ceremony", new string[] {
+			"第一个奖项：季度最赚钱公司。",
+			"The first award: the quarter's highest-earning company.",
+			"第一個獎項：季度最賺錢公司。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("richest_nomination_host_ceremony", new string[] {
+			"以下是本奖项的提名。",
+			"Here are the nominees.",
+			"以下是本獎項的提名。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("most_attractive_girl_host_ceremony", new string[] {
+			"第二个奖项：最具魅力主播。",
+			"The second award: the most attractive streamer.",
+			"第二個獎項：最具魅力主播。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("most_attractive_girl_nomination_host_ceremony", new string[] {
+			"以下是本奖项的提名。",
+			"Here are the nominees.",
+			"以下是本獎項的提名。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("best_girl_host_ceremony", new string[] {
+			"第三个奖项：最佳主播。",
+			"The third award: the best streamer.",
+			"第三個獎項：最佳主播。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("best_girl_nomination_host_ceremony", new string[] {
+			"以下是本奖项的提名。",
+			"Here are the nominees.",
+			"以下是本獎項的提名。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("time_end_host_ceremony", new string[] {
+			"时间过得真快，典礼就要结束了。",
+			"Time flies; the ceremony is nearly over.",
+			"時間過得真快，典禮就要結束了。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("end_host_ceremony", new string[] {
+			"感谢大家，我们下个季度再见！",
+			"Thank you all, see you next quarter!",
+			"感謝大家，我們下個季度再見！",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("win", new string[] {
+			"获奖",
+			"Won",
+			"獲獎",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("lose", new string[] {
+			"未获奖",
+			"No award",
+			"未獲獎",
+			string.Empty,
+			string.Empty
+		});
+		// the goals of the office, one per target of Globals.self.targets
+		table.Add("this_is_pause_btn_target", new string[] {
+			"这是暂停按钮",
+			"This is the pause button",
+			"這是暫停按鈕",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("target_recruit", new string[] {
+			"招聘一位主播",
+			"Hire a streamer",
+			"招聘一位主播",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("target_check_on_girl_work", new string[] {
+			"查看主播的工作",
+			"Check on a streamer's work",
+			"查看主播的工作",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("target_try_to_arrange_program", new string[] {
+			"试着安排直播节目",
+			"Try to arrange a live program",
+			"試著安排直播節目",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("target_choose_suitable_program", new string[] {
+			"选择合适的节目",
+			"Choose a suitable program",
+			"選擇合適的節目",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("target_clicked_decide_after_arrange_finish", new string[] {
+			"安排好后点击决定",
+			"Click decide when the arrangement is done",
+			"安排好後點擊決定",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("wait_for_report_target", new string[] {
+			"等待直播报告",
+			"Wait for the live report",
+			"等待直播報告",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("target_collect_gifts", new string[] {
+			"收取礼物",
+			"Collect the gifts",
+			"收取禮物",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("target_train_program", new string[] {
+			"训练一个节目",
+			"Train a program",
+			"訓練一個節目",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("target_buy_facilities", new string[] {
+			"购买设备",
+			"Buy equipment",
+			"購買設備",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("try_settle_in", new string[] {
+			"熟悉公司",
+			"Settle in",
+			"熟悉公司",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("make_news_once", new string[] {
+			"宣传一次",
+			"Promote once",
+			"宣傳一次",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("rent_a_room_target", new string[] {
+			"租一个房间",
+			"Rent a room",
+			"租一個房間",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("one_girl_has_100_live_score", new string[] {
+			"让一位主播的直播评分达到100",
+			"Get one streamer's live score to 100",
+			"讓一位主播的直播評分達到100",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("up_platform_level", new string[] {
+			"提升平台等级",
+			"Raise the platform level",
+			"提升平臺等級",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("clear_all_girls_bad_public_opinion_index", new string[] {
+			"清除所有主播的负面舆论",
+			"Clear all streamers' bad opinion",
+			"清除所有主播的負面輿論",
+			string.Empty,
+			string.Empty
+		});
+		// the hiring, rename, promotion and salary lines, and the office's tips
+		table.Add("thank-for-hiring", new string[] {
+			"谢谢老板！我会努力的！",
+			"Thank you, boss! I'll do my best!",
+			"謝謝老闆！我會努力的！",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("HiredCongrates", new string[] {
+			"欢迎加入公司！",
+			"Welcome to the company!",
+			"歡迎加入公司！",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("new_girl_hired", new string[] {
+			"新主播加入了公司",
+			"A new streamer joined the company",
+			"新主播加入了公司",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("not_enough_room", new string[] {
+			"没有空房间了",
+			"There is no free room",
+			"沒有空房間了",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("rename_success", new string[] {
+			"改名成功",
+			"Renamed",
+			"改名成功",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("stage_name_cannot_be_null", new string[] {
+			"艺名不能为空",
+			"The stage name can't be empty",
+			"藝名不能為空",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("rename_stage_name_wrong", new string[] {
+			"已经有主播叫这个名字了",
+			"Another streamer already has this name",
+			"已經有主播叫這個名字了",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("mgr_name_cannot_be_null", new string[] {
+			"房管名字不能为空",
+			"The manager's name can't be empty",
+			"房管名字不能為空",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("i_wont_force_you", new string[] {
+			"好吧，我不会勉强你的。",
+			"All right, I won't force you.",
+			"好吧，我不會勉強你的。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("cant_accept", new string[] {
+			"我不能接受这样的宣传。",
+			"I can't accept that kind of promotion.",
+			"我不能接受這樣的宣傳。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("my_fans_up_fast", new string[] {
+			"我的粉丝涨得好快！",
+			"My fans are growing fast!",
+			"我的粉絲漲得好快！",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("company_poor", new string[] {
+			"公司现在没钱，下次再说吧。",
+			"The company is short of money; maybe next time.",
+			"公司現在沒錢，下次再說吧。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("she_is_not_willing_to", new string[] {
+			"她不愿意。",
+			"She isn't willing.",
+			"她不願意。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("copy_success", new string[] {
+			"已复制",
+			"Copied",
+			"已複製",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("not_enough_cash", new string[] {
+			"钱不够",
+			"Not enough cash",
+			"錢不夠",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("donot_have_enough_money", new string[] {
+			"钱不够",
+			"Not enough money",
+			"錢不夠",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("no_platform_signed", new string[] {
+			"还没有签约平台",
+			"No platform signed yet",
+			"還沒有簽約平臺",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("need_different_arrange", new string[] {
+			"需要不同的安排",
+			"A different arrangement is needed",
+			"需要不同的安排",
+			string.Empty,
+			string.Empty
+		});
+		// the game ending: each row of GameEndingData with its figures, and the middle words
+		table.Add("total_company_income_end", new string[] {
+			"公司总收入：￥{0}",
+			"The company's total income: ￥{0}",
+			"公司總收入：￥{0}",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("girl_income_end", new string[] {
+			"收入最高的主播赚了：￥{0}",
+			"The top-earning streamer made: ￥{0}",
+			"收入最高的主播賺了：￥{0}",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("girl_ask_salary_times_end", new string[] {
+			"主播要求加薪{0}次，你拒绝了{1}次",
+			"Streamers asked for a raise {0} times; you refused {1} times",
+			"主播要求加薪{0}次，你拒絕了{1}次",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("girl_rest_days_per_month_end", new string[] {
+			"主播平均每月休假{0}天",
+			"Streamers rested {0} days a month on average",
+			"主播平均每月休假{0}天",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("girl_faint_times_end", new string[] {
+			"主播累晕了{0}次",
+			"Streamers fainted from overwork {0} times",
+			"主播累暈了{0}次",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("good_girl_times_end", new string[] {
+			"主播决定做个好女孩{0}次",
+			"Streamers decided to be good girls {0} times",
+			"主播決定做個好女孩{0}次",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("girl_jump_over_times_end", new string[] {
+			"主播跳槽了{0}次",
+			"Streamers left for rivals {0} times",
+			"主播跳槽了{0}次",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("total_sexy_program_time_end", new string[] {
+			"擦边球节目共播出{0}次",
+			"Racy programs were aired {0} times",
+			"擦邊球節目共播出{0}次",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("total_fans_count_end", new string[] {
+			"粉丝总数：{0}，用时{1}",
+			"Total fans: {0}, in {1}",
+			"粉絲總數：{0}，用時{1}",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("promotion_count_end", new string[] {
+			"宣传了{0}次，其中擦边球新闻{1}次",
+			"Promoted {0} times, {1} of them with racy news",
+			"宣傳了{0}次，其中擦邊球新聞{1}次",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("shoot_bad_msg_times_end", new string[] {
+			"清理了{0}条恶评",
+			"Cleared {0} bad comments",
+			"清理了{0}條惡評",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("boss_jail_days_count", new string[] {
+			"老板被拘留{0}次，共{1}天",
+			"The boss was detained {0} times, {1} days in all",
+			"老闆被拘留{0}次，共{1}天",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("average_fitness_times_end", new string[] {
+			"主播平均健身{0}次",
+			"Streamers worked out {0} times on average",
+			"主播平均健身{0}次",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("average_fitness_weight_and_waist_end", new string[] {
+			"平均减重{0}斤，腰围减少{1}厘米",
+			"Average weight lost: {0}, waist reduced by {1} cm",
+			"平均減重{0}斤，腰圍減少{1}釐米",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("still_not_compare_to_beauty_camera", new string[] {
+			"但还是比不上美颜相机{0}",
+			"But still no match for a beauty camera{0}",
+			"但還是比不上美顏相機{0}",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("average_fans_count_end", new string[] {
+			"主播平均粉丝数：{0}",
+			"Average fans per streamer: {0}",
+			"主播平均粉絲數：{0}",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("ambiguous_fans_count_end", new string[] {
+			"暧昧粉丝：{0}位",
+			"Flirty fans: {0}",
+			"曖昧粉絲：{0}位",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("love_fans_count_end", new string[] {
+			"真爱粉：{0}位",
+			"True-love fans: {0}",
+			"真愛粉：{0}位",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("fans_letters_count_end", new string[] {
+			"收到粉丝来信{0}封",
+			"Fan letters received: {0}",
+			"收到粉絲來信{0}封",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("super_fans_count_end", new string[] {
+			"超级粉丝：{0}位",
+			"Super fans: {0}",
+			"超級粉絲：{0}位",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("rich_fans_count_end", new string[] {
+			"土豪粉丝：{0}位",
+			"Rich fans: {0}",
+			"土豪粉絲：{0}位",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("special_fans_count_end", new string[] {
+			"特殊粉丝：{0}位",
+			"Special fans: {0}",
+			"特殊粉絲：{0}位",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("return_money_to_special_fans_times_end", new string[] {
+			"退还粉丝的钱{0}次",
+			"Returned fans' money {0} times",
+			"退還粉絲的錢{0}次",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("all_special_fans_money_returned", new string[] {
+			"特殊粉丝的钱全部退还了{0}",
+			"Every special fan's money was returned{0}",
+			"特殊粉絲的錢全部退還了{0}",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("this_is_all_u_did", new string[] {
+			"这就是你{0}里所做的一切",
+			"This is all you did in {0}",
+			"這就是你{0}裡所做的一切",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("lose_times_to_win", new string[] {
+			"失败了{0}次之后，你终于赢了",
+			"After losing {0} times, you finally won",
+			"失敗了{0}次之後，你終於贏了",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("no_lose_to_win", new string[] {
+			"你一次都没有失败就赢了",
+			"You won without losing once",
+			"你一次都沒有失敗就贏了",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("company_get_three_awards", new string[] {
+			"{0}拿下了全部三个奖项！",
+			"{0} won all three awards!",
+			"{0}拿下了全部三個獎項！",
+			string.Empty,
+			string.Empty
+		});
+		// the random events: <event>_desc, {0} the girl's stage name (平台倒闭: the platform that closed)
+		table.Add("直播时抠脚_desc", new string[] {
+			"{0}挠脚的样子被观众看到了。",
+			"{0} was seen scratching her feet on stream.",
+			"{0}撓腳的樣子被觀眾看到了。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("忘关摄像头_被看到素颜_desc", new string[] {
+			"{0}忘了关摄像头，观众看到了她的素颜。",
+			"{0} forgot to turn off the camera; viewers saw her without makeup.",
+			"{0}忘了關攝像頭，觀眾看到了她的素顏。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("摄像头美颜意外关闭_desc", new string[] {
+			"{0}的美颜滤镜突然关掉了。",
+			"{0}'s beauty filter suddenly switched off.",
+			"{0}的美顏濾鏡突然關掉了。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("被曝光整容_desc", new string[] {
+			"{0}被曝光做过整容。",
+			"{0} was exposed for having had plastic surgery.",
+			"{0}被曝光做過整容。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("直播时爆粗口_desc", new string[] {
+			"{0}在直播时说了脏话。",
+			"{0} swore on stream.",
+			"{0}在直播時說了髒話。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("被其他主播diss后互相撕起来_desc", new string[] {
+			"{0}被别的主播嘲讽，和她吵了起来。",
+			"{0} was dissed by another streamer and they started a fight.",
+			"{0}被別的主播嘲諷，和她吵了起來。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("被请客吃饭_desc", new string[] {
+			"有人请{0}吃饭。",
+			"Someone invited {0} to dinner.",
+			"有人請{0}吃飯。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("房管离职_desc", new string[] {
+			"{0}的房管离职了。",
+			"{0}'s room manager quit.",
+			"{0}的房管離職了。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("遭遇水军_desc", new string[] {
+			"{0}遇到了水军刷恶评。",
+			"{0} was flooded by paid trolls.",
+			"{0}遇到了水軍刷惡評。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("穿高跟鞋跳舞意外崴了脚_desc", new string[] {
+			"{0}穿高跟鞋跳舞时崴了脚。",
+			"{0} sprained her ankle dancing in high heels.",
+			"{0}穿高跟鞋跳舞時崴了腳。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("玩盗版游戏被正版侠喷_desc", new string[] {
+			"{0}玩盗版游戏被观众骂了。",
+			"{0} was flamed for playing a pirated game.",
+			"{0}玩盜版遊戲被觀眾罵了。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("主播被曝代打_desc", new string[] {
+			"{0}被曝光找人代打游戏。",
+			"{0} was exposed for having someone else play for her.",
+			"{0}被曝光找人代打遊戲。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("主播玩游戏开挂被实锤_desc", new string[] {
+			"{0}玩游戏开挂被抓到了。",
+			"{0} was caught cheating in a game.",
+			"{0}玩遊戲開掛被抓到了。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("被曝光主播已婚_desc", new string[] {
+			"{0}被曝光已经结婚了。",
+			"{0} was exposed as married.",
+			"{0}被曝光已經結婚了。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("被假冒土豪的粉丝骗财骗色_desc", new string[] {
+			"{0}被一个假土豪粉丝骗了。",
+			"{0} was cheated by a fan posing as rich.",
+			"{0}被一個假土豪粉絲騙了。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("劳累过度晕倒_desc", new string[] {
+			"{0}累得晕倒了。",
+			"{0} fainted from overwork.",
+			"{0}累得暈倒了。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("主播意外暴露自己超大额存款余额_desc", new string[] {
+			"{0}不小心让观众看到了她的巨额存款。",
+			"{0} accidentally showed her huge savings.",
+			"{0}不小心讓觀眾看到了她的鉅額存款。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("主播意外暴露自己的存款余额只有100块_desc", new string[] {
+			"{0}不小心让观众看到她只有100块存款。",
+			"{0} accidentally showed she has only 100 in savings.",
+			"{0}不小心讓觀眾看到她只有100塊存款。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("主播被曝工作环境邋遢_desc", new string[] {
+			"{0}的直播间被曝光很邋遢。",
+			"{0}'s live room was exposed as messy.",
+			"{0}的直播間被曝光很邋遢。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("突然断网导致无法直播_desc", new string[] {
+			"{0}的网断了，没法直播。",
+			"{0}'s internet went down and she can't stream.",
+			"{0}的網斷了，沒法直播。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("痛经_desc", new string[] {
+			"{0}生理期不舒服。",
+			"{0} has period pain.",
+			"{0}生理期不舒服。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("主播代言某垃圾游戏被狂喷_desc", new string[] {
+			"{0}代言了一款烂游戏，被观众狂骂。",
+			"{0} endorsed a bad game and got flamed.",
+			"{0}代言了一款爛遊戲，被觀眾狂罵。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("主播弘扬社会正能量得到赞扬_desc", new string[] {
+			"{0}传播正能量，受到称赞。",
+			"{0} was praised for spreading positivity.",
+			"{0}傳播正能量，受到稱讚。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("消化不良拉肚子_desc", new string[] {
+			"{0}吃坏肚子了。",
+			"{0} has an upset stomach.",
+			"{0}吃壞肚子了。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("写作业被家长举报答案是错的_desc", new string[] {
+			"{0}直播写作业，被家长举报答案错了。",
+			"{0} was reported by parents for wrong homework answers.",
+			"{0}直播寫作業，被家長舉報答案錯了。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("说话尺度过大被举报_desc", new string[] {
+			"{0}说话太出格，被举报了。",
+			"{0} was reported for saying too much.",
+			"{0}說話太出格，被舉報了。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("直播女主播经纪公司时游戏崩溃，粉丝强烈要求献祭程序员_desc", new string[] {
+			"{0}直播玩《女主播经纪公司》时游戏崩溃了，粉丝要求献祭程序员。",
+			"The game crashed while {0} streamed it; fans demand the programmer's head.",
+			"{0}直播玩《女主播經紀公司》時遊戲崩潰了，粉絲要求獻祭程序員。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("主播疑似交往了男朋友_desc", new string[] {
+			"{0}疑似交了男朋友。",
+			"{0} seems to have a boyfriend.",
+			"{0}疑似交了男朋友。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("平台倒闭_desc", new string[] {
+			"平台{0}倒闭了。",
+			"The platform {0} has closed down.",
+			"平臺{0}倒閉了。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("忘关摄像头_走光_desc", new string[] {
+			"{0}忘了关摄像头，走光了。",
+			"{0} forgot to turn off the camera and was caught exposed.",
+			"{0}忘了關攝像頭，走光了。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("忘关摄像头_脱下义乳_desc", new string[] {
+			"{0}忘了关摄像头，观众看到她取下了义乳。",
+			"{0} forgot to turn off the camera; viewers saw her take off her pads.",
+			"{0}忘了關攝像頭，觀眾看到她取下了義乳。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("直播中义乳脱落_desc", new string[] {
+			"{0}直播时义乳掉了出来。",
+			"{0}'s pads fell out on stream.",
+			"{0}直播時義乳掉了出來。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("直播睡觉时走光_desc", new string[] {
+			"{0}直播睡觉时走光了。",
+			"{0} was caught exposed while sleeping on stream.",
+			"{0}直播睡覺時走光了。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("摄像头意外掉落_裙底走光_desc", new string[] {
+			"{0}的摄像头掉了下来，拍到了裙底。",
+			"{0}'s camera fell and filmed up her skirt.",
+			"{0}的攝像頭掉了下來，拍到了裙底。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("上衣意外滑落_desc", new string[] {
+			"{0}的上衣不小心滑落了。",
+			"{0}'s top slipped down by accident.",
+			"{0}的上衣不小心滑落了。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("女装主播女装直播被老妈发现_desc", new string[] {
+			"{0}女装直播被妈妈发现了。",
+			"{0}'s mother found out about the cross-dressing streams.",
+			"{0}女裝直播被媽媽發現了。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("女装主播疑似交往了男朋友_desc", new string[] {
+			"{0}疑似交了男朋友。",
+			"{0} seems to have a boyfriend.",
+			"{0}疑似交了男朋友。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("女装主播疑似交往了女朋友_desc", new string[] {
+			"{0}疑似交了女朋友。",
+			"{0} seems to have a girlfriend.",
+			"{0}疑似交了女朋友。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("主播疑似交往了女朋友_desc", new string[] {
+			"{0}疑似交了女朋友。",
+			"{0} seems to have a girlfriend.",
+			"{0}疑似交了女朋友。",
+			string.Empty,
+			string.Empty
+		});
+		// the platforms of Globals.random_platform_name: <platform> and <platform>_desc
+		table.Add("秀嗨", new string[] {
+			"秀嗨",
+			"Xiuhi",
+			"秀嗨",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("秀嗨_desc", new string[] {
+			"秀嗨：一个直播平台。",
+			"Xiuhi: a streaming platform.",
+			"秀嗨：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("秀丫", new string[] {
+			"秀丫",
+			"Xiuya",
+			"秀丫",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("秀丫_desc", new string[] {
+			"秀丫：一个直播平台。",
+			"Xiuya: a streaming platform.",
+			"秀丫：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("秀波", new string[] {
+			"秀波",
+			"Xiubo",
+			"秀波",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("秀波_desc", new string[] {
+			"秀波：一个直播平台。",
+			"Xiubo: a streaming platform.",
+			"秀波：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("秀播", new string[] {
+			"秀播",
+			"Xiubo",
+			"秀播",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("秀播_desc", new string[] {
+			"秀播：一个直播平台。",
+			"Xiubo: a streaming platform.",
+			"秀播：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("秀米", new string[] {
+			"秀米",
+			"Xiumi",
+			"秀米",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("秀米_desc", new string[] {
+			"秀米：一个直播平台。",
+			"Xiumi: a streaming platform.",
+			"秀米：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("秀奶", new string[] {
+			"秀奶",
+			"Xiunai",
+			"秀奶",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("秀奶_desc", new string[] {
+			"秀奶：一个直播平台。",
+			"Xiunai: a streaming platform.",
+			"秀奶：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("秀星", new string[] {
+			"秀星",
+			"Xiuxing",
+			"秀星",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("秀星_desc", new string[] {
+			"秀星：一个直播平台。",
+			"Xiuxing: a streaming platform.",
+			"秀星：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("秀凤", new string[] {
+			"秀凤",
+			"Xiufeng",
+			"秀鳳",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("秀凤_desc", new string[] {
+			"秀凤：一个直播平台。",
+			"Xiufeng: a streaming platform.",
+			"秀鳳：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("秀场", new string[] {
+			"秀场",
+			"Xiuchang",
+			"秀場",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("秀场_desc", new string[] {
+			"秀场：一个直播平台。",
+			"Xiuchang: a streaming platform.",
+			"秀場：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("秀疯", new string[] {
+			"秀疯",
+			"Xiufeng",
+			"秀瘋",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("秀疯_desc", new string[] {
+			"秀疯：一个直播平台。",
+			"Xiufeng: a streaming platform.",
+			"秀瘋：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("秀鸭", new string[] {
+			"秀鸭",
+			"Xiuya",
+			"秀鴨",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("秀鸭_desc", new string[] {
+			"秀鸭：一个直播平台。",
+			"Xiuya: a streaming platform.",
+			"秀鴨：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("秀秀", new string[] {
+			"秀秀",
+			"Xiuxiu",
+			"秀秀",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("秀秀_desc", new string[] {
+			"秀秀：一个直播平台。",
+			"Xiuxiu: a streaming platform.",
+			"秀秀：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("秀直播", new string[] {
+			"秀直播",
+			"XiuLive",
+			"秀直播",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("秀直播_desc", new string[] {
+			"秀直播：一个直播平台。",
+			"XiuLive: a streaming platform.",
+			"秀直播：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("秀晒", new string[] {
+			"秀晒",
+			"Xiushai",
+			"秀曬",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("秀晒_desc", new string[] {
+			"秀晒：一个直播平台。",
+			"Xiushai: a streaming platform.",
+			"秀曬：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("丫嗨", new string[] {
+			"丫嗨",
+			"Yahi",
+			"丫嗨",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("丫嗨_desc", new string[] {
+			"丫嗨：一个直播平台。",
+			"Yahi: a streaming platform.",
+			"丫嗨：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("丫丫", new string[] {
+			"丫丫",
+			"Yaya",
+			"丫丫",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("丫丫_desc", new string[] {
+			"丫丫：一个直播平台。",
+			"Yaya: a streaming platform.",
+			"丫丫：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("丫波", new string[] {
+			"丫波",
+			"Yabo",
+			"丫波",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("丫波_desc", new string[] {
+			"丫波：一个直播平台。",
+			"Yabo: a streaming platform.",
+			"丫波：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("丫播", new string[] {
+			"丫播",
+			"Yabo",
+			"丫播",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("丫播_desc", new string[] {
+			"丫播：一个直播平台。",
+			"Yabo: a streaming platform.",
+			"丫播：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("丫米", new string[] {
+			"丫米",
+			"Yami",
+			"丫米",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("丫米_desc", new string[] {
+			"丫米：一个直播平台。",
+			"Yami: a streaming platform.",
+			"丫米：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("丫奶", new string[] {
+			"丫奶",
+			"Yanai",
+			"丫奶",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("丫奶_desc", new string[] {
+			"丫奶：一个直播平台。",
+			"Yanai: a streaming platform.",
+			"丫奶：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("丫星", new string[] {
+			"丫星",
+			"Yaxing",
+			"丫星",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("丫星_desc", new string[] {
+			"丫星：一个直播平台。",
+			"Yaxing: a streaming platform.",
+			"丫星：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("丫凤", new string[] {
+			"丫凤",
+			"Yafeng",
+			"丫鳳",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("丫凤_desc", new string[] {
+			"丫凤：一个直播平台。",
+			"Yafeng: a streaming platform.",
+			"丫鳳：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("丫场", new string[] {
+			"丫场",
+			"Yachang",
+			"丫場",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("丫场_desc", new string[] {
+			"丫场：一个直播平台。",
+			"Yachang: a streaming platform.",
+			"丫場：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("丫疯", new string[] {
+			"丫疯",
+			"Yafeng",
+			"丫瘋",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("丫疯_desc", new string[] {
+			"丫疯：一个直播平台。",
+			"Yafeng: a streaming platform.",
+			"丫瘋：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("丫鸭", new string[] {
+			"丫鸭",
+			"Yaya",
+			"丫鴨",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("丫鸭_desc", new string[] {
+			"丫鸭：一个直播平台。",
+			"Yaya: a streaming platform.",
+			"丫鴨：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("丫秀", new string[] {
+			"丫秀",
+			"Yaxiu",
+			"丫秀",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("丫秀_desc", new string[] {
+			"丫秀：一个直播平台。",
+			"Yaxiu: a streaming platform.",
+			"丫秀：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("丫直播", new string[] {
+			"丫直播",
+			"YaLive",
+			"丫直播",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("丫直播_desc", new string[] {
+			"丫直播：一个直播平台。",
+			"YaLive: a streaming platform.",
+			"丫直播：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("丫晒", new string[] {
+			"丫晒",
+			"Yashai",
+			"丫曬",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("丫晒_desc", new string[] {
+			"丫晒：一个直播平台。",
+			"Yashai: a streaming platform.",
+			"丫曬：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("波嗨", new string[] {
+			"波嗨",
+			"Bohi",
+			"波嗨",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("波嗨_desc", new string[] {
+			"波嗨：一个直播平台。",
+			"Bohi: a streaming platform.",
+			"波嗨：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("波丫", new string[] {
+			"波丫",
+			"Boya",
+			"波丫",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("波丫_desc", new string[] {
+			"波丫：一个直播平台。",
+			"Boya: a streaming platform.",
+			"波丫：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("波波", new string[] {
+			"波波",
+			"Bobo",
+			"波波",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("波波_desc", new string[] {
+			"波波：一个直播平台。",
+			"Bobo: a streaming platform.",
+			"波波：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("波播", new string[] {
+			"波播",
+			"Bobo",
+			"波播",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("波播_desc", new string[] {
+			"波播：一个直播平台。",
+			"Bobo: a streaming platform.",
+			"波播：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("波米", new string[] {
+			"波米",
+			"Bomi",
+			"波米",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("波米_desc", new string[] {
+			"波米：一个直播平台。",
+			"Bomi: a streaming platform.",
+			"波米：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("波奶", new string[] {
+			"波奶",
+			"Bonai",
+			"波奶",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("波奶_desc", new string[] {
+			"波奶：一个直播平台。",
+			"Bonai: a streaming platform.",
+			"波奶：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("波星", new string[] {
+			"波星",
+			"Boxing",
+			"波星",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("波星_desc", new string[] {
+			"波星：一个直播平台。",
+			"Boxing: a streaming platform.",
+			"波星：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("波凤", new string[] {
+			"波凤",
+			"Bofeng",
+			"波鳳",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("波凤_desc", new string[] {
+			"波凤：一个直播平台。",
+			"Bofeng: a streaming platform.",
+			"波鳳：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("波场", new string[] {
+			"波场",
+			"Bochang",
+			"波場",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("波场_desc", new string[] {
+			"波场：一个直播平台。",
+			"Bochang: a streaming platform.",
+			"波場：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("波疯", new string[] {
+			"波疯",
+			"Bofeng",
+			"波瘋",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("波疯_desc", new string[] {
+			"波疯：一个直播平台。",
+			"Bofeng: a streaming platform.",
+			"波瘋：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("波鸭", new string[] {
+			"波鸭",
+			"Boya",
+			"波鴨",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("波鸭_desc", new string[] {
+			"波鸭：一个直播平台。",
+			"Boya: a streaming platform.",
+			"波鴨：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("波秀", new string[] {
+			"波秀",
+			"Boxiu",
+			"波秀",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("波秀_desc", new string[] {
+			"波秀：一个直播平台。",
+			"Boxiu: a streaming platform.",
+			"波秀：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("波直播", new string[] {
+			"波直播",
+			"BoLive",
+			"波直播",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("波直播_desc", new string[] {
+			"波直播：一个直播平台。",
+			"BoLive: a streaming platform.",
+			"波直播：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("波晒", new string[] {
+			"波晒",
+			"Boshai",
+			"波曬",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("波晒_desc", new string[] {
+			"波晒：一个直播平台。",
+			"Boshai: a streaming platform.",
+			"波曬：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("艾嗨", new string[] {
+			"艾嗨",
+			"Aihi",
+			"艾嗨",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("艾嗨_desc", new string[] {
+			"艾嗨：一个直播平台。",
+			"Aihi: a streaming platform.",
+			"艾嗨：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("艾丫", new string[] {
+			"艾丫",
+			"Aiya",
+			"艾丫",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("艾丫_desc", new string[] {
+			"艾丫：一个直播平台。",
+			"Aiya: a streaming platform.",
+			"艾丫：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("艾波", new string[] {
+			"艾波",
+			"Aibo",
+			"艾波",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("艾波_desc", new string[] {
+			"艾波：一个直播平台。",
+			"Aibo: a streaming platform.",
+			"艾波：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("艾播", new string[] {
+			"艾播",
+			"Aibo",
+			"艾播",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("艾播_desc", new string[] {
+			"艾播：一个直播平台。",
+			"Aibo: a streaming platform.",
+			"艾播：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("艾米", new string[] {
+			"艾米",
+			"Aimi",
+			"艾米",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("艾米_desc", new string[] {
+			"艾米：一个直播平台。",
+			"Aimi: a streaming platform.",
+			"艾米：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("艾奶", new string[] {
+			"艾奶",
+			"Ainai",
+			"艾奶",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("艾奶_desc", new string[] {
+			"艾奶：一个直播平台。",
+			"Ainai: a streaming platform.",
+			"艾奶：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("艾星", new string[] {
+			"艾星",
+			"Aixing",
+			"艾星",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("艾星_desc", new string[] {
+			"艾星：一个直播平台。",
+			"Aixing: a streaming platform.",
+			"艾星：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("艾凤", new string[] {
+			"艾凤",
+			"Aifeng",
+			"艾鳳",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("艾凤_desc", new string[] {
+			"艾凤：一个直播平台。",
+			"Aifeng: a streaming platform.",
+			"艾鳳：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("艾场", new string[] {
+			"艾场",
+			"Aichang",
+			"艾場",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("艾场_desc", new string[] {
+			"艾场：一个直播平台。",
+			"Aichang: a streaming platform.",
+			"艾場：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("艾疯", new string[] {
+			"艾疯",
+			"Aifeng",
+			"艾瘋",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("艾疯_desc", new string[] {
+			"艾疯：一个直播平台。",
+			"Aifeng: a streaming platform.",
+			"艾瘋：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("艾鸭", new string[] {
+			"艾鸭",
+			"Aiya",
+			"艾鴨",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("艾鸭_desc", new string[] {
+			"艾鸭：一个直播平台。",
+			"Aiya: a streaming platform.",
+			"艾鴨：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("艾秀", new string[] {
+			"艾秀",
+			"Aixiu",
+			"艾秀",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("艾秀_desc", new string[] {
+			"艾秀：一个直播平台。",
+			"Aixiu: a streaming platform.",
+			"艾秀：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("艾直播", new string[] {
+			"艾直播",
+			"AiLive",
+			"艾直播",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("艾直播_desc", new string[] {
+			"艾直播：一个直播平台。",
+			"AiLive: a streaming platform.",
+			"艾直播：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("艾晒", new string[] {
+			"艾晒",
+			"Aishai",
+			"艾曬",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("艾晒_desc", new string[] {
+			"艾晒：一个直播平台。",
+			"Aishai: a streaming platform.",
+			"艾曬：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("触嗨", new string[] {
+			"触嗨",
+			"Chuhi",
+			"觸嗨",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("触嗨_desc", new string[] {
+			"触嗨：一个直播平台。",
+			"Chuhi: a streaming platform.",
+			"觸嗨：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("触丫", new string[] {
+			"触丫",
+			"Chuya",
+			"觸丫",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("触丫_desc", new string[] {
+			"触丫：一个直播平台。",
+			"Chuya: a streaming platform.",
+			"觸丫：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("触波", new string[] {
+			"触波",
+			"Chubo",
+			"觸波",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("触波_desc", new string[] {
+			"触波：一个直播平台。",
+			"Chubo: a streaming platform.",
+			"觸波：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("触播", new string[] {
+			"触播",
+			"Chubo",
+			"觸播",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("触播_desc", new string[] {
+			"触播：一个直播平台。",
+			"Chubo: a streaming platform.",
+			"觸播：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("触米", new string[] {
+			"触米",
+			"Chumi",
+			"觸米",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("触米_desc", new string[] {
+			"触米：一个直播平台。",
+			"Chumi: a streaming platform.",
+			"觸米：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("触奶", new string[] {
+			"触奶",
+			"Chunai",
+			"觸奶",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("触奶_desc", new string[] {
+			"触奶：一个直播平台。",
+			"Chunai: a streaming platform.",
+			"觸奶：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("触星", new string[] {
+			"触星",
+			"Chuxing",
+			"觸星",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("触星_desc", new string[] {
+			"触星：一个直播平台。",
+			"Chuxing: a streaming platform.",
+			"觸星：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("触凤", new string[] {
+			"触凤",
+			"Chufeng",
+			"觸鳳",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("触凤_desc", new string[] {
+			"触凤：一个直播平台。",
+			"Chufeng: a streaming platform.",
+			"觸鳳：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("触场", new string[] {
+			"触场",
+			"Chuchang",
+			"觸場",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("触场_desc", new string[] {
+			"触场：一个直播平台。",
+			"Chuchang: a streaming platform.",
+			"觸場：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("触疯", new string[] {
+			"触疯",
+			"Chufeng",
+			"觸瘋",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("触疯_desc", new string[] {
+			"触疯：一个直播平台。",
+			"Chufeng: a streaming platform.",
+			"觸瘋：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("触鸭", new string[] {
+			"触鸭",
+			"Chuya",
+			"觸鴨",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("触鸭_desc", new string[] {
+			"触鸭：一个直播平台。",
+			"Chuya: a streaming platform.",
+			"觸鴨：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("触秀", new string[] {
+			"触秀",
+			"Chuxiu",
+			"觸秀",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("触秀_desc", new string[] {
+			"触秀：一个直播平台。",
+			"Chuxiu: a streaming platform.",
+			"觸秀：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("触直播", new string[] {
+			"触直播",
+			"ChuLive",
+			"觸直播",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("触直播_desc", new string[] {
+			"触直播：一个直播平台。",
+			"ChuLive: a streaming platform.",
+			"觸直播：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("触晒", new string[] {
+			"触晒",
+			"Chushai",
+			"觸曬",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("触晒_desc", new string[] {
+			"触晒：一个直播平台。",
+			"Chushai: a streaming platform.",
+			"觸曬：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("大嗨", new string[] {
+			"大嗨",
+			"Dahi",
+			"大嗨",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("大嗨_desc", new string[] {
+			"大嗨：一个直播平台。",
+			"Dahi: a streaming platform.",
+			"大嗨：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("大丫", new string[] {
+			"大丫",
+			"Daya",
+			"大丫",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("大丫_desc", new string[] {
+			"大丫：一个直播平台。",
+			"Daya: a streaming platform.",
+			"大丫：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("大波", new string[] {
+			"大波",
+			"Dabo",
+			"大波",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("大波_desc", new string[] {
+			"大波：一个直播平台。",
+			"Dabo: a streaming platform.",
+			"大波：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("大播", new string[] {
+			"大播",
+			"Dabo",
+			"大播",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("大播_desc", new string[] {
+			"大播：一个直播平台。",
+			"Dabo: a streaming platform.",
+			"大播：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("大米", new string[] {
+			"大米",
+			"Dami",
+			"大米",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("大米_desc", new string[] {
+			"大米：一个直播平台。",
+			"Dami: a streaming platform.",
+			"大米：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("大奶", new string[] {
+			"大奶",
+			"Danai",
+			"大奶",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("大奶_desc", new string[] {
+			"大奶：一个直播平台。",
+			"Danai: a streaming platform.",
+			"大奶：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("大星", new string[] {
+			"大星",
+			"Daxing",
+			"大星",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("大星_desc", new string[] {
+			"大星：一个直播平台。",
+			"Daxing: a streaming platform.",
+			"大星：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("大凤", new string[] {
+			"大凤",
+			"Dafeng",
+			"大鳳",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("大凤_desc", new string[] {
+			"大凤：一个直播平台。",
+			"Dafeng: a streaming platform.",
+			"大鳳：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("大场", new string[] {
+			"大场",
+			"Dachang",
+			"大場",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("大场_desc", new string[] {
+			"大场：一个直播平台。",
+			"Dachang: a streaming platform.",
+			"大場：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("大疯", new string[] {
+			"大疯",
+			"Dafeng",
+			"大瘋",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("大疯_desc", new string[] {
+			"大疯：一个直播平台。",
+			"Dafeng: a streaming platform.",
+			"大瘋：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("大鸭", new string[] {
+			"大鸭",
+			"Daya",
+			"大鴨",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("大鸭_desc", new string[] {
+			"大鸭：一个直播平台。",
+			"Daya: a streaming platform.",
+			"大鴨：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("大秀", new string[] {
+			"大秀",
+			"Daxiu",
+			"大秀",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("大秀_desc", new string[] {
+			"大秀：一个直播平台。",
+			"Daxiu: a streaming platform.",
+			"大秀：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("大直播", new string[] {
+			"大直播",
+			"DaLive",
+			"大直播",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("大直播_desc", new string[] {
+			"大直播：一个直播平台。",
+			"DaLive: a streaming platform.",
+			"大直播：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("大晒", new string[] {
+			"大晒",
+			"Dashai",
+			"大曬",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("大晒_desc", new string[] {
+			"大晒：一个直播平台。",
+			"Dashai: a streaming platform.",
+			"大曬：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("豆嗨", new string[] {
+			"豆嗨",
+			"Douhi",
+			"豆嗨",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("豆嗨_desc", new string[] {
+			"豆嗨：一个直播平台。",
+			"Douhi: a streaming platform.",
+			"豆嗨：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("豆丫", new string[] {
+			"豆丫",
+			"Douya",
+			"豆丫",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("豆丫_desc", new string[] {
+			"豆丫：一个直播平台。",
+			"Douya: a streaming platform.",
+			"豆丫：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("豆波", new string[] {
+			"豆波",
+			"Doubo",
+			"豆波",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("豆波_desc", new string[] {
+			"豆波：一个直播平台。",
+			"Doubo: a streaming platform.",
+			"豆波：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("豆播", new string[] {
+			"豆播",
+			"Doubo",
+			"豆播",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("豆播_desc", new string[] {
+			"豆播：一个直播平台。",
+			"Doubo: a streaming platform.",
+			"豆播：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("豆米", new string[] {
+			"豆米",
+			"Doumi",
+			"豆米",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("豆米_desc", new string[] {
+			"豆米：一个直播平台。",
+			"Doumi: a streaming platform.",
+			"豆米：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("豆奶", new string[] {
+			"豆奶",
+			"Dounai",
+			"豆奶",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("豆奶_desc", new string[] {
+			"豆奶：一个直播平台。",
+			"Dounai: a streaming platform.",
+			"豆奶：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("豆星", new string[] {
+			"豆星",
+			"Douxing",
+			"豆星",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("豆星_desc", new string[] {
+			"豆星：一个直播平台。",
+			"Douxing: a streaming platform.",
+			"豆星：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("豆凤", new string[] {
+			"豆凤",
+			"Doufeng",
+			"豆鳳",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("豆凤_desc", new string[] {
+			"豆凤：一个直播平台。",
+			"Doufeng: a streaming platform.",
+			"豆鳳：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("豆场", new string[] {
+			"豆场",
+			"Douchang",
+			"豆場",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("豆场_desc", new string[] {
+			"豆场：一个直播平台。",
+			"Douchang: a streaming platform.",
+			"豆場：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("豆疯", new string[] {
+			"豆疯",
+			"Doufeng",
+			"豆瘋",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("豆疯_desc", new string[] {
+			"豆疯：一个直播平台。",
+			"Doufeng: a streaming platform.",
+			"豆瘋：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("豆鸭", new string[] {
+			"豆鸭",
+			"Douya",
+			"豆鴨",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("豆鸭_desc", new string[] {
+			"豆鸭：一个直播平台。",
+			"Douya: a streaming platform.",
+			"豆鴨：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("豆秀", new string[] {
+			"豆秀",
+			"Douxiu",
+			"豆秀",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("豆秀_desc", new string[] {
+			"豆秀：一个直播平台。",
+			"Douxiu: a streaming platform.",
+			"豆秀：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("豆直播", new string[] {
+			"豆直播",
+			"DouLive",
+			"豆直播",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("豆直播_desc", new string[] {
+			"豆直播：一个直播平台。",
+			"DouLive: a streaming platform.",
+			"豆直播：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("豆晒", new string[] {
+			"豆晒",
+			"Doushai",
+			"豆曬",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("豆晒_desc", new string[] {
+			"豆晒：一个直播平台。",
+			"Doushai: a streaming platform.",
+			"豆曬：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("花嗨", new string[] {
+			"花嗨",
+			"Huahi",
+			"花嗨",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("花嗨_desc", new string[] {
+			"花嗨：一个直播平台。",
+			"Huahi: a streaming platform.",
+			"花嗨：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("花丫", new string[] {
+			"花丫",
+			"Huaya",
+			"花丫",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("花丫_desc", new string[] {
+			"花丫：一个直播平台。",
+			"Huaya: a streaming platform.",
+			"花丫：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("花波", new string[] {
+			"花波",
+			"Huabo",
+			"花波",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("花波_desc", new string[] {
+			"花波：一个直播平台。",
+			"Huabo: a streaming platform.",
+			"花波：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("花播", new string[] {
+			"花播",
+			"Huabo",
+			"花播",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("花播_desc", new string[] {
+			"花播：一个直播平台。",
+			"Huabo: a streaming platform.",
+			"花播：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("花米", new string[] {
+			"花米",
+			"Huami",
+			"花米",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("花米_desc", new string[] {
+			"花米：一个直播平台。",
+			"Huami: a streaming platform.",
+			"花米：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("花奶", new string[] {
+			"花奶",
+			"Huanai",
+			"花奶",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("花奶_desc", new string[] {
+			"花奶：一个直播平台。",
+			"Huanai: a streaming platform.",
+			"花奶：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("花星", new string[] {
+			"花星",
+			"Huaxing",
+			"花星",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("花星_desc", new string[] {
+			"花星：一个直播平台。",
+			"Huaxing: a streaming platform.",
+			"花星：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("花凤", new string[] {
+			"花凤",
+			"Huafeng",
+			"花鳳",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("花凤_desc", new string[] {
+			"花凤：一个直播平台。",
+			"Huafeng: a streaming platform.",
+			"花鳳：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("花场", new string[] {
+			"花场",
+			"Huachang",
+			"花場",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("花场_desc", new string[] {
+			"花场：一个直播平台。",
+			"Huachang: a streaming platform.",
+			"花場：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("花疯", new string[] {
+			"花疯",
+			"Huafeng",
+			"花瘋",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("花疯_desc", new string[] {
+			"花疯：一个直播平台。",
+			"Huafeng: a streaming platform.",
+			"花瘋：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("花鸭", new string[] {
+			"花鸭",
+			"Huaya",
+			"花鴨",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("花鸭_desc", new string[] {
+			"花鸭：一个直播平台。",
+			"Huaya: a streaming platform.",
+			"花鴨：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("花秀", new string[] {
+			"花秀",
+			"Huaxiu",
+			"花秀",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("花秀_desc", new string[] {
+			"花秀：一个直播平台。",
+			"Huaxiu: a streaming platform.",
+			"花秀：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("花直播", new string[] {
+			"花直播",
+			"HuaLive",
+			"花直播",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("花直播_desc", new string[] {
+			"花直播：一个直播平台。",
+			"HuaLive: a streaming platform.",
+			"花直播：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("花晒", new string[] {
+			"花晒",
+			"Huashai",
+			"花曬",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("花晒_desc", new string[] {
+			"花晒：一个直播平台。",
+			"Huashai: a streaming platform.",
+			"花曬：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聚嗨", new string[] {
+			"聚嗨",
+			"Juhi",
+			"聚嗨",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聚嗨_desc", new string[] {
+			"聚嗨：一个直播平台。",
+			"Juhi: a streaming platform.",
+			"聚嗨：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聚丫", new string[] {
+			"聚丫",
+			"Juya",
+			"聚丫",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聚丫_desc", new string[] {
+			"聚丫：一个直播平台。",
+			"Juya: a streaming platform.",
+			"聚丫：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聚波", new string[] {
+			"聚波",
+			"Jubo",
+			"聚波",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聚波_desc", new string[] {
+			"聚波：一个直播平台。",
+			"Jubo: a streaming platform.",
+			"聚波：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聚播", new string[] {
+			"聚播",
+			"Jubo",
+			"聚播",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聚播_desc", new string[] {
+			"聚播：一个直播平台。",
+			"Jubo: a streaming platform.",
+			"聚播：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聚米", new string[] {
+			"聚米",
+			"Jumi",
+			"聚米",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聚米_desc", new string[] {
+			"聚米：一个直播平台。",
+			"Jumi: a streaming platform.",
+			"聚米：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聚奶", new string[] {
+			"聚奶",
+			"Junai",
+			"聚奶",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聚奶_desc", new string[] {
+			"聚奶：一个直播平台。",
+			"Junai: a streaming platform.",
+			"聚奶：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聚星", new string[] {
+			"聚星",
+			"Juxing",
+			"聚星",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聚星_desc", new string[] {
+			"聚星：一个直播平台。",
+			"Juxing: a streaming platform.",
+			"聚星：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聚凤", new string[] {
+			"聚凤",
+			"Jufeng",
+			"聚鳳",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聚凤_desc", new string[] {
+			"聚凤：一个直播平台。",
+			"Jufeng: a streaming platform.",
+			"聚鳳：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聚场", new string[] {
+			"聚场",
+			"Juchang",
+			"聚場",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聚场_desc", new string[] {
+			"聚场：一个直播平台。",
+			"Juchang: a streaming platform.",
+			"聚場：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聚疯", new string[] {
+			"聚疯",
+			"Jufeng",
+			"聚瘋",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聚疯_desc", new string[] {
+			"聚疯：一个直播平台。",
+			"Jufeng: a streaming platform.",
+			"聚瘋：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聚鸭", new string[] {
+			"聚鸭",
+			"Juya",
+			"聚鴨",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聚鸭_desc", new string[] {
+			"聚鸭：一个直播平台。",
+			"Juya: a streaming platform.",
+			"聚鴨：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聚秀", new string[] {
+			"聚秀",
+			"Juxiu",
+			"聚秀",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聚秀_desc", new string[] {
+			"聚秀：一个直播平台。",
+			"Juxiu: a streaming platform.",
+			"聚秀：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聚直播", new string[] {
+			"聚直播",
+			"JuLive",
+			"聚直播",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聚直播_desc", new string[] {
+			"聚直播：一个直播平台。",
+			"JuLive: a streaming platform.",
+			"聚直播：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聚晒", new string[] {
+			"聚晒",
+			"Jushai",
+			"聚曬",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聚晒_desc", new string[] {
+			"聚晒：一个直播平台。",
+			"Jushai: a streaming platform.",
+			"聚曬：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("情嗨", new string[] {
+			"情嗨",
+			"Qinghi",
+			"情嗨",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("情嗨_desc", new string[] {
+			"情嗨：一个直播平台。",
+			"Qinghi: a streaming platform.",
+			"情嗨：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("情丫", new string[] {
+			"情丫",
+			"Qingya",
+			"情丫",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("情丫_desc", new string[] {
+			"情丫：一个直播平台。",
+			"Qingya: a streaming platform.",
+			"情丫：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("情波", new string[] {
+			"情波",
+			"Qingbo",
+			"情波",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("情波_desc", new string[] {
+			"情波：一个直播平台。",
+			"Qingbo: a streaming platform.",
+			"情波：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("情播", new string[] {
+			"情播",
+			"Qingbo",
+			"情播",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("情播_desc", new string[] {
+			"情播：一个直播平台。",
+			"Qingbo: a streaming platform.",
+			"情播：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("情米", new string[] {
+			"情米",
+			"Qingmi",
+			"情米",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("情米_desc", new string[] {
+			"情米：一个直播平台。",
+			"Qingmi: a streaming platform.",
+			"情米：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("情奶", new string[] {
+			"情奶",
+			"Qingnai",
+			"情奶",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("情奶_desc", new string[] {
+			"情奶：一个直播平台。",
+			"Qingnai: a streaming platform.",
+			"情奶：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("情星", new string[] {
+			"情星",
+			"Qingxing",
+			"情星",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("情星_desc", new string[] {
+			"情星：一个直播平台。",
+			"Qingxing: a streaming platform.",
+			"情星：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("情凤", new string[] {
+			"情凤",
+			"Qingfeng",
+			"情鳳",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("情凤_desc", new string[] {
+			"情凤：一个直播平台。",
+			"Qingfeng: a streaming platform.",
+			"情鳳：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("情场", new string[] {
+			"情场",
+			"Qingchang",
+			"情場",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("情场_desc", new string[] {
+			"情场：一个直播平台。",
+			"Qingchang: a streaming platform.",
+			"情場：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("情疯", new string[] {
+			"情疯",
+			"Qingfeng",
+			"情瘋",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("情疯_desc", new string[] {
+			"情疯：一个直播平台。",
+			"Qingfeng: a streaming platform.",
+			"情瘋：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("情鸭", new string[] {
+			"情鸭",
+			"Qingya",
+			"情鴨",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("情鸭_desc", new string[] {
+			"情鸭：一个直播平台。",
+			"Qingya: a streaming platform.",
+			"情鴨：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("情秀", new string[] {
+			"情秀",
+			"Qingxiu",
+			"情秀",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("情秀_desc", new string[] {
+			"情秀：一个直播平台。",
+			"Qingxiu: a streaming platform.",
+			"情秀：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("情直播", new string[] {
+			"情直播",
+			"QingLive",
+			"情直播",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("情直播_desc", new string[] {
+			"情直播：一个直播平台。",
+			"QingLive: a streaming platform.",
+			"情直播：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("情晒", new string[] {
+			"情晒",
+			"Qingshai",
+			"情曬",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("情晒_desc", new string[] {
+			"情晒：一个直播平台。",
+			"Qingshai: a streaming platform.",
+			"情曬：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聊嗨", new string[] {
+			"聊嗨",
+			"Liaohi",
+			"聊嗨",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聊嗨_desc", new string[] {
+			"聊嗨：一个直播平台。",
+			"Liaohi: a streaming platform.",
+			"聊嗨：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聊丫", new string[] {
+			"聊丫",
+			"Liaoya",
+			"聊丫",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聊丫_desc", new string[] {
+			"聊丫：一个直播平台。",
+			"Liaoya: a streaming platform.",
+			"聊丫：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聊波", new string[] {
+			"聊波",
+			"Liaobo",
+			"聊波",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聊波_desc", new string[] {
+			"聊波：一个直播平台。",
+			"Liaobo: a streaming platform.",
+			"聊波：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聊播", new string[] {
+			"聊播",
+			"Liaobo",
+			"聊播",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聊播_desc", new string[] {
+			"聊播：一个直播平台。",
+			"Liaobo: a streaming platform.",
+			"聊播：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聊米", new string[] {
+			"聊米",
+			"Liaomi",
+			"聊米",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聊米_desc", new string[] {
+			"聊米：一个直播平台。",
+			"Liaomi: a streaming platform.",
+			"聊米：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聊奶", new string[] {
+			"聊奶",
+			"Liaonai",
+			"聊奶",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聊奶_desc", new string[] {
+			"聊奶：一个直播平台。",
+			"Liaonai: a streaming platform.",
+			"聊奶：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聊星", new string[] {
+			"聊星",
+			"Liaoxing",
+			"聊星",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聊星_desc", new string[] {
+			"聊星：一个直播平台。",
+			"Liaoxing: a streaming platform.",
+			"聊星：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聊凤", new string[] {
+			"聊凤",
+			"Liaofeng",
+			"聊鳳",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聊凤_desc", new string[] {
+			"聊凤：一个直播平台。",
+			"Liaofeng: a streaming platform.",
+			"聊鳳：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聊场", new string[] {
+			"聊场",
+			"Liaochang",
+			"聊場",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聊场_desc", new string[] {
+			"聊场：一个直播平台。",
+			"Liaochang: a streaming platform.",
+			"聊場：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聊疯", new string[] {
+			"聊疯",
+			"Liaofeng",
+			"聊瘋",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聊疯_desc", new string[] {
+			"聊疯：一个直播平台。",
+			"Liaofeng: a streaming platform.",
+			"聊瘋：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聊鸭", new string[] {
+			"聊鸭",
+			"Liaoya",
+			"聊鴨",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聊鸭_desc", new string[] {
+			"聊鸭：一个直播平台。",
+			"Liaoya: a streaming platform.",
+			"聊鴨：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聊秀", new string[] {
+			"聊秀",
+			"Liaoxiu",
+			"聊秀",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聊秀_desc", new string[] {
+			"聊秀：一个直播平台。",
+			"Liaoxiu: a streaming platform.",
+			"聊秀：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聊直播", new string[] {
+			"聊直播",
+			"LiaoLive",
+			"聊直播",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聊直播_desc", new string[] {
+			"聊直播：一个直播平台。",
+			"LiaoLive: a streaming platform.",
+			"聊直播：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聊晒", new string[] {
+			"聊晒",
+			"Liaoshai",
+			"聊曬",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("聊晒_desc", new string[] {
+			"聊晒：一个直播平台。",
+			"Liaoshai: a streaming platform.",
+			"聊曬：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("快乐嗨", new string[] {
+			"快乐嗨",
+			"Kuailehi",
+			"快樂嗨",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("快乐嗨_desc", new string[] {
+			"快乐嗨：一个直播平台。",
+			"Kuailehi: a streaming platform.",
+			"快樂嗨：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("快乐丫", new string[] {
+			"快乐丫",
+			"Kuaileya",
+			"快樂丫",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("快乐丫_desc", new string[] {
+			"快乐丫：一个直播平台。",
+			"Kuaileya: a streaming platform.",
+			"快樂丫：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("快乐波", new string[] {
+			"快乐波",
+			"Kuailebo",
+			"快樂波",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("快乐波_desc", new string[] {
+			"快乐波：一个直播平台。",
+			"Kuailebo: a streaming platform.",
+			"快樂波：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("快乐播", new string[] {
+			"快乐播",
+			"Kuailebo",
+			"快樂播",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("快乐播_desc", new string[] {
+			"快乐播：一个直播平台。",
+			"Kuailebo: a streaming platform.",
+			"快樂播：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("快乐米", new string[] {
+			"快乐米",
+			"Kuailemi",
+			"快樂米",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("快乐米_desc", new string[] {
+			"快乐米：一个直播平台。",
+			"Kuailemi: a streaming platform.",
+			"快樂米：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("快乐奶", new string[] {
+			"快乐奶",
+			"Kuailenai",
+			"快樂奶",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("快乐奶_desc", new string[] {
+			"快乐奶：一个直播平台。",
+			"Kuailenai: a streaming platform.",
+			"快樂奶：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("快乐星", new string[] {
+			"快乐星",
+			"Kuailexing",
+			"快樂星",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("快乐星_desc", new string[] {
+			"快乐星：一个直播平台。",
+			"Kuailexing: a streaming platform.",
+			"快樂星：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("快乐凤", new string[] {
+			"快乐凤",
+			"Kuailefeng",
+			"快樂鳳",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("快乐凤_desc", new string[] {
+			"快乐凤：一个直播平台。",
+			"Kuailefeng: a streaming platform.",
+			"快樂鳳：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("快乐场", new string[] {
+			"快乐场",
+			"Kuailechang",
+			"快樂場",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("快乐场_desc", new string[] {
+			"快乐场：一个直播平台。",
+			"Kuailechang: a streaming platform.",
+			"快樂場：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("快乐疯", new string[] {
+			"快乐疯",
+			"Kuailefeng",
+			"快樂瘋",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("快乐疯_desc", new string[] {
+			"快乐疯：一个直播平台。",
+			"Kuailefeng: a streaming platform.",
+			"快樂瘋：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("快乐鸭", new string[] {
+			"快乐鸭",
+			"Kuaileya",
+			"快樂鴨",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("快乐鸭_desc", new string[] {
+			"快乐鸭：一个直播平台。",
+			"Kuaileya: a streaming platform.",
+			"快樂鴨：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("快乐秀", new string[] {
+			"快乐秀",
+			"Kuailexiu",
+			"快樂秀",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("快乐秀_desc", new string[] {
+			"快乐秀：一个直播平台。",
+			"Kuailexiu: a streaming platform.",
+			"快樂秀：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("快乐直播", new string[] {
+			"快乐直播",
+			"KuaileLive",
+			"快樂直播",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("快乐直播_desc", new string[] {
+			"快乐直播：一个直播平台。",
+			"KuaileLive: a streaming platform.",
+			"快樂直播：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("快乐晒", new string[] {
+			"快乐晒",
+			"Kuaileshai",
+			"快樂曬",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("快乐晒_desc", new string[] {
+			"快乐晒：一个直播平台。",
+			"Kuaileshai: a streaming platform.",
+			"快樂曬：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("爱嗨", new string[] {
+			"爱嗨",
+			"Aihi",
+			"愛嗨",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("爱嗨_desc", new string[] {
+			"爱嗨：一个直播平台。",
+			"Aihi: a streaming platform.",
+			"愛嗨：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("爱丫", new string[] {
+			"爱丫",
+			"Aiya",
+			"愛丫",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("爱丫_desc", new string[] {
+			"爱丫：一个直播平台。",
+			"Aiya: a streaming platform.",
+			"愛丫：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("爱波", new string[] {
+			"爱波",
+			"Aibo",
+			"愛波",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("爱波_desc", new string[] {
+			"爱波：一个直播平台。",
+			"Aibo: a streaming platform.",
+			"愛波：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("爱播", new string[] {
+			"爱播",
+			"Aibo",
+			"愛播",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("爱播_desc", new string[] {
+			"爱播：一个直播平台。",
+			"Aibo: a streaming platform.",
+			"愛播：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("爱米", new string[] {
+			"爱米",
+			"Aimi",
+			"愛米",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("爱米_desc", new string[] {
+			"爱米：一个直播平台。",
+			"Aimi: a streaming platform.",
+			"愛米：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("爱奶", new string[] {
+			"爱奶",
+			"Ainai",
+			"愛奶",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("爱奶_desc", new string[] {
+			"爱奶：一个直播平台。",
+			"Ainai: a streaming platform.",
+			"愛奶：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("爱星", new string[] {
+			"爱星",
+			"Aixing",
+			"愛星",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("爱星_desc", new string[] {
+			"爱星：一个直播平台。",
+			"Aixing: a streaming platform.",
+			"愛星：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("爱凤", new string[] {
+			"爱凤",
+			"Aifeng",
+			"愛鳳",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("爱凤_desc", new string[] {
+			"爱凤：一个直播平台。",
+			"Aifeng: a streaming platform.",
+			"愛鳳：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("爱场", new string[] {
+			"爱场",
+			"Aichang",
+			"愛場",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("爱场_desc", new string[] {
+			"爱场：一个直播平台。",
+			"Aichang: a streaming platform.",
+			"愛場：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("爱疯", new string[] {
+			"爱疯",
+			"Aifeng",
+			"愛瘋",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("爱疯_desc", new string[] {
+			"爱疯：一个直播平台。",
+			"Aifeng: a streaming platform.",
+			"愛瘋：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("爱鸭", new string[] {
+			"爱鸭",
+			"Aiya",
+			"愛鴨",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("爱鸭_desc", new string[] {
+			"爱鸭：一个直播平台。",
+			"Aiya: a streaming platform.",
+			"愛鴨：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("爱秀", new string[] {
+			"爱秀",
+			"Aixiu",
+			"愛秀",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("爱秀_desc", new string[] {
+			"爱秀：一个直播平台。",
+			"Aixiu: a streaming platform.",
+			"愛秀：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("爱直播", new string[] {
+			"爱直播",
+			"AiLive",
+			"愛直播",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("爱直播_desc", new string[] {
+			"爱直播：一个直播平台。",
+			"AiLive: a streaming platform.",
+			"愛直播：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("爱晒", new string[] {
+			"爱晒",
+			"Aishai",
+			"愛曬",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("爱晒_desc", new string[] {
+			"爱晒：一个直播平台。",
+			"Aishai: a streaming platform.",
+			"愛曬：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("抖嗨", new string[] {
+			"抖嗨",
+			"Douhi",
+			"抖嗨",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("抖嗨_desc", new string[] {
+			"抖嗨：一个直播平台。",
+			"Douhi: a streaming platform.",
+			"抖嗨：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("抖丫", new string[] {
+			"抖丫",
+			"Douya",
+			"抖丫",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("抖丫_desc", new string[] {
+			"抖丫：一个直播平台。",
+			"Douya: a streaming platform.",
+			"抖丫：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("抖波", new string[] {
+			"抖波",
+			"Doubo",
+			"抖波",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("抖波_desc", new string[] {
+			"抖波：一个直播平台。",
+			"Doubo: a streaming platform.",
+			"抖波：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("抖播", new string[] {
+			"抖播",
+			"Doubo",
+			"抖播",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("抖播_desc", new string[] {
+			"抖播：一个直播平台。",
+			"Doubo: a streaming platform.",
+			"抖播：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("抖米", new string[] {
+			"抖米",
+			"Doumi",
+			"抖米",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("抖米_desc", new string[] {
+			"抖米：一个直播平台。",
+			"Doumi: a streaming platform.",
+			"抖米：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("抖奶", new string[] {
+			"抖奶",
+			"Dounai",
+			"抖奶",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("抖奶_desc", new string[] {
+			"抖奶：一个直播平台。",
+			"Dounai: a streaming platform.",
+			"抖奶：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("抖星", new string[] {
+			"抖星",
+			"Douxing",
+			"抖星",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("抖星_desc", new string[] {
+			"抖星：一个直播平台。",
+			"Douxing: a streaming platform.",
+			"抖星：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("抖凤", new string[] {
+			"抖凤",
+			"Doufeng",
+			"抖鳳",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("抖凤_desc", new string[] {
+			"抖凤：一个直播平台。",
+			"Doufeng: a streaming platform.",
+			"抖鳳：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("抖场", new string[] {
+			"抖场",
+			"Douchang",
+			"抖場",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("抖场_desc", new string[] {
+			"抖场：一个直播平台。",
+			"Douchang: a streaming platform.",
+			"抖場：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("抖疯", new string[] {
+			"抖疯",
+			"Doufeng",
+			"抖瘋",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("抖疯_desc", new string[] {
+			"抖疯：一个直播平台。",
+			"Doufeng: a streaming platform.",
+			"抖瘋：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("抖鸭", new string[] {
+			"抖鸭",
+			"Douya",
+			"抖鴨",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("抖鸭_desc", new string[] {
+			"抖鸭：一个直播平台。",
+			"Douya: a streaming platform.",
+			"抖鴨：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("抖秀", new string[] {
+			"抖秀",
+			"Douxiu",
+			"抖秀",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("抖秀_desc", new string[] {
+			"抖秀：一个直播平台。",
+			"Douxiu: a streaming platform.",
+			"抖秀：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("抖直播", new string[] {
+			"抖直播",
+			"DouLive",
+			"抖直播",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("抖直播_desc", new string[] {
+			"抖直播：一个直播平台。",
+			"DouLive: a streaming platform.",
+			"抖直播：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("抖晒", new string[] {
+			"抖晒",
+			"Doushai",
+			"抖曬",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("抖晒_desc", new string[] {
+			"抖晒：一个直播平台。",
+			"Doushai: a streaming platform.",
+			"抖曬：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("逗鱼", new string[] {
+			"逗鱼",
+			"Douyu",
+			"逗魚",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("逗鱼_desc", new string[] {
+			"逗鱼：一个直播平台。",
+			"Douyu: a streaming platform.",
+			"逗魚：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("腐牙", new string[] {
+			"腐牙",
+			"Fuya",
+			"腐牙",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("腐牙_desc", new string[] {
+			"腐牙：一个直播平台。",
+			"Fuya: a streaming platform.",
+			"腐牙：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("站旗", new string[] {
+			"站旗",
+			"Zhanqi",
+			"站旗",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("站旗_desc", new string[] {
+			"站旗：一个直播平台。",
+			"Zhanqi: a streaming platform.",
+			"站旗：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("猫熊", new string[] {
+			"猫熊",
+			"Panda",
+			"貓熊",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("猫熊_desc", new string[] {
+			"猫熊：一个直播平台。",
+			"Panda: a streaming platform.",
+			"貓熊：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("龙猪", new string[] {
+			"龙猪",
+			"Longzhu",
+			"龍豬",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("龙猪_desc", new string[] {
+			"龙猪：一个直播平台。",
+			"Longzhu: a streaming platform.",
+			"龍豬：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("BlingBling", new string[] {
+			"BlingBling",
+			"BlingBling",
+			"BlingBling",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("BlingBling_desc", new string[] {
+			"BlingBling：一个直播平台。",
+			"BlingBling: a streaming platform.",
+			"BlingBling：一個直播平臺。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("圈民", new string[] {
+			"圈民",
+			"Quanmin",
+			"圈民",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("圈民_desc", new string[] {
+			"圈民：一个直播平台。",
+			"Quanmin: a streaming platform.",
+			"圈民：一個直播平臺。",
 			string.Empty,
 			string.Empty
 		});

@@ -273,5 +273,24 @@ public partial class MultiLanguageTable
         table.Add("guang_bo_ti_cao_lines_14", new string[] { "二、二、三、四、五、六、七、八", "2, 2, 3, 4, 5, 6, 7, 8", "二、二、三、四、五、六、七、八", "", "" });
         table.Add("guang_bo_ti_cao_lines_15", new string[] { "三、二、三、四、五、六、七、八", "3, 2, 3, 4, 5, 6, 7, 8", "三、二、三、四、五、六、七、八", "", "" });
         table.Add("guang_bo_ti_cao_lines_16", new string[] { "四、二、三、四、五、六、七、八", "4, 2, 3, 4, 5, 6, 7, 8", "四、二、三、四、五、六、七、八", "", "" });
+        // the girls' floating lines: in live (girl_live_line_N), going to rest, resting with the phone
+        table.Add("girl_live_line_0", new string[] { "大家好呀！", "Hi everyone!", "大家好呀！", "", "" });
+        table.Add("girl_live_line_1", new string[] { "欢迎来到我的直播间！", "Welcome to my live room!", "歡迎來到我的直播間！", "", "" });
+        table.Add("girl_live_line_2", new string[] { "喜欢的话点个关注哦~", "Follow me if you like it~", "喜歡的話點個關注哦~", "", "" });
+        table.Add("girl_live_line_3", new string[] { "谢谢大家的礼物！", "Thanks for the gifts!", "謝謝大家的禮物！", "", "" });
+        table.Add("girl_live_line_4", new string[] { "今天大家过得怎么样？", "How was your day, everyone?", "今天大家過得怎麼樣？", "", "" });
+        table.Add("girl_live_line_5", new string[] { "弹幕刷起来！", "Fill up the chat!", "彈幕刷起來！", "", "" });
+        table.Add("girl_live_line_6", new string[] { "我会努力的！", "I'll do my best!", "我會努力的！", "", "" });
+        table.Add("girl_live_line_7", new string[] { "有人在吗？", "Is anybody there?", "有人在嗎？", "", "" });
+        table.Add("girl_live_line_8", new string[] { "大家想看什么呀？", "What do you want to see?", "大家想看什麼呀？", "", "" });
+        table.Add("girl_live_line_9", new string[] { "爱你们哦~", "Love you all~", "愛你們哦~", "", "" });
+        table.Add("girl_go_to_rest_line_0", new string[] { "我去休息一下。", "I'm going for a break.", "我去休息一下。", "", "" });
+        table.Add("girl_go_to_rest_line_1", new string[] { "累了，歇会儿。", "Tired, taking a rest.", "累了，歇會兒。", "", "" });
+        table.Add("girl_go_to_rest_line_2", new string[] { "喝杯咖啡去。", "Going for a coffee.", "喝杯咖啡去。", "", "" });
+        table.Add("girl_go_to_rest_line_3", new string[] { "出去透透气。", "Getting some fresh air.", "出去透透氣。", "", "" });
+        table.Add("girl_use_phone_line_0", new string[] { "看看手机。", "Checking my phone.", "看看手機。", "", "" });
+        table.Add("girl_use_phone_line_1", new string[] { "刷一下微博。", "Scrolling through Weibo.", "刷一下微博。", "", "" });
+        table.Add("girl_use_phone_line_2", new string[] { "回个消息。", "Answering a message.", "回個消息。", "", "" });
+        table.Add("girl_use_phone_line_3", new string[] { "自拍一张！", "Taking a selfie!", "自拍一張！", "", "" });
     }
 }
