@@ -55,6 +55,8 @@ public static class SceneTable {
             TypeWriterText step = Engine.Place<TypeWriterText>("force_assist_" + i);
             step.transform.SetParent(office.force_assist_root.transform, false);
             office.force_assist.Add(step.gameObject);
+            if (i != 17)   // the assistant's line of the step; NextAssist never shows step 17
+                step.lines.Add("force_assist_" + i);
         }
 
         Engine.Add<Window>(office.mainCanvas.gameObject);

@@ -10192,5 +10192,209 @@ public partial class MultiLanguageTable
 			string.Empty,
 			string.Empty
 		});
+		// the assistant's words of the tutorial, one per step of OfficeScene.NextAssist (force_assist[i]; step 17 is never shown)
+		table.Add("force_assist_0", new string[] {
+			"老板好！我是你的助理。需要我带你熟悉公司吗？点击继续接受帮助。",
+			"Hello, boss! I'm your assistant. Shall I show you around? Click continue to accept the help.",
+			"老闆好！我是你的助理。需要我帶你熟悉公司嗎？點擊繼續接受幫助。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("force_assist_1", new string[] {
+			"太好了！我来一步步教你经营公司。",
+			"Great! I'll teach you to run the company step by step.",
+			"太好了！我來一步步教你經營公司。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("force_assist_2", new string[] {
+			"这里是目标栏，显示你现在要完成的目标。",
+			"This is the goal bar; it shows the goal to reach now.",
+			"這裡是目標欄，顯示你現在要完成的目標。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("force_assist_3", new string[] {
+			"这是暂停按钮，点击它让时间继续走。",
+			"This is the pause button; click it to let time run on.",
+			"這是暫停按鈕，點擊它讓時間繼續走。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("force_assist_4", new string[] {
+			"公司还没有主播，点击招聘按钮招一位吧。",
+			"The company has no streamer yet; click the recruit button and hire one.",
+			"公司還沒有主播，點擊招聘按鈕招一位吧。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("force_assist_5", new string[] {
+			"招到主播了！点击她，看看她的工作。",
+			"You've hired a streamer! Click her to check on her work.",
+			"招到主播了！點擊她，看看她的工作。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("force_assist_6", new string[] {
+			"这是主播的信息面板。",
+			"This is the streamer's info panel.",
+			"這是主播的信息面板。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("force_assist_7", new string[] {
+			"这里是她的粉丝数，粉丝越多，收入越高。",
+			"This is her fan count; the more fans, the more income.",
+			"這裡是她的粉絲數，粉絲越多，收入越高。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("force_assist_8", new string[] {
+			"点击安排直播，给她安排一个节目。",
+			"Click arrange live to give her a program.",
+			"點擊安排直播，給她安排一個節目。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("force_assist_9", new string[] {
+			"选一个适合她的节目。",
+			"Choose a program that suits her.",
+			"選一個適合她的節目。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("force_assist_10", new string[] {
+			"再选好声线和服装，然后点击决定。",
+			"Now choose a voice and an outfit, then click decide.",
+			"再選好聲線和服裝，然後點擊決定。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("force_assist_11", new string[] {
+			"安排好了！等她的直播报告吧。",
+			"All arranged! Wait for her live report.",
+			"安排好了！等她的直播報告吧。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("force_assist_12", new string[] {
+			"观众送来了礼物，点击收取礼物。",
+			"The viewers sent gifts; click to collect them.",
+			"觀眾送來了禮物，點擊收取禮物。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("force_assist_13", new string[] {
+			"礼物是公司的主要收入。",
+			"Gifts are the company's main income.",
+			"禮物是公司的主要收入。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("force_assist_14", new string[] {
+			"点击培养，训练她的节目。",
+			"Click train to train her program.",
+			"點擊培養，訓練她的節目。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("force_assist_15", new string[] {
+			"在这里还能训练声线、购买服装。",
+			"Here you can also train voices and buy outfits.",
+			"在這裡還能訓練聲線、購買服裝。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("force_assist_16", new string[] {
+			"给她的直播间买一件设备吧。",
+			"Buy a piece of equipment for her live room.",
+			"給她的直播間買一件設備吧。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("force_assist_18", new string[] {
+			"公司给了你一笔启动资金，点击领取。",
+			"The company gives you start-up cash; click to take it.",
+			"公司給了你一筆啟動資金，點擊領取。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("force_assist_19", new string[] {
+			"点击平台按钮，去和直播平台签约。",
+			"Click the platforms button to sign with a streaming platform.",
+			"點擊平臺按鈕，去和直播平臺簽約。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("force_assist_20", new string[] {
+			"这里是平台列表，选一个平台签约。",
+			"This is the list of platforms; choose one to sign.",
+			"這裡是平臺列表，選一個平臺簽約。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("force_assist_21", new string[] {
+			"点击宣传，给主播做一次宣传。",
+			"Click promote to promote your streamer once.",
+			"點擊宣傳，給主播做一次宣傳。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("force_assist_22", new string[] {
+			"宣传会提高主播的曝光度，带来更多粉丝。",
+			"Promotion raises her exposure and brings more fans.",
+			"宣傳會提高主播的曝光度，帶來更多粉絲。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("force_assist_23", new string[] {
+			"宣传也会带来负面舆论，要小心。",
+			"Promotion also brings bad opinion; be careful.",
+			"宣傳也會帶來負面輿論，要小心。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("force_assist_24", new string[] {
+			"点击房管按钮，雇房管帮她减少负面舆论。",
+			"Click the room manager button to hire one who lowers bad opinion.",
+			"點擊房管按鈕，僱房管幫她減少負面輿論。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("force_assist_25", new string[] {
+			"点击清理恶评按钮，亲手清理恶评。",
+			"Click the bad comments button to clear bad comments yourself.",
+			"點擊清理惡評按鈕，親手清理惡評。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("force_assist_26", new string[] {
+			"点击老板能力按钮，提升你的能力。",
+			"Click the boss ability button to raise your abilities.",
+			"點擊老闆能力按鈕，提升你的能力。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("force_assist_27", new string[] {
+			"点击家具按钮，布置主播的房间。",
+			"Click the furniture button to furnish the rooms.",
+			"點擊傢俱按鈕，佈置主播的房間。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("force_assist_28", new string[] {
+			"这是你的第一批目标，加油完成吧！",
+			"These are your first goals; go and reach them!",
+			"這是你的第一批目標，加油完成吧！",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("force_assist_29", new string[] {
+			"点击升级办公室，租一个新房间吧。",
+			"Click to upgrade the office and rent a new room.",
+			"點擊升級辦公室，租一個新房間吧。",
+			string.Empty,
+			string.Empty
+		});
 	}
 }
