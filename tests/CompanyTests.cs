@@ -219,7 +219,7 @@ public class CompanyTests {
         Play.Do("wait 90");
 
         Assert.True(Globals.self.has_seen_game_ending);
-        Assert.Contains("game_ending_data_item_prefab(Clone): " + MultiLanguageTable.GetText("total_company_income_end", GameEndingData.total_company_income.ToString("F0")), Commands.Show());
+        EndingRowsShowTheirFigures();
         Play.Do("click close_btn");
         Assert.False(office.game_ending_wnd.IsOpen());
         Assert.True(office.mainCanvas.gameObject.activeSelf);
@@ -234,9 +234,21 @@ public class CompanyTests {
         Play.Do("click look_game_ending_data_btn");
 
         Assert.True(office.game_ending_wnd.IsOpen());
-        Assert.Contains("game_ending_data_item_prefab(Clone): " + MultiLanguageTable.GetText("total_company_income_end", GameEndingData.total_company_income.ToString("F0")), Commands.Show());
+        EndingRowsShowTheirFigures();
         Assert.False(office.mainCanvas.gameObject.activeSelf);
         Play.Do("click close_btn");
         Assert.True(office.mainCanvas.gameObject.activeSelf);
+    }
+
+    // each row of the ending shows its own line with the figures it carries, not its raw key
+    static void EndingRowsShowTheirFigures() {
+        string[] rows = Commands.Show().Split('\n').Where(line => line.StartsWith("game_ending_data_item_prefab(Clone): ")).ToArray();
+        Assert.Equal(GameEndingData.items.Count, rows.Length);
+        for (int i = 0; i < rows.Length; i++) {
+            Assert.DoesNotContain(GameEndingData.items[i].mult_language_key, rows[i]);
+            foreach (string figure in GameEndingData.items[i].data) {
+                Assert.Contains(figure, rows[i]);
+            }
+        }
     }
 }
