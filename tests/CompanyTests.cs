@@ -184,7 +184,7 @@ public class CompanyTests {
         Assert.False(Globals.self.win_highest_quarterly_income_company_award);
         Assert.Equal(cash + prize, Globals.self.cash_amount, 0);
         Assert.StartsWith(MultiLanguageTable.GetText(record, MultiLanguageTable.GetText("highest_quarterly_income_company_award_name")),
-            Globals.self.award_record_list.Single().texts[0]);
+            MultiLanguageTable.GetText(Globals.self.award_record_list.Single().texts[0]));   // as the award record shows it
     }
 
     // the ceremony of February, from its notice to its end, skipping the host's lines

@@ -271,8 +271,12 @@ public class EconomyTests {
         Play.Title();
         Play.Do("type company_name_input EconomyTutorial");
         Play.Do("click normal_btn");
+        string[] words = {   // the assistant's words of the first steps; the first continue accepts the help
+            "老板好！我是你的助理。需要我带你熟悉公司吗？点击继续接受帮助。", "太好了！我来一步步教你经营公司。",
+            "这里是目标栏，显示你现在要完成的目标。", "这是暂停按钮，点击它让时间继续走。" };
         for (int i = 0; i < 4; i++) {
-            Play.Do("wait 1");
+            Play.Do("wait 5");
+            Assert.Contains("force_assist_" + i + ": " + words[i], Commands.Show());
             Play.Do("click click_continue_btn");
         }
         Assert.Equal(PlayerInfo.AssistTutorial.cancel_pause_move, Globals.self.assist_idx);

@@ -109,7 +109,7 @@ public class GirlTests {
         float cost = talk.get_train_or_learn_cost();
         Play.Do("click transfigure_btn");
         Play.Do("wait 1");
-        Assert.Contains("btn_text: 学习：￥" + cost, Commands.Show());   // the price of the lesson, in its own line
+        Assert.Contains("btn_text: 练习：￥" + cost, Commands.Show());   // the price of her next lesson of talk, in its own line
         Play.Do("click btn_dev");   // the first program of the list: talk
         Play.Do("wait 1");
         Play.Do("click confirm_btn");
