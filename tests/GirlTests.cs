@@ -33,7 +33,7 @@ public class GirlTests {
         Assert.Contains("assistant_text: " + MultiLanguageTable.GetText("recruit_intro"), Commands.Show());
         Play.Do("click hire_btn");
         Play.Do("wait 1");
-        Assert.Contains("thank_words: thank-for-hiring", Commands.Show());
+        Assert.Contains("thank_words: 谢谢老板！我会努力的！", Commands.Show());
         Assert.Empty(Globals.self.GetHiredGirlList());
 
         Play.Do("click confirm_btn");
@@ -50,8 +50,8 @@ public class GirlTests {
         GirlInfo info = Globals.office_scene.girl_info;
         Assert.True(info.IsOpen());
         Assert.Same(girl.girl_ref, info.girl_ref);
-        Assert.Contains("name_text: " + girl.name, Commands.Show());
-        Assert.Contains("program_name: talk（1）", Commands.Show());
+        Assert.Contains("name_text: " + girl.stage_name, Commands.Show());
+        Assert.Contains("program_name: 聊天（1）", Commands.Show());
     }
 
     [Fact]
@@ -75,7 +75,7 @@ public class GirlTests {
         Play.Do("wait 1");
         Play.Do("click all_decided_btn");
         Play.Do("wait 1");
-        Assert.Contains("voice_name: serious", Commands.Show());
+        Assert.Contains("voice_name: 正经", Commands.Show());
         Play.Do("click confirm_btn");
         Play.Do("click click_continue_btn");
         Assert.Equal(VoiceData.VoiceStyle.serious, girl.voices.current);
@@ -192,7 +192,7 @@ public class GirlTests {
         Train train = OpenSnackTab();
         Press(train.snacks_options[Globals.self.snack_list.Count].btn_dev);
         Play.Do("wait 1");
-        Assert.Contains("title: refuse_fitness", Commands.Show());
+        Assert.Contains("title: 我不想再练了", Commands.Show());
         Play.Do("click confirm_btn");
         Play.Do("wait 5");
         Assert.Equal(50000f, (float)Globals.self.cash_amount);
