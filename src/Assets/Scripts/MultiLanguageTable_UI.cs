@@ -6971,9 +6971,9 @@ public partial class MultiLanguageTable
 			string.Empty
 		});
 		table.Add("average_fitness_weight_and_waist_end", new string[] {
-			"平均减重{0}斤，腰围减少{1}厘米",
-			"Average weight lost: {0}, waist reduced by {1} cm",
-			"平均減重{0}斤，腰圍減少{1}釐米",
+			"平均减重{0}kg，腰围减少{1}cm",
+			"Average weight lost: {0}kg, waist reduced by {1}cm",
+			"平均減重{0}kg，腰圍減少{1}cm",
 			string.Empty,
 			string.Empty
 		});
@@ -10393,6 +10393,28 @@ public partial class MultiLanguageTable
 			"点击升级办公室，租一个新房间吧。",
 			"Click to upgrade the office and rent a new room.",
 			"點擊升級辦公室，租一個新房間吧。",
+			string.Empty,
+			string.Empty
+		});
+		// a girl's trend for her current program, one per GirlLiveOptionData.Trend (the tooltip of her program)
+		table.Add("talented_desc", new string[] {
+			"她很有这方面的天赋",
+			"She has a talent for it",
+			"她很有這方面的天賦",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("accept_desc", new string[] {
+			"她愿意做这个节目",
+			"She is willing to do it",
+			"她願意做這個節目",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("refuse_desc", new string[] {
+			"她不喜欢这个节目",
+			"She doesn't like it",
+			"她不喜歡這個節目",
 			string.Empty,
 			string.Empty
 		});
