@@ -10418,5 +10418,279 @@ public partial class MultiLanguageTable
 			string.Empty,
 			string.Empty
 		});
+		// the random events' names, as the bad opinion tooltip lists them
+		table.Add("直播时抠脚", new string[] {
+			"直播时抠脚",
+			"The streamer was seen scratching her feet on stream",
+			"直播時摳腳",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("忘关摄像头_被看到素颜", new string[] {
+			"忘关摄像头，被看到素颜",
+			"The streamer forgot to turn off the camera; viewers saw her without makeup",
+			"忘關攝像頭，被看到素顏",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("摄像头美颜意外关闭", new string[] {
+			"摄像头美颜意外关闭",
+			"The streamer's beauty filter suddenly switched off",
+			"攝像頭美顏意外關閉",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("被曝光整容", new string[] {
+			"被曝光整容",
+			"The streamer was exposed for having had plastic surgery",
+			"被曝光整容",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("直播时爆粗口", new string[] {
+			"直播时爆粗口",
+			"The streamer swore on stream",
+			"直播時爆粗口",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("被其他主播diss后互相撕起来", new string[] {
+			"被其他主播diss后互相撕起来",
+			"The streamer was dissed by another streamer and they started a fight",
+			"被其他主播diss後互相撕起來",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("被请客吃饭", new string[] {
+			"被请客吃饭",
+			"Someone invited the streamer to dinner",
+			"被請客吃飯",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("房管离职", new string[] {
+			"房管离职",
+			"The streamer's room manager quit",
+			"房管離職",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("遭遇水军", new string[] {
+			"遭遇水军",
+			"The streamer was flooded by paid trolls",
+			"遭遇水軍",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("穿高跟鞋跳舞意外崴了脚", new string[] {
+			"穿高跟鞋跳舞意外崴了脚",
+			"The streamer sprained her ankle dancing in high heels",
+			"穿高跟鞋跳舞意外崴了腳",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("玩盗版游戏被正版侠喷", new string[] {
+			"玩盗版游戏被正版侠喷",
+			"The streamer was flamed for playing a pirated game",
+			"玩盜版遊戲被正版俠噴",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("主播被曝代打", new string[] {
+			"主播被曝代打",
+			"The streamer was exposed for having someone else play for her",
+			"主播被曝代打",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("主播玩游戏开挂被实锤", new string[] {
+			"主播玩游戏开挂被实锤",
+			"The streamer was caught cheating in a game",
+			"主播玩遊戲開掛被實錘",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("被曝光主播已婚", new string[] {
+			"被曝光主播已婚",
+			"The streamer was exposed as married",
+			"被曝光主播已婚",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("被假冒土豪的粉丝骗财骗色", new string[] {
+			"被假冒土豪的粉丝骗财骗色",
+			"The streamer was cheated by a fan posing as rich",
+			"被假冒土豪的粉絲騙財騙色",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("劳累过度晕倒", new string[] {
+			"劳累过度晕倒",
+			"The streamer fainted from overwork",
+			"勞累過度暈倒",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("主播意外暴露自己超大额存款余额", new string[] {
+			"主播意外暴露自己超大额存款余额",
+			"The streamer accidentally showed her huge savings",
+			"主播意外暴露自己超大額存款餘額",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("主播意外暴露自己的存款余额只有100块", new string[] {
+			"主播意外暴露自己的存款余额只有100块",
+			"The streamer accidentally showed she has only 100 in savings",
+			"主播意外暴露自己的存款餘額只有100塊",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("主播被曝工作环境邋遢", new string[] {
+			"主播被曝工作环境邋遢",
+			"The streamer's live room was exposed as messy",
+			"主播被曝工作環境邋遢",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("突然断网导致无法直播", new string[] {
+			"突然断网导致无法直播",
+			"The streamer's internet went down and she can't stream",
+			"突然斷網導致無法直播",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("痛经", new string[] {
+			"痛经",
+			"The streamer has period pain",
+			"痛經",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("主播代言某垃圾游戏被狂喷", new string[] {
+			"主播代言某垃圾游戏被狂喷",
+			"The streamer endorsed a bad game and got flamed",
+			"主播代言某垃圾遊戲被狂噴",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("主播弘扬社会正能量得到赞扬", new string[] {
+			"主播弘扬社会正能量得到赞扬",
+			"The streamer was praised for spreading positivity",
+			"主播弘揚社會正能量得到讚揚",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("消化不良拉肚子", new string[] {
+			"消化不良拉肚子",
+			"The streamer has an upset stomach",
+			"消化不良拉肚子",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("写作业被家长举报答案是错的", new string[] {
+			"写作业被家长举报答案是错的",
+			"The streamer was reported by parents for wrong homework answers",
+			"寫作業被家長舉報答案是錯的",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("说话尺度过大被举报", new string[] {
+			"说话尺度过大被举报",
+			"The streamer was reported for saying too much",
+			"說話尺度過大被舉報",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("直播女主播经纪公司时游戏崩溃，粉丝强烈要求献祭程序员", new string[] {
+			"直播女主播经纪公司时游戏崩溃，粉丝强烈要求献祭程序员",
+			"The game crashed on stream; fans demand the programmer's head",
+			"直播女主播經紀公司時遊戲崩潰，粉絲強烈要求獻祭程序員",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("主播疑似交往了男朋友", new string[] {
+			"主播疑似交往了男朋友",
+			"The streamer seems to have a boyfriend",
+			"主播疑似交往了男朋友",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("平台倒闭", new string[] {
+			"平台倒闭",
+			"A platform closed down",
+			"平臺倒閉",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("忘关摄像头_走光", new string[] {
+			"忘关摄像头，走光",
+			"The streamer forgot to turn off the camera and was caught exposed",
+			"忘關攝像頭，走光",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("忘关摄像头_脱下义乳", new string[] {
+			"忘关摄像头，脱下义乳",
+			"The streamer forgot to turn off the camera; viewers saw her take off her pads",
+			"忘關攝像頭，脫下義乳",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("直播中义乳脱落", new string[] {
+			"直播中义乳脱落",
+			"The streamer's pads fell out on stream",
+			"直播中義乳脫落",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("直播睡觉时走光", new string[] {
+			"直播睡觉时走光",
+			"The streamer was caught exposed while sleeping on stream",
+			"直播睡覺時走光",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("摄像头意外掉落_裙底走光", new string[] {
+			"摄像头意外掉落，裙底走光",
+			"The streamer's camera fell and filmed up her skirt",
+			"攝像頭意外掉落，裙底走光",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("上衣意外滑落", new string[] {
+			"上衣意外滑落",
+			"The streamer's top slipped down by accident",
+			"上衣意外滑落",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("女装主播女装直播被老妈发现", new string[] {
+			"女装主播女装直播被老妈发现",
+			"The streamer's mother found out about the cross-dressing streams",
+			"女裝主播女裝直播被老媽發現",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("女装主播疑似交往了男朋友", new string[] {
+			"女装主播疑似交往了男朋友",
+			"The streamer seems to have a boyfriend",
+			"女裝主播疑似交往了男朋友",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("女装主播疑似交往了女朋友", new string[] {
+			"女装主播疑似交往了女朋友",
+			"The streamer seems to have a girlfriend",
+			"女裝主播疑似交往了女朋友",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("主播疑似交往了女朋友", new string[] {
+			"主播疑似交往了女朋友",
+			"The streamer seems to have a girlfriend",
+			"主播疑似交往了女朋友",
+			string.Empty,
+			string.Empty
+		});
 	}
 }
