@@ -204,7 +204,7 @@ public class CompanyTests {
         Assert.False(Globals.self.win_highest_quarterly_income_company_award);
         Assert.Equal(cash + prize, Globals.self.cash_amount, 0);
         Assert.StartsWith(MultiLanguageTable.GetText(record, MultiLanguageTable.GetText("highest_quarterly_income_company_award_name")),
-            Globals.self.award_record_list.Single().texts[0]);
+            MultiLanguageTable.GetText(Globals.self.award_record_list.Single().texts[0]));   // as the award record shows it
     }
 
     // the ceremony of February, from its notice to its end, skipping the host's lines
@@ -239,7 +239,7 @@ public class CompanyTests {
         Play.Do("wait 90");
 
         Assert.True(Globals.self.has_seen_game_ending);
-        Assert.Contains("game_ending_data_item_prefab(Clone): " + MultiLanguageTable.GetText("total_company_income_end", GameEndingData.total_company_income.ToString("F0")), Commands.Show());
+        EndingRowsShowTheirFigures();
         Play.Do("click close_btn");
         Assert.False(office.game_ending_wnd.IsOpen());
         Assert.True(office.mainCanvas.gameObject.activeSelf);
@@ -254,9 +254,21 @@ public class CompanyTests {
         Play.Do("click look_game_ending_data_btn");
 
         Assert.True(office.game_ending_wnd.IsOpen());
-        Assert.Contains("game_ending_data_item_prefab(Clone): " + MultiLanguageTable.GetText("total_company_income_end", GameEndingData.total_company_income.ToString("F0")), Commands.Show());
+        EndingRowsShowTheirFigures();
         Assert.False(office.mainCanvas.gameObject.activeSelf);
         Play.Do("click close_btn");
         Assert.True(office.mainCanvas.gameObject.activeSelf);
+    }
+
+    // each row of the ending shows its own line with the figures it carries, not its raw key
+    static void EndingRowsShowTheirFigures() {
+        string[] rows = Commands.Show().Split('\n').Where(line => line.StartsWith("game_ending_data_item_prefab(Clone): ")).ToArray();
+        Assert.Equal(GameEndingData.items.Count, rows.Length);
+        for (int i = 0; i < rows.Length; i++) {
+            Assert.DoesNotContain(GameEndingData.items[i].mult_language_key, rows[i]);
+            foreach (string figure in GameEndingData.items[i].data) {
+                Assert.Contains(figure, rows[i]);
+            }
+        }
     }
 }

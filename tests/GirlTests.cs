@@ -20,7 +20,7 @@ public class GirlTests {
         Assert.Contains("assistant_text: " + MultiLanguageTable.GetText("recruit_intro"), Commands.Show());
         Play.Do("click hire_btn");
         Play.Do("wait 1");
-        Assert.Contains("thank_words: thank-for-hiring", Commands.Show());
+        Assert.Contains("thank_words: 谢谢老板！我会努力的！", Commands.Show());
         Assert.Empty(Globals.self.GetHiredGirlList());
 
         Play.Do("click confirm_btn");
@@ -37,8 +37,8 @@ public class GirlTests {
         GirlInfo info = Globals.office_scene.girl_info;
         Assert.True(info.IsOpen());
         Assert.Same(girl.girl_ref, info.girl_ref);
-        Assert.Contains("name_text: " + girl.name, Commands.Show());
-        Assert.Contains("program_name: talk（1）", Commands.Show());
+        Assert.Contains("name_text: " + girl.stage_name, Commands.Show());
+        Assert.Contains("program_name: 聊天（1）", Commands.Show());
     }
 
     [Fact]
@@ -66,9 +66,9 @@ public class GirlTests {
         Play.Do("click all_decided_btn");
         Play.Do("wait 1");
         string shown = Commands.Show();
-        Assert.Contains("program_name: sleep", shown);
-        Assert.Contains("voice_name: serious", shown);
-        Assert.Contains("clothes_name: cloth_style_sweet_idol", shown);
+        Assert.Contains("program_name: 睡觉", shown);
+        Assert.Contains("voice_name: 正经", shown);
+        Assert.Contains("clothes_name: 甜心偶像装", shown);
         Play.Do("click confirm_btn");
         Play.Do("click click_continue_btn");
         Assert.Equal(LiveProgramData.LiveProgram.sleep, girl.live_programs.current);
@@ -104,6 +104,7 @@ public class GirlTests {
         float cost = talk.get_train_or_learn_cost();
         Play.Do("click transfigure_btn");
         Play.Do("wait 1");
+        Assert.Contains("btn_text: 练习：￥" + cost, Commands.Show());   // the price of her next lesson of talk, in its own line
         Play.Do("click btn_dev");   // the first program of the list: talk
         Play.Do("wait 1");
         Play.Do("click confirm_btn");
@@ -186,7 +187,7 @@ public class GirlTests {
         OpenSnackTab();
         Play.Do("click btn_dev 8");
         Play.Do("wait 1");
-        Assert.Contains("title: refuse_fitness", Commands.Show());
+        Assert.Contains("title: 我不想再练了", Commands.Show());
         Play.Do("click confirm_btn");
         Play.Do("wait 5");
         Assert.Equal(50000f, (float)Globals.self.cash_amount);
