@@ -56,6 +56,8 @@ public static class SceneTable {
             TypeWriterText step = Engine.Place<TypeWriterText>("force_assist_" + i);
             step.transform.SetParent(office.force_assist_root.transform, false);
             office.force_assist.Add(step.gameObject);
+            if (i != 17)   // the assistant's line of the step; NextAssist never shows step 17
+                step.lines.Add("force_assist_" + i);
         }
 
         Engine.Add<Window>(office.mainCanvas.gameObject);
@@ -123,7 +125,9 @@ public static class SceneTable {
         office.recruit_btn.onClick.AddListener(office.recruit.Open);
         office.finance_btn.onClick.AddListener(office.finance_note.Open);
         office.platforms_btn.onClick.AddListener(office.platforms_ui_panel.Open);
-        office.office_level_up_btn.onClick.AddListener(office.office_level_up);
+        OfficeLevelUp office_level_up_wnd = office.office_list[0].office_level_up;
+        office.office_level_up_btn.onClick.AddListener(office_level_up_wnd.Open);
+        office_level_up_wnd.level_up_btn.onClick.AddPersistentListener(office_level_up_wnd.level_up);
         office.boss_ability_wnd_btn.onClick.AddListener(office.boss_ability_wnd.Open);
         office.furniture_btn.onClick.AddListener(office.edit_window.Open);
         office.gifts_btn.onClick.AddListener(office.big_common_wnd.wait_gift_develop_UI.gifts_wnd.Open);
@@ -154,6 +158,7 @@ public static class SceneTable {
         // the pause menu's buttons
         MenuInOffice menu = office.menu;
         WindowButton(menu.transform, "audio_btn", menu.Audio);
+        office.audio_settings.girl_voice_toggle.onValueChanged.AddListener(office.audio_settings.girl_voice_enabled);
         WindowButton(menu.transform, "save_btn", menu.SaveAchives);
         WindowButton(menu.transform, "continue_btn", menu.ContinueGame);
         WindowButton(menu.transform, "quit_btn", menu.QuitToTitle);

@@ -270,6 +270,26 @@ public class EconomyTests {
         Assert.Equal("Title", SceneManager.GetActiveScene().name);
         Assert.Equal(losses + 1, GameEndingData.loser_times);
         Assert.True(new IniFile("EconomyBroke/ini").get("is_game_over", false));
+        Assert.Contains("company_name: EconomyBroke", Commands.Show());
+        Play.Do("click EconomyBroke");
+        Play.Do("wait 1");
+        Assert.Equal("Title", SceneManager.GetActiveScene().name);
+    }
+
+    // the pause menu's audio window: its toggle turns the girls' voices off, and a new girl hired says nothing
+    [Fact]
+    public void The_pause_menus_audio_window_turns_the_girls_voices_off() {
+        Play.NewGame("EconomyAudio");
+        Play.Do("key Escape");
+        Play.Do("click audio_btn");
+        Assert.Contains("girl_voice_toggle: on", Commands.Show());
+        Play.Do("click girl_voice_toggle");
+        Assert.Contains("girl_voice_toggle: off", Commands.Show());
+        Play.Do("key Escape");
+        Play.Do("click continue_btn");
+
+        Girl girl = Play.Hire();
+        Assert.False(girl.voice_audio.isPlaying);
     }
 
     // job 11
@@ -278,8 +298,12 @@ public class EconomyTests {
         Play.Title();
         Play.Do("type company_name_input EconomyTutorial");
         Play.Do("click normal_btn");
+        string[] words = {   // the assistant's words of the first steps; the first continue accepts the help
+            "老板好！我是你的助理。需要我带你熟悉公司吗？点击继续接受帮助。", "太好了！我来一步步教你经营公司。",
+            "这里是目标栏，显示你现在要完成的目标。", "这是暂停按钮，点击它让时间继续走。" };
         for (int i = 0; i < 4; i++) {
-            Play.Do("wait 1");
+            Play.Do("wait 5");
+            Assert.Contains("force_assist_" + i + ": " + words[i], Commands.Show());
             Play.Do("click click_continue_btn");
         }
         Assert.Equal(PlayerInfo.AssistTutorial.cancel_pause_move, Globals.self.assist_idx);

@@ -1,29 +1,16 @@
 using System;
 using System.Linq;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 // jobs 13 to 20: recruit a girl, her info panel, the girl list, her live program, train, snack, fitness and shoes
 public class GirlTests {
 
     // the train window of the chosen girl, on its snack tab (snacks, fitness and shoes)
-    static Train OpenSnackTab() {
+    static void OpenSnackTab() {
         Play.Do("click transfigure_btn");
         Play.Do("wait 1");
         Play.Do("click snack_tab_btn");
-        return Globals.office_scene.train;
-    }
-
-    // presses a button of a list whose items share one name: the list's own item, active and interactable
-    static void Press(Button btn) {
-        Assert.True(btn.gameObject.activeInHierarchy && btn.interactable);
-        btn.onClick.Invoke();
-        Engine.Frame();
-    }
-
-    static void PressOption(ChooseList list, string option) {
-        Press(list.option_UIs.Single(o => o.data_ref.name == option).GetComponent<Button>());
     }
 
     [Fact]
@@ -33,7 +20,7 @@ public class GirlTests {
         Assert.Contains("assistant_text: " + MultiLanguageTable.GetText("recruit_intro"), Commands.Show());
         Play.Do("click hire_btn");
         Play.Do("wait 1");
-        Assert.Contains("thank_words: thank-for-hiring", Commands.Show());
+        Assert.Contains("thank_words: 谢谢老板！我会努力的！", Commands.Show());
         Assert.Empty(Globals.self.GetHiredGirlList());
 
         Play.Do("click confirm_btn");
@@ -50,8 +37,8 @@ public class GirlTests {
         GirlInfo info = Globals.office_scene.girl_info;
         Assert.True(info.IsOpen());
         Assert.Same(girl.girl_ref, info.girl_ref);
-        Assert.Contains("name_text: " + girl.name, Commands.Show());
-        Assert.Contains("program_name: talk（1）", Commands.Show());
+        Assert.Contains("name_text: " + girl.stage_name, Commands.Show());
+        Assert.Contains("program_name: 聊天（1）", Commands.Show());
     }
 
     [Fact]
@@ -67,18 +54,26 @@ public class GirlTests {
 
     [Fact]
     public void A_new_live_arrangement_is_set_and_reported_after_72_game_hours() {
-        GirlData girl = Play.Choose(Play.Hire("GirlArrange")).girl_data;
+        GirlData girl = Play.Choose(Play.Hire("GirlArrange")).girl_data;   // shan_ni: talk, sleep, eat, taobao
         Play.Do("click arrange_live_btn");
         Play.Do("wait 1");
-        PressOption(Globals.office_scene.arrange_live_program_wnd.voice_list, "serious");
+        Assert.Contains("option_prefab(Clone) (9)", Commands.Show());   // her programs, voices and clothes
+        Play.Do("click option_prefab(Clone) 2");            // sleep
         Play.Do("click decide_program_btn");
         Play.Do("wait 1");
+        Play.Do("click option_prefab(Clone) 3");            // the voices none_voice, wordless, serious
+        Play.Do("click option_prefab(Clone) 5");            // the clothes none_cloth_style, cloth_style_sweet_idol
         Play.Do("click all_decided_btn");
         Play.Do("wait 1");
-        Assert.Contains("voice_name: serious", Commands.Show());
+        string shown = Commands.Show();
+        Assert.Contains("program_name: 睡觉", shown);
+        Assert.Contains("voice_name: 正经", shown);
+        Assert.Contains("clothes_name: 甜心偶像装", shown);
         Play.Do("click confirm_btn");
         Play.Do("click click_continue_btn");
+        Assert.Equal(LiveProgramData.LiveProgram.sleep, girl.live_programs.current);
         Assert.Equal(VoiceData.VoiceStyle.serious, girl.voices.current);
+        Assert.Equal(ClothStyleData.ClothStyleType.cloth_style_sweet_idol, girl.clothes.current);
         Assert.Contains(girl, Globals.self.wait_for_report_girls);
         Assert.False(Globals.office_scene.arrange_live_program_wnd.IsOpen());
 
@@ -109,6 +104,7 @@ public class GirlTests {
         float cost = talk.get_train_or_learn_cost();
         Play.Do("click transfigure_btn");
         Play.Do("wait 1");
+        Assert.Contains("btn_text: 练习：￥" + cost, Commands.Show());   // the price of her next lesson of talk, in its own line
         Play.Do("click btn_dev");   // the first program of the list: talk
         Play.Do("wait 1");
         Play.Do("click confirm_btn");
@@ -173,8 +169,8 @@ public class GirlTests {
         GirlData girl = Play.Choose(Play.Hire("GirlFitness")).girl_data;
         GirlData.AttractiveAbilityData.LookData look = girl.attractive_ability_data.look_data;
         float weight = look.weight, waist = look.waist;
-        Train train = OpenSnackTab();
-        Press(train.snacks_options[Globals.self.snack_list.Count].btn_dev);   // the first fitness, after the snacks
+        OpenSnackTab();
+        Play.Do("click btn_dev 8");   // the first fitness, after the seven snacks
         Play.Do("wait 1");
         Play.Do("click confirm_btn");
         Assert.Equal(50000 - new Fitness(0).get_price(), (float)Globals.self.cash_amount, 1);
@@ -188,10 +184,10 @@ public class GirlTests {
     public void A_girl_at_the_thinness_limit_refuses_fitness() {
         GirlData girl = Play.Choose(Play.Hire("GirlFitnessLimit")).girl_data;
         girl.attractive_ability_data.look_data.waist = 55.1f;
-        Train train = OpenSnackTab();
-        Press(train.snacks_options[Globals.self.snack_list.Count].btn_dev);
+        OpenSnackTab();
+        Play.Do("click btn_dev 8");
         Play.Do("wait 1");
-        Assert.Contains("title: refuse_fitness", Commands.Show());
+        Assert.Contains("title: 我不想再练了", Commands.Show());
         Play.Do("click confirm_btn");
         Play.Do("wait 5");
         Assert.Equal(50000f, (float)Globals.self.cash_amount);
@@ -201,8 +197,8 @@ public class GirlTests {
     [Fact]
     public void New_shoes_cost_cash_and_are_worn_when_they_arrive() {
         GirlData girl = Play.Choose(Play.Hire("GirlShoes")).girl_data;
-        Train train = OpenSnackTab();
-        Press(train.shoes_option.btn_dev);
+        OpenSnackTab();
+        Play.Do("click btn_dev 11");   // the shoes, after the three fitness rows
         Play.Do("wait 1");
         Play.Do("click buy_btn");   // the first shoes that she does not wear
         Play.Do("wait 1");

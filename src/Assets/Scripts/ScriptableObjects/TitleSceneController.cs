@@ -20,9 +20,10 @@ public class TitleSceneController : LevelController {
     public override void Awake() {
         Globals.title_scene_controller = this;
         base.Awake();
-        // Steam and Countly start once, with the first Title scene
+        // Steam and Countly start once, with the first Title scene, and the zipped archives are extracted then
         if (!services_started) {
             services_started = true;
+            Globals.extract_zip();
             Globals.steam_launch = SteamAPI.Init();
             if (Globals.steam_launch) {
                 Globals.achievements = new SteamStatsAndAchievements();
@@ -46,7 +47,6 @@ public class TitleSceneController : LevelController {
         }
         archive_items.Clear();
 
-        Globals.extract_zip();
         string[] dirs = Directory.GetDirectories(Application.persistentDataPath + "/Archives/");
         for (int i = 0; i < dirs.Length; i++) {
             string archive_name = Path.GetFileName(dirs[i]);
@@ -65,6 +65,7 @@ public class TitleSceneController : LevelController {
             item.btn.onClick.AddListener(() => {
                 start_game(archive_name, difficulty);
             });
+            item.btn.interactable = !ini.get("is_game_over", false);   // a bankrupt company's archive is over: it can only be deleted
             item.delete_button.onClick.AddListener(() => {
                 delete_archive(archive_name);
             });
@@ -81,6 +82,11 @@ public class TitleSceneController : LevelController {
     public void start_game(string archive_name, PlayerInfo.Difficulty difficulty) {
         Globals.create_self_archive(archive_name, difficulty);
         SceneManager.LoadScene("office");
+    }
+
+    // the program ends on the Title: the archives are zipped, as the office zips them when it ends there
+    private void OnApplicationQuit() {
+        Globals.create_zip_and_delete_directory();
     }
 
     public void delete_archive(string archive_name) {
