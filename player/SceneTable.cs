@@ -294,6 +294,7 @@ public static class SceneTable {
             msg.msg_text = Engine.Add<MultiLanguageUIText>(msg_prefab);
             Engine.Add<AudioSource>(msg_prefab);
             Engine.Add<UIColorChanger>(msg_prefab).color_type = UIColorChanger.ColorType.Text;
+            Engine.Add<EventTrigger>(msg_prefab).triggers.Add(PointerEntry(EventTriggerType.PointerDown, msg.hitted));   // a press on the message hits it
         }
         foreach (GameObject tip_prefab in new GameObject[] { shooter.hit_bad_msg_tip_prefab, shooter.hit_good_msg_tip_prefab }) {
             Engine.Add<PopTipInOffice>(tip_prefab);
@@ -562,10 +563,10 @@ public static class SceneTable {
         return options;
     }
 
-    // an event trigger's entry: the pointer event and its handler
+    // an event trigger's entry: the pointer event and its handler, kept by the copies of a template
     static EventTrigger.Entry PointerEntry(EventTriggerType id, UnityAction<BaseEventData> handler) {
         EventTrigger.Entry entry = new EventTrigger.Entry { eventID = id };
-        entry.callback.AddListener(handler);
+        entry.callback.AddPersistentListener(handler);
         return entry;
     }
 

@@ -313,13 +313,14 @@ public class EconomyTests {
         Play.Do("wait 2");
         Assert.Equal(PlayerInfo.AssistTutorial.recruit_tip, Globals.self.assist_idx);
         Assert.True(Globals.office_scene.force_assist[4].activeSelf);
+        Play.Do("wait 5");
         Play.Do("click click_continue_btn");
         Play.Hire();
+        Play.Do("wait 5");
         Play.Do("click click_continue_btn");                // the check on her work: her girl info
-        Play.Do("wait 1");
-        Play.Do("click click_continue_btn");
         Play.Choose(Globals.self.GetHiredGirlList().Last().girl_ref);
         Assert.Equal(PlayerInfo.AssistTutorial.this_is_girl_info, Globals.self.assist_idx);
+        Play.Do("wait 5");
         Play.Do("click click_continue_btn");
         Assert.Equal(PlayerInfo.AssistTutorial.this_is_fans_number, Globals.self.assist_idx);
         Assert.True(Globals.office_scene.force_assist[7].activeSelf);

@@ -86,20 +86,17 @@ public class LiveTests {
         Play.Do("click bad_public_opinion_shooter_btn");
         BadPublicOpinionShooterWnd shooter = office.bad_public_opinion_shooter_wnd;
         Play.Do("wait 8");
-        // the messages are hit through their event triggers
+        // a press on a message hits it: a good one raises her bad opinion, a bad one lowers it
         float index = opinion.index;
-        shooter.msg_hitted(Commands.Active<BulletMsg>().First(m => !m.is_bad_msg), Vector3.zero);
+        Play.Do("click good_msg_prefab(Clone)");
         Assert.Equal(index + 0.01f, opinion.index, 4);
         index = opinion.index;
-        shooter.msg_hitted(Commands.Active<BulletMsg>().First(m => m.is_bad_msg), Vector3.zero);
+        Play.Do("click bad_msg_prefab(Clone)");
         Assert.Equal(index - 0.01f, opinion.index, 4);
         for (int i = 0; i < 30 && !shooter.cleared.gameObject.activeSelf; i++) {
-            foreach (BulletMsg bad in Commands.Active<BulletMsg>().Where(m => m.is_bad_msg).ToList()) {
-                shooter.msg_hitted(bad, Vector3.zero);
-            }
-            Play.Do("wait 1");
+            Play.Do(Commands.Active<BulletMsg>().Any(m => m.is_bad_msg) ? "click bad_msg_prefab(Clone)" : "wait 1");
         }
-        Assert.True(shooter.cleared.gameObject.activeSelf);
+        Assert.Contains("cleared: " + MultiLanguageTable.GetText("all_cleared"), Commands.Show());
         Assert.False(shooter.bullet_msg_screen.activeSelf);
     }
 

@@ -52,4 +52,39 @@ public class WiringTests {
         Assert.All(model.walls_closed_when_hide_list, walls => Assert.True(walls[0].activeSelf));
         Assert.All(model.walls_open_when_hide_list, walls => Assert.False(walls[0].activeSelf));
     }
+
+    [Fact]
+    public void A_placed_piece_of_furniture_moves_to_another_block_of_its_room_for_free() {
+        OfficeScene office = Play.NewGame("WiringFurnitureMove");
+        RoomData room = office.office_list[0].rooms[1].room_data_ref;
+        Play.Do("click furniture_btn");
+        Play.Do("click room_1_in_office");
+        Play.Do("click 椅子_木质靠背椅");
+        Play.Do("click room_1_in_office");
+        FurData chair = room.fur_datas.Single();
+        Vector3 before = chair.pos;
+        double cash = Globals.self.cash_amount;
+        Play.Do("key Escape");
+        Play.Do("click furniture_btn");
+        Play.Do("click 椅子_木质靠背椅(Clone)");
+        Play.Do("click move_btn");
+        Play.Do("click room_1_in_office 20 20");
+        Assert.Same(chair, room.fur_datas.Single());
+        Assert.Equal(before + new Vector3(20, 0, 20), chair.pos);
+        Assert.False(chair.inStock);
+        Assert.Equal(cash, Globals.self.cash_amount, 0);
+    }
+
+    [Fact]
+    public void The_pointer_on_the_suit_panel_holds_the_camera_zoom() {
+        OfficeScene office = Play.NewGame("WiringSuitPanel");
+        Play.Do("click furniture_btn");
+        Play.Do("click panel_switch");                      // the suit panel pops up
+        Play.Do("wait 1");
+        Assert.Contains("suit_type: " + MultiLanguageTable.GetText("Suit_Unlocked"), Commands.Show());
+        Play.Do("point suit_layout_3");
+        Assert.False(office.campivot.able_to_zoom);
+        Play.Do("point room_1_in_office");
+        Assert.True(office.campivot.able_to_zoom);
+    }
 }
