@@ -87,4 +87,53 @@ public class WiringTests {
         Play.Do("point room_1_in_office");
         Assert.True(office.campivot.able_to_zoom);
     }
+
+    [Fact]
+    public void With_a_report_pending_the_boss_keeps_or_changes_her_arrangement_and_goes_to_see_the_report() {
+        Girl girl = Play.Choose(Play.Hire("WiringReport"));
+        Play.Do("click arrange_live_btn");
+        Play.Do("wait 1");
+        Play.Do("click option_prefab(Clone) 2");            // sleep
+        Play.Do("click decide_program_btn");
+        Play.Do("wait 1");
+        Play.Do("click all_decided_btn");
+        Play.Do("wait 1");
+        Play.Do("click confirm_btn");
+        Play.Do("click click_continue_btn");
+        Assert.Contains(girl.girl_data, Globals.self.wait_for_report_girls);
+
+        Play.Do("click arrange_live_btn");                  // change the arrangement while waiting for the report?
+        Play.Do("click no_arrange_change_btn");
+        DateTime date = Globals.self.date;
+        Play.Do("wait 1");
+        Assert.True(Globals.self.date > date);
+        Assert.False(Globals.office_scene.arrange_live_program_wnd.IsOpen());
+        Play.Do("click arrange_live_btn");
+        Play.Do("click yes_arrange_change_btn");
+        Assert.True(Globals.office_scene.arrange_live_program_wnd.IsOpen());
+        Play.Do("key Escape");
+        Play.Do("key Escape");
+        Assert.False(Globals.office_scene.girl_info.IsOpen());
+
+        Play.Do("wait 75");
+        Assert.Contains("title: " + MultiLanguageTable.GetText("arrange_data_reported_title"), Commands.Show());
+        Play.Do("click confirm_btn");                       // go and see her
+        Assert.True(Globals.office_scene.girl_info.IsOpen());
+        Assert.Same(girl, Globals.office_scene.choosen_girl);
+    }
+
+    [Fact]
+    public void The_salary_pop_up_goes_back_to_its_choice_and_closes_unchanged() {
+        GirlData girl = Play.Choose(Play.Hire("WiringSalary")).girl_data;
+        int salary = girl.salary;
+        Play.Do("click salary_btn");
+        Play.Do("click raise_salary_btn");
+        Play.Do("click increase_btn");
+        Play.Do("click back_btn");                          // back to the choice of a raise or a bonus
+        Assert.Contains("give_money_btn", Commands.Show());
+        Play.Do("click close_btn");
+        Assert.Empty(Commands.Active<RaiseSalaryUI>());
+        Assert.True(Globals.office_scene.girl_info.IsOpen());
+        Assert.Equal(salary, girl.salary);
+    }
 }
