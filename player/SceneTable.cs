@@ -326,6 +326,11 @@ public static class SceneTable {
         for (int i = 0; i < 3; i++) {
             make_news_UI.news_pops.Add(InWindow<NewsPop>(make_news_UI.news_panel.transform, "news_pop_" + i));
         }
+        // the assistant's warning before the first erotic news waits hidden in its dark panel, with its words and two buttons
+        foreach (Component part in new Component[] { make_news_UI.assist_word, make_news_UI.just_do_it_btn, make_news_UI.let_me_think_btn }) {
+            part.transform.SetParent(make_news_UI.assist_dark_panel.transform, false);
+        }
+        make_news_UI.assist_dark_panel.SetActive(false);
 
         // WeChat's templates of a message (hers, the client's, an emotion) and of the chat tip
         WeChat we_chat = office.we_chat;
