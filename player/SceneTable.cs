@@ -240,6 +240,13 @@ public static class SceneTable {
         arrange.no_more_tip_btn.onClick.AddListener(arrange.no_more_tip_btn_clicked);
         arrange.train_btn.onClick.AddListener(office.train.Open);
         WindowButton(arrange.transform, "help_btn", arrange.open_help_wnd);
+        // its pie chart of the platform's audience: the pointer on a slice narrows the chart's tooltip to that persona's need
+        arrange.pie_chart.PieHovered.AddListener(arrange.pie_hovered);
+        TooltipController pie_tool_tip = Engine.Add<TooltipController>(arrange.pie_chart.gameObject);
+        pie_tool_tip.pop_data_type = TooltipController.PopDataType.Platform_need_in_arrange;
+        pie_tool_tip.tool_tip = Engine.Add<Tooltip>(arrange.pie_chart.gameObject);
+        Engine.Add<MouseOnObject>(arrange.pie_chart.gameObject);
+        Engine.Add<TooltipMouseTrigger>(arrange.pie_chart.gameObject);
 
         // the train window: a tab for each list, the lists in their tabs (snacks, fitness and shoes in the snack tab)
         Train train = office.train;

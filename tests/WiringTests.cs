@@ -136,4 +136,17 @@ public class WiringTests {
         Assert.True(Globals.office_scene.girl_info.IsOpen());
         Assert.Equal(salary, girl.salary);
     }
+
+    [Fact]
+    public void The_pointer_on_a_slice_of_the_audience_chart_narrows_its_tooltip_to_that_persona() {
+        Girl girl = Play.Hire("WiringPie");
+        Globals.self.sign_new_platform(Globals.self.current_available_platforms[0]);
+        PlatformData platform = Globals.self.platform_signed;
+        Play.Choose(girl);
+        Play.Do("click arrange_live_btn");
+        Play.Do("wait 1");
+        Play.Do("point " + platform.personas[1].type);      // the second persona's slice: its line comes first
+        Play.Do("wait 1");
+        Assert.Contains("tooltip_text: " + MultiLanguageTable.GetText(platform.name) + "  \n" + MultiLanguageTable.GetText(platform.personas[1].type.ToString()) + "  ", Commands.Show());
+    }
 }

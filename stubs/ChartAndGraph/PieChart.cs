@@ -1,7 +1,11 @@
 // Stand-in for ChartAndGraph.PieChart (Graph and Chart): a pie chart. It turns its DataSource into slices,
-// each with its category and sweep, and a label text.
+// each with its category and sweep, and a label text. Each slice is a child object, named after its category
+// (spaces as underscores, for the typed commands); the pointer coming onto a slice raises PieHovered.
+using System;
 using System.Collections.Generic;
 using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.EventSystems;
 
 namespace ChartAndGraph {
     public abstract class PieChart : MonoBehaviour {
@@ -11,6 +15,7 @@ namespace ChartAndGraph {
         protected List<float> slice_angles = new List<float>();
         protected List<string> slice_labels;
         protected bool invalidated;
+        public PieEvent PieHovered = new PieEvent();
 
         public void GenerateChart() {
             ClearChart();
@@ -25,6 +30,9 @@ namespace ChartAndGraph {
                     continue;
                 }
                 slice_categories.Add(category);
+                GameObject slice = new GameObject(category.Replace(' ', '_'));
+                slice.transform.SetParent(transform, false);
+                Engine.Add<PieSlice>(slice).category = category;
                 slice_angles.Add((float)(value / total * 360.0));
                 if (slice_labels != null) {
                     slice_labels.Add(category + " " + (value / total * 100.0).ToString("0") + "%");
@@ -34,6 +42,9 @@ namespace ChartAndGraph {
         }
 
         protected void ClearChart() {
+            foreach (PieSlice slice in GetComponentsInChildren<PieSlice>(true)) {
+                Destroy(slice.gameObject);
+            }
             slice_categories.Clear();
             slice_angles.Clear();
             if (slice_labels != null) {
@@ -48,12 +59,25 @@ namespace ChartAndGraph {
             }
         }
 
+        [Serializable]
+        public class PieEvent : UnityEvent<PieEventArgs> {
+        }
+
         public class PieEventArgs {
             public PieEventArgs(string category) {
                 Category = category;
             }
 
             public string Category { get; private set; }
+        }
+    }
+
+    // a slice of the chart: the pointer on it raises the chart's PieHovered with its category
+    public class PieSlice : MonoBehaviour, IPointerEnterHandler {
+        public string category;
+
+        public void OnPointerEnter(PointerEventData eventData) {
+            GetComponentInParent<PieChart>().PieHovered.Invoke(new PieChart.PieEventArgs(category));
         }
     }
 }
