@@ -149,4 +149,17 @@ public class WiringTests {
         Play.Do("wait 1");
         Assert.Contains("tooltip_text: " + MultiLanguageTable.GetText(platform.name) + "  \n" + MultiLanguageTable.GetText(platform.personas[1].type.ToString()) + "  ", Commands.Show());
     }
+
+    // (the chats themselves need a client, whom no code brings, and the skill's window that Girl.social_train_working makes is
+    // never shown: see the report)
+    [Fact]
+    public void WeChat_describes_the_skill_under_the_pointer() {
+        Play.Choose(Play.Hire("WiringWeChat"));
+        Play.Do("click wechat_btn");
+        Assert.True(Globals.office_scene.we_chat.IsOpen());
+        Play.Do("point social_halo_btn");
+        Assert.Contains("skill_desc: " + MultiLanguageTable.GetText("social_halo_desc"), Commands.Show());
+        Play.Do("point long_term_backup_btn");
+        Assert.Contains("skill_desc: " + MultiLanguageTable.GetText("long_term_backup_desc"), Commands.Show());
+    }
 }
