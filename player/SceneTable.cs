@@ -253,6 +253,34 @@ public static class SceneTable {
         girl_info.make_news_btn.onClick.AddListener(girl_info.MakeNewsClicked);
         girl_info.bad_public_opinion_shooter_btn.onClick.AddListener(girl_info.OpenClearBadMsg);
         WindowButton(girl_info.transform, "wechat_btn", girl_info.OpenWechatBtn);
+        // the fans meeting, opened from the girl info: its window of sessions to choose (a button each, with its label),
+        // its texts of the show (each fading), its scrollbar's handle, and its skip and finish buttons
+        FansMeetingUI fans_meeting_ui = Engine.Place<FansMeetingUI>();
+        ChooseMeetingSession choose_meeting_session = Engine.Place<ChooseMeetingSession>();
+        fans_meeting_ui.choose_meeting_session = choose_meeting_session;
+        fans_meeting_ui.allow_esc_close = choose_meeting_session.allow_esc_close = false;
+        fans_meeting_ui.fixed_text_height = 40f;
+        fans_meeting_ui.text_padding = 10f;
+        fans_meeting_ui.text_stop_duration = 2f;
+        fans_meeting_ui.text_scroll_duration = 1f;
+        girl_info.fans_meeting_ui_btn.onClick.AddListener(fans_meeting_ui.Open);
+        choose_meeting_session.session_texts = new List<MultiLanguageUIText>();
+        foreach (MeetingSessions session in Enum.GetValues(typeof(MeetingSessions))) {
+            Button session_btn = InWindow<Button>(choose_meeting_session.transform, session.ToString());
+            session_btn.onClick.AddListener(() => choose_meeting_session.choose_session((int)session));
+            choose_meeting_session.session_texts.Add(InWindow<MultiLanguageUIText>(session_btn.transform, session + "_text"));
+        }
+        WindowButton(choose_meeting_session.transform, "meeting_confirm_btn", choose_meeting_session.confirm);
+        WindowButton(choose_meeting_session.transform, "forget_it_btn", choose_meeting_session.forget_it);
+        fans_meeting_ui.desc_texts = new List<Text>();
+        for (int i = 0; i < Enum.GetValues(typeof(MeetingSessions)).Length; i++) {
+            fans_meeting_ui.desc_texts.Add(InWindow<Text>(fans_meeting_ui.desc_layout, "desc_text_" + i));
+            Engine.Add<TextFadeInOut>(fans_meeting_ui.desc_texts[i].gameObject);
+        }
+        Engine.Add<Image>(fans_meeting_ui.scrollbar.gameObject);
+        InWindow<Image>(fans_meeting_ui.scrollbar.transform.GetChild(0), "handle");
+        fans_meeting_ui.skip_button.onClick.AddListener(fans_meeting_ui.skip);
+        WindowButton(fans_meeting_ui.effect_summation_display.transform, "finish_fans_meeting_btn", fans_meeting_ui.finish_fans_meeting);
 
         // the gifts window: one develop item for each gift
         GiftsUI gifts_wnd = office.big_common_wnd.wait_gift_develop_UI.gifts_wnd;

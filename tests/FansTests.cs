@@ -1,0 +1,34 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// the girl's fans: the fans meeting (job 34) and the supreme VIPs who want her on WeChat (job 36)
+public class FansTests {
+
+    [Fact]
+    public void A_fans_meeting_held_lowers_her_bad_opinion_slows_its_growth_and_tires_her() {
+        Girl girl = Play.Hire("FansMeeting");
+        Play.Do("click office_level_up_btn");               // the meeting needs the second office
+        Play.Do("wait 2");
+        Play.Do("click confirm_btn");                       // the new target: hold a fans meeting
+        GirlData data = girl.girl_data;
+        data.bad_public_opinion_data.index = 6f;
+        Play.Choose(girl);
+        Play.Do("click fans_meeting_ui_btn");
+        Play.Do("wait 0.5");
+        Assert.Contains("hard_childhood_text: " + MultiLanguageTable.GetText("hard_childhood_type"), Commands.Show());
+        Play.Do("click hard_childhood");
+        Play.Do("click prove_single");
+        Assert.Contains("text_dec: " + MultiLanguageTable.GetText("bad_public_dec", "500"), Commands.Show());
+        float index = data.bad_public_opinion_data.index, tired = data.tired;     // the time stands while the boss chooses
+        Play.Do("click meeting_confirm_btn");
+        Assert.Equal(index - 5f, data.bad_public_opinion_data.index, 3);
+        Assert.Equal(0.28f, data.fans_meeting_effect.bad_public_opinion_dec_ratio, 3);
+        Assert.Equal(30 + 2 * 22, data.fans_meeting_effect.duration);
+        Assert.Equal(tired + 0.15f, data.tired, 3);
+        Play.Do("click skip_button");
+        Play.Do("click finish_fans_meeting_btn");
+        Assert.False(Commands.Active<FansMeetingUI>().Any());
+        Assert.DoesNotContain("fans_meeting_target", Globals.self.targets);
+    }
+}
