@@ -31,4 +31,21 @@ public class FansTests {
         Assert.False(Commands.Active<FansMeetingUI>().Any());
         Assert.DoesNotContain("fans_meeting_target", Globals.self.targets);
     }
+
+    [Fact]
+    public void A_girl_whose_new_fans_make_a_supreme_VIP_asks_the_boss_to_go_to_WeChat() {
+        Girl girl = Play.Hire("FansWechat");
+        GirlData data = girl.girl_data;
+        data.supreme_vips_delta_accumulate = 0.999f;        // her new fans have nearly made one supreme VIP
+        for (int i = 0; i < 20 && data.supreme_vips == 0; i++) {
+            Play.Do("wait 1");
+        }
+        Assert.Equal(1f, data.supreme_vips);
+        Assert.NotNull(data.client);
+        Play.Do("wait 1");
+        Assert.Contains(MultiLanguageTable.GetText("need-your-instructions", data.stage_name), Commands.Show());
+        Play.Do("click close_btn");
+        Assert.True(Globals.office_scene.we_chat.IsOpen());
+        Assert.Same(girl, Globals.office_scene.we_chat.girl);
+    }
 }

@@ -833,6 +833,7 @@ public class Girl : ActorInOffice
             if (!work_off && girl_data.rest_time == null && talk_in_live_with == null)
             {
                 girl_data.increase_per_seconds();
+                SupremeVipsIncrease();
             }
             girl_data.increase_per_seconds_ignore_holiday();
         }
@@ -840,6 +841,22 @@ public class Girl : ActorInOffice
         {
             FanIncrease();
         });
+    }
+
+    // 新粉丝里有一部分是至尊VIP，每攒够一个，没有客户的主播就请老板上微信
+    void SupremeVipsIncrease()
+    {
+        girl_data.supreme_vips_delta_accumulate += Mathf.Max(girl_data.fans_increase_data.fans_increase_count_per_second, 0f) * Globals.supreme_vips_ratio;
+        float new_vips = Mathf.Floor(girl_data.supreme_vips_delta_accumulate);
+        if (new_vips >= 1f)
+        {
+            girl_data.supreme_vips += new_vips;
+            girl_data.supreme_vips_delta_accumulate -= new_vips;
+            if (girl_data.client == null)
+            {
+                AskGoToWechat();
+            }
+        }
     }
 
     void IncreaseIcon(GameObject increase_prefab, ref Cocos2dAction increase_icon_action, float PopDuration, UnityEngine.Events.UnityAction action)
@@ -1146,6 +1163,7 @@ public class Girl : ActorInOffice
         else
         {
             chatmsg.head.sprite = girl_data.portrait_wechat;
+            girl_data.client.girl_responded = true;
         }
 
         if (msgs_buffer.Count != 0)
