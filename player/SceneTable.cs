@@ -318,6 +318,8 @@ public static class SceneTable {
         FansLetterUI fans_letter_UI = office.small_common_wnd.fans_letter_UI;
         fans_letter_UI.return_money_btn.onClick.AddPersistentListener(fans_letter_UI.return_gift);
         InWindow<Button>(fans_letter_UI.transform, "ignore_fans_btn").onClick.AddPersistentListener(fans_letter_UI.ignore_fans);
+        // the platform's warning of a girl's exposure near its limit: its button closes it
+        WindowButton(office.punish_warning.transform, "punish_warning_ok_btn", office.punish_warning.Close);
 
         // the live-with window's row of a girl to choose: her name, fans, portrait and the choose button
         Transform live_with_girl = office.live_with_wnd.girl_prefab.transform;

@@ -2,8 +2,17 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// the girl's fans: the fans meeting (job 34) and the supreme VIPs who want her on WeChat (job 36)
+// the girl's fans and the platform: the fans meeting (job 34), the supreme VIPs who want her on WeChat (job 36),
+// the platform's warning and fine for her exposure (job 31)
 public class FansTests {
+
+    // news about the chosen girl: bought, out after three game hours, and her thanks
+    static void MakeEntertainmentNews() {
+        Play.Do("click make_news_btn");
+        Play.Do("click EntertainmentNews_btn");
+        Play.Do("wait 5");
+        Play.Do("click confirm_btn");
+    }
 
     [Fact]
     public void A_fans_meeting_held_lowers_her_bad_opinion_slows_its_growth_and_tires_her() {
@@ -47,5 +56,36 @@ public class FansTests {
         Play.Do("click close_btn");
         Assert.True(Globals.office_scene.we_chat.IsOpen());
         Assert.Same(girl, Globals.office_scene.we_chat.girl);
+    }
+
+    [Fact]
+    public void A_girl_whose_news_push_her_exposure_past_its_limit_is_warned_and_then_fined() {
+        Girl girl = Play.Hire("FansPunish");
+        GirlData data = girl.girl_data;
+        OfficeScene office = Globals.office_scene;
+        Play.Do("click platforms_btn");
+        Play.Do("click sign_btn");
+        Play.Do("key Escape");
+        Play.Choose(girl);
+        float warned_at = 0f;
+        for (int i = 0; i < 10 && !office.punish.IsOpen(); i++) {
+            Assert.True(data.exposure <= data.exposure_limit);
+            MakeEntertainmentNews();
+            if (office.punish_warning.IsOpen()) {
+                Assert.Equal(0f, warned_at);                // warned once
+                warned_at = data.exposure;
+                Play.Do("click punish_warning_ok_btn");
+            }
+            Play.Do("wait 1");
+            Play.Do("click confirm_btn");
+        }
+        Assert.InRange(warned_at, data.exposure_limit * Globals.punish_warning_ratio, data.exposure_limit);
+        Assert.True(data.exposure > data.exposure_limit);
+        double cash = Globals.self.cash_amount;
+        Play.Do("click accept_btn");
+        Assert.Equal(cash - Globals.punish_fee - 2 * data.salary, Globals.self.cash_amount, 0);
+        Assert.Equal(0f, data.exposure);
+        Play.Do("click after_punish_btn");
+        Assert.False(office.punish.IsOpen());
     }
 }

@@ -1079,6 +1079,8 @@ public class GirlData : ActorData
 	public float         exposure;
 	
 	public float         exposure_limit;
+	public bool          punish_warned;     // 曝光度超过上限的一定比例，平台已警告
+	public bool          punished;          // 曝光度超过上限，平台已处罚
 	public float         exposure_decrease;
 	public float         total_exposure_duration;
 	
@@ -1232,6 +1234,7 @@ public class GirlData : ActorData
 		
 		this.satisfaction = 1;
 		this.exposure_decrease = 0.05f;
+		this.exposure_limit = 8f;
 		this.index_id = id;
 		this.name = n;
 		this.stage_name = MultiLanguageTable.GetText( name, null );
@@ -2032,6 +2035,17 @@ public class GirlData : ActorData
 	{
 		this.exposure = exposure_data.get_exposure(this.exposure);
 		this.total_exposure_duration = this.exposure / this.exposure_decrease;
+		// 曝光度超过上限被平台处罚，超过上限的一定比例先被警告，直到曝光度清零都只一次
+		if ( this.exposure > this.exposure_limit && !this.punished )
+		{
+			this.punished = true;
+			Globals.office_scene.Punish( this );
+		}
+		else if ( this.exposure > this.exposure_limit * Globals.punish_warning_ratio && !this.punish_warned )
+		{
+			this.punish_warned = true;
+			Globals.office_scene.PunishWarning();
+		}
 	}
 
 	public float GetRedExposureRatio()
@@ -2059,6 +2073,7 @@ public class GirlData : ActorData
 	public void ResetExposure()
 	{
 		this.exposure = 0;
+		this.punish_warned = this.punished = false;
 		if ( Globals.office_scene != null )
 		{
 			if ( this.room_idx >= 0 )
