@@ -14,6 +14,7 @@ public static class SceneTable {
     const int girls_in_office = 17;
     const int gifts_in_game = 15;
     const int force_assist_steps = 30;
+    const int wall_paints = 4;
     static readonly string[] room_parts = { "电脑_键盘", "ASMR_MIC", "睡觉椅", "瑜伽垫", "椅子" };
 
     public static void Register() {
@@ -329,6 +330,13 @@ public static class SceneTable {
         InWindow<Button>(live_with_girl, "choose-btn");
         InWindow<MultiLanguageUIText>(live_with_girl, "choose-btn-text");
 
+        // the furniture window's wall paints: an item a wall material, whose button chooses it (the item's public Awake)
+        for (int i = 0; i < wall_paints; i++) {
+            PaintMatOnUI paint = InWindow<PaintMatOnUI>(office.edit_window.furniture_list_panel.transform, "wall_paint_" + i);
+            paint.edit_window = null;   // hidden in the inspector: the item finds the window itself
+            paint.material_to_choose.name = "wall_paint_" + i;
+            Engine.Add<Button>(paint.gameObject).onClick.AddListener(paint.Awake);
+        }
         // the furniture window's shop item: a button, with the tooltip's pointer watch
         Engine.Add<Button>(office.edit_window.furniture_item_prefab.gameObject);
         Engine.Add<MouseOnObject>(office.edit_window.furniture_item_prefab.gameObject);
@@ -534,6 +542,9 @@ public static class SceneTable {
         foreach (FacilityData.Facility facility in Enum.GetValues(typeof(FacilityData.Facility))) {
             new GameObject(facility.ToString()).transform.SetParent(room.room_in_office.transform, false);
         }
+        // its walls that the wall paint paints, showing the room's paint
+        room.walls_able_to_paint = new List<MeshRenderer> { InWindow<MeshRenderer>(room.room_in_office.transform, "paintable_wall") };
+        room.walls_able_to_paint[0].sharedMaterial = room.material_temp;
         room.EditableBlocksInInspector = RoomFloor(room, idx);
         room.EditableBlocksByWallInInspector = new List<Vector3>();
         return room;

@@ -96,6 +96,10 @@ public class FurEditController : MonoBehaviour
         {
             //涂墙系统
             material_switch_preview(editWindow.roomdata_panel_controller.current_room);
+            if (Input.GetMouseButtonDown(0) && last_pointed_room_temp != null && !Globals.input.GetFingerByID(0).IsPositionOnCanvas(Input.mousePosition))
+            {
+                material_switch_confirm();   //点击指向的房间确认染色
+            }
         }
         else if (current_furniture == null && !Globals.input.GetFingerByID(0).IsPositionOnCanvas(Input.mousePosition))   //当前家具为空，鼠标非UICanvas上
         {
@@ -726,7 +730,8 @@ public class FurEditController : MonoBehaviour
                 return;
 
             //复原指向墙染色的物体
-            revert_current_paint();
+            if (last_pointed_room_temp != null)
+                revert_current_paint();
 
             last_pointed_room_temp = room_pointed;
 

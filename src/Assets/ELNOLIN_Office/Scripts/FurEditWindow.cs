@@ -22,6 +22,7 @@ public class FurEditWindow : Window {
 
     public override void Open() {
         base.Open();
+        controller.current_choosen_shared_material = null;   // 涂料按钮醒来时选上了自己的材质: 窗口打开时还没选涂料
         Rooms_ref = Globals.office_scene.office_list[Globals.self.office_level].rooms;
         if (furniture_items.Count == 0) {
             create_furniture_items();
