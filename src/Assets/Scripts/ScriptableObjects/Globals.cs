@@ -47,7 +47,7 @@ public class Globals{
 	public static int receive_debt_cash = (int)50000;
 	public static int punish_fee = 10000; // 强制平台分成的罚款
 	public static float punish_warning_ratio = 0.8f; // 曝光度到上限的这个比例时平台警告
-	public static float supreme_vips_ratio = 0.01f; // 新粉丝中至尊VIP的比例
+	public static float supreme_vips_ratio = 0.001f; // 新粉丝中至尊VIP的比例
 	public static int basic_gifts_develop_target = 1; // 初始每天的礼物温度目标
 	public static int first_kpi_cash = 100000;
 	public static ObscuredFloat live_with_talk_program_threshold = 1.0f; // 直播带通告的temperature之和阈值
