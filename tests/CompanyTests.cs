@@ -73,16 +73,36 @@ public class CompanyTests {
     }
 
     [Fact]
-    public void The_office_level_up_button_moves_the_company_to_the_next_office() {
+    public void The_office_level_up_is_refused_without_the_next_offices_girls_and_moves_the_company_when_its_needs_are_met() {
         OfficeScene office = Play.NewGame("CompanyOfficeLevel");
-
+        Globals.self.cash_amount = 100000;
+        Globals.self.cash_increase_during_month_max = 30000;
         Play.Do("click office_level_up_btn");
+        string shown = Commands.Show();
+        Assert.Contains("girl_count: 0/3", shown);
+        Assert.Contains("cash_amount: 100000/100000", shown);
+        Play.Do("click level_up_btn");
         Play.Do("wait 2");
+        Assert.Equal(0, Globals.self.office_level);
+        Play.Do("key Escape");
+
+        Play.LevelUpOffice();
 
         Assert.Equal(1, Globals.self.office_level);
         Assert.False(office.office_list[0].gameObject.activeSelf);
         Assert.True(office.office_list[1].gameObject.activeSelf);
         Assert.Same(office.office_list[1].rooms, office.room_data_panel.controller_ref.room_list_ref);
+    }
+
+    // past the top office the button opens nothing (there is no next office to move to)
+    [Fact]
+    public void In_the_top_office_the_level_up_opens_nothing() {
+        OfficeScene office = Play.NewGame("CompanyTopOffice");
+        Globals.self.office_level = office.office_list.Length - 1;
+        Play.Do("click office_level_up_btn");
+        Play.Do("wait 2");
+        Assert.False(office.office_list[0].office_level_up.IsOpen());
+        Assert.Equal(office.office_list.Length - 1, Globals.self.office_level);
     }
 
     [Fact]
@@ -184,7 +204,7 @@ public class CompanyTests {
         Assert.False(Globals.self.win_highest_quarterly_income_company_award);
         Assert.Equal(cash + prize, Globals.self.cash_amount, 0);
         Assert.StartsWith(MultiLanguageTable.GetText(record, MultiLanguageTable.GetText("highest_quarterly_income_company_award_name")),
-            Globals.self.award_record_list.Single().texts[0]);
+            MultiLanguageTable.GetText(Globals.self.award_record_list.Single().texts[0]));   // as the award record shows it
     }
 
     // the ceremony of February, from its notice to its end, skipping the host's lines
@@ -219,7 +239,7 @@ public class CompanyTests {
         Play.Do("wait 90");
 
         Assert.True(Globals.self.has_seen_game_ending);
-        Assert.Contains("game_ending_data_item_prefab(Clone): " + MultiLanguageTable.GetText("total_company_income_end", GameEndingData.total_company_income.ToString("F0")), Commands.Show());
+        EndingRowsShowTheirFigures();
         Play.Do("click close_btn");
         Assert.False(office.game_ending_wnd.IsOpen());
         Assert.True(office.mainCanvas.gameObject.activeSelf);
@@ -234,9 +254,21 @@ public class CompanyTests {
         Play.Do("click look_game_ending_data_btn");
 
         Assert.True(office.game_ending_wnd.IsOpen());
-        Assert.Contains("game_ending_data_item_prefab(Clone): " + MultiLanguageTable.GetText("total_company_income_end", GameEndingData.total_company_income.ToString("F0")), Commands.Show());
+        EndingRowsShowTheirFigures();
         Assert.False(office.mainCanvas.gameObject.activeSelf);
         Play.Do("click close_btn");
         Assert.True(office.mainCanvas.gameObject.activeSelf);
+    }
+
+    // each row of the ending shows its own line with the figures it carries, not its raw key
+    static void EndingRowsShowTheirFigures() {
+        string[] rows = Commands.Show().Split('\n').Where(line => line.StartsWith("game_ending_data_item_prefab(Clone): ")).ToArray();
+        Assert.Equal(GameEndingData.items.Count, rows.Length);
+        for (int i = 0; i < rows.Length; i++) {
+            Assert.DoesNotContain(GameEndingData.items[i].mult_language_key, rows[i]);
+            foreach (string figure in GameEndingData.items[i].data) {
+                Assert.Contains(figure, rows[i]);
+            }
+        }
     }
 }
