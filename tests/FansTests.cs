@@ -16,10 +16,10 @@ public class FansTests {
 
     [Fact]
     public void A_fans_meeting_held_lowers_her_bad_opinion_slows_its_growth_and_tires_her() {
-        Girl girl = Play.Hire("FansMeeting");
-        Play.Do("click office_level_up_btn");               // the meeting needs the second office
-        Play.Do("wait 2");
+        Play.NewGame("FansMeeting");
+        Play.LevelUpOffice();                               // the meeting needs the second office
         Play.Do("click confirm_btn");                       // the new target: hold a fans meeting
+        Girl girl = Globals.self.GetHiredGirlList()[0].girl_ref;
         GirlData data = girl.girl_data;
         data.bad_public_opinion_data.index = 6f;
         Play.Choose(girl);
