@@ -6,7 +6,7 @@ using Xunit;
 // the platform's warning and fine for her exposure (job 31)
 public class FansTests {
 
-    // news about the chosen girl: bought, out after three game hours, and her thanks
+    // news about the chosen girl: bought, and out after three game hours
     static void MakeEntertainmentNews() {
         Play.Do("click make_news_btn");
         Play.Do("click EntertainmentNews_btn");
@@ -21,7 +21,7 @@ public class FansTests {
         Play.Do("click confirm_btn");                       // the new target: hold a fans meeting
         Girl girl = Globals.self.GetHiredGirlList()[0].girl_ref;
         GirlData data = girl.girl_data;
-        data.bad_public_opinion_data.index = 6f;
+        data.bad_public_opinion_data.index = 6f;           // a bad opinion grown high
         Play.Choose(girl);
         Play.Do("click fans_meeting_ui_btn");
         Play.Do("wait 0.5");
