@@ -14,6 +14,7 @@ public static class SceneTable {
     const int girls_in_office = 17;
     const int gifts_in_game = 15;
     const int force_assist_steps = 30;
+    const int wall_paints = 4;
     static readonly string[] room_parts = { "电脑_键盘", "ASMR_MIC", "睡觉椅", "瑜伽垫", "椅子" };
 
     public static void Register() {
@@ -275,6 +276,34 @@ public static class SceneTable {
         girl_info.make_news_btn.onClick.AddListener(girl_info.MakeNewsClicked);
         girl_info.bad_public_opinion_shooter_btn.onClick.AddListener(girl_info.OpenClearBadMsg);
         WindowButton(girl_info.transform, "wechat_btn", girl_info.OpenWechatBtn);
+        // the fans meeting, opened from the girl info: its window of sessions to choose (a button each, with its label),
+        // its texts of the show (each fading), its scrollbar's handle, and its skip and finish buttons
+        FansMeetingUI fans_meeting_ui = Engine.Place<FansMeetingUI>();
+        ChooseMeetingSession choose_meeting_session = Engine.Place<ChooseMeetingSession>();
+        fans_meeting_ui.choose_meeting_session = choose_meeting_session;
+        fans_meeting_ui.allow_esc_close = choose_meeting_session.allow_esc_close = false;
+        fans_meeting_ui.fixed_text_height = 40f;
+        fans_meeting_ui.text_padding = 10f;
+        fans_meeting_ui.text_stop_duration = 2f;
+        fans_meeting_ui.text_scroll_duration = 1f;
+        girl_info.fans_meeting_ui_btn.onClick.AddListener(fans_meeting_ui.Open);
+        choose_meeting_session.session_texts = new List<MultiLanguageUIText>();
+        foreach (MeetingSessions session in Enum.GetValues(typeof(MeetingSessions))) {
+            Button session_btn = InWindow<Button>(choose_meeting_session.transform, session.ToString());
+            session_btn.onClick.AddListener(() => choose_meeting_session.choose_session((int)session));
+            choose_meeting_session.session_texts.Add(InWindow<MultiLanguageUIText>(session_btn.transform, session + "_text"));
+        }
+        WindowButton(choose_meeting_session.transform, "meeting_confirm_btn", choose_meeting_session.confirm);
+        WindowButton(choose_meeting_session.transform, "forget_it_btn", choose_meeting_session.forget_it);
+        fans_meeting_ui.desc_texts = new List<Text>();
+        for (int i = 0; i < Enum.GetValues(typeof(MeetingSessions)).Length; i++) {
+            fans_meeting_ui.desc_texts.Add(InWindow<Text>(fans_meeting_ui.desc_layout, "desc_text_" + i));
+            Engine.Add<TextFadeInOut>(fans_meeting_ui.desc_texts[i].gameObject);
+        }
+        Engine.Add<Image>(fans_meeting_ui.scrollbar.gameObject);
+        InWindow<Image>(fans_meeting_ui.scrollbar.transform.GetChild(0), "handle");
+        fans_meeting_ui.skip_button.onClick.AddListener(fans_meeting_ui.skip);
+        WindowButton(fans_meeting_ui.effect_summation_display.transform, "finish_fans_meeting_btn", fans_meeting_ui.finish_fans_meeting);
 
         // the gifts window: one develop item for each gift
         GiftsUI gifts_wnd = office.big_common_wnd.wait_gift_develop_UI.gifts_wnd;
@@ -313,6 +342,8 @@ public static class SceneTable {
         FansLetterUI fans_letter_UI = office.small_common_wnd.fans_letter_UI;
         fans_letter_UI.return_money_btn.onClick.AddPersistentListener(fans_letter_UI.return_gift);
         InWindow<Button>(fans_letter_UI.transform, "ignore_fans_btn").onClick.AddPersistentListener(fans_letter_UI.ignore_fans);
+        // the platform's warning of a girl's exposure near its limit: its button closes it
+        WindowButton(office.punish_warning.transform, "punish_warning_ok_btn", office.punish_warning.Close);
 
         // the live-with window's row of a girl to choose: her name, fans, portrait and the choose button
         Transform live_with_girl = office.live_with_wnd.girl_prefab.transform;
@@ -355,6 +386,13 @@ public static class SceneTable {
         WindowButton(we_chat.to_rich_client_advises.transform, "yes_to_rich_client_btn", we_chat.yes_to_rich_client);
         WindowButton(we_chat.to_rich_client_advises.transform, "no_to_rich_client_btn", we_chat.no_to_rich_client);
 
+        // the furniture window's wall paints: an item a wall material, whose button chooses it (the item's public Awake)
+        for (int i = 0; i < wall_paints; i++) {
+            PaintMatOnUI paint = InWindow<PaintMatOnUI>(office.edit_window.furniture_list_panel.transform, "wall_paint_" + i);
+            paint.edit_window = null;   // hidden in the inspector: the item finds the window itself
+            paint.material_to_choose.name = "wall_paint_" + i;
+            Engine.Add<Button>(paint.gameObject).onClick.AddListener(paint.Awake);
+        }
         // the furniture window's shop item: a button, with the tooltip's pointer watch
         Engine.Add<Button>(office.edit_window.furniture_item_prefab.gameObject);
         Engine.Add<MouseOnObject>(office.edit_window.furniture_item_prefab.gameObject);
@@ -621,6 +659,9 @@ public static class SceneTable {
                 new GameObject(facility.highest_level > 1 ? facility.type + "_" + level : facility.type.ToString()).transform.SetParent(room.room_in_office.transform, false);
             }
         }
+        // its walls that the wall paint paints, showing the room's paint
+        room.walls_able_to_paint = new List<MeshRenderer> { InWindow<MeshRenderer>(room.room_in_office.transform, "paintable_wall") };
+        room.walls_able_to_paint[0].sharedMaterial = room.material_temp;
         room.EditableBlocksInInspector = RoomFloor(room, idx);
         room.EditableBlocksByWallInInspector = new List<Vector3>();
         return room;
