@@ -11,6 +11,7 @@ public class FansTests {
         Play.Do("click make_news_btn");
         Play.Do("click EntertainmentNews_btn");
         Play.Do("wait 5");
+        Play.Do("wait 2");                                  // its pop-ups show, one after another
         Play.Do("click confirm_btn");
     }
 
