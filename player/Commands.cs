@@ -100,7 +100,7 @@ public static class Commands {
     }
 
     // the texts that the active objects show, under the name of the object that holds them, then the names of the
-    // buttons to press (a name once, with how many there are when more than one)
+    // buttons to press (a name once, with how many there are when more than one) and of the input fields to type in
     public static string Show() {
         List<string> lines = new List<string>();
         foreach (Text text in Active<Text>()) {
@@ -117,6 +117,10 @@ public static class Commands {
                 int count = buttons.Count(b => b == name);
                 return count > 1 ? name + " (" + count + ")" : name;
             })));
+        }
+        List<string> fields = Active<InputField>().Where(f => f.interactable).Select(f => f.name).Distinct().ToList();
+        if (fields.Count > 0) {
+            lines.Add("input fields: " + string.Join(", ", fields));
         }
         return string.Join("\n", lines);
     }
