@@ -59,6 +59,44 @@ public class FansTests {
         Assert.Same(girl, Globals.office_scene.we_chat.girl);
     }
 
+    // game time runs until the active windows show the text
+    static void WaitFor(string text) {
+        for (int i = 0; i < 120 && !Commands.Show().Contains(text); i++) {
+            Play.Do("wait 1");
+        }
+        Assert.Contains(text, Commands.Show());
+    }
+
+    // the boss's instruction through WeChat's chat buttons: she answers the client, the next talk comes a day later,
+    // and the long-term backup wins the client for good (a client who isn't rich: the rich one's end is the boss's yes or no)
+    [Fact]
+    public void The_boss_instructs_her_through_WeChat_her_answer_brings_the_next_talk_and_a_long_term_client() {
+        Girl girl = Play.Hire("FansWechatChat");
+        GirlData data = girl.girl_data;
+        data.supreme_vips_delta_accumulate = 0.999f;
+        for (int i = 0; i < 20 && data.client == null; i++) {
+            Play.Do("wait 1");
+        }
+        data.client.client_type = ClientData.ClientType.normal;
+        string ask = MultiLanguageTable.GetText("need-your-instructions", data.stage_name);
+        WaitFor(ask);
+        Play.Do("click close_btn");                         // the boss goes to WeChat
+        Play.Do("click social_halo_btn");
+        WaitFor(MultiLanguageTable.GetText("social_train_working"));
+        Play.Do("click confirm_btn");
+        WaitFor("tip: " + MultiLanguageTable.GetText("chating"));          // she has answered: the chat is over for now
+        Assert.Contains("msg: " + MultiLanguageTable.GetText("girl-social-halo-end"), Commands.Show());
+        WaitFor(ask);                                       // the next talk
+        Play.Do("click close_btn");
+        Play.Do("click long_term_backup_btn");
+        WaitFor(MultiLanguageTable.GetText("social_train_working"));
+        Play.Do("click confirm_btn");
+        WaitFor(MultiLanguageTable.GetText("thank_for_long_term_client_advice"));
+        Play.Do("click confirm_btn");
+        Assert.Null(data.client);
+        Assert.Contains("tip: " + MultiLanguageTable.GetText("long_term_client_succeed"), Commands.Show());
+    }
+
     [Fact]
     public void A_girl_whose_news_push_her_exposure_past_its_limit_is_warned_and_then_fined() {
         Girl girl = Play.Hire("FansPunish");

@@ -1068,13 +1068,7 @@ public class Girl : ActorInOffice
 
     public void social_train_working(UnityEngine.Events.UnityAction confirm_function, UnityEngine.Events.UnityAction close_function, int social_lv)
     {
-        BigCommonWnd common_wnd = BigCommonWnd.CreateWnd();
-        Globals.languageTable.SetText( common_wnd.thank_boss_UI.thank_words, "social_train_working");
-        common_wnd.thank_boss_UI.title.text = girl_data.stage_name;
-        Globals.languageTable.SetText(common_wnd.thank_boss_UI.boss_respond, "good");
-        common_wnd.portrait_static.sprite = girl_data.portrait_static;
-        common_wnd.confirm_function = confirm_function;
-        common_wnd.close_function = close_function;
+        BigCommonWnd.open_thank_boss_UI(girl_data.stage_name, "social_train_working", "good", "", null, girl_data.portrait_static, confirm_function, close_function);
     }
 
     public void RandomMsg(GameObject msg_prefab, string prefix, int msg_count,int remove_count)
@@ -1297,19 +1291,13 @@ public class Girl : ActorInOffice
         {
             SleepThenCallFunction(2f, () =>
             {
-                Globals.languageTable.SetText(Globals.office_scene.big_common_wnd.thank_boss_UI.thank_words, "thank_for_long_term_client_advice");
-                Globals.languageTable.SetText(Globals.office_scene.big_common_wnd.thank_boss_UI.title, "long_term_client_title");
-                Globals.languageTable.SetText(Globals.office_scene.big_common_wnd.thank_boss_UI.boss_respond, "good");
-                Globals.office_scene.big_common_wnd.portrait_static.sprite = girl_data.portrait_static;
-                Globals.office_scene.big_common_wnd.confirm_function = () =>
+                BigCommonWnd.open_thank_boss_UI("long_term_client_title", "thank_for_long_term_client_advice", "good", "long_term_client_succeed", null, girl_data.portrait_static, () =>
                 {
                     long_term_client_succeed();
-                };
-                Globals.office_scene.big_common_wnd.close_function = () =>
+                }, () =>
                 {
                     long_term_client_succeed();
-                };
-                Globals.languageTable.SetText(Globals.office_scene.big_common_wnd.thank_boss_UI.data_text, "long_term_client_succeed");
+                });
             }, true);
         }
     }
