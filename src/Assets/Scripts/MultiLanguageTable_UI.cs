@@ -85,9 +85,9 @@ public partial class MultiLanguageTable
 			string.Empty
 		});
 		table.Add("weight_in_tooltip", new string[] {
-			"体重：{0}kg",
-			"Weight: {0}kg",
-			"體重：{0}kg",
+			"体重：{0}斤",
+			"Weight: {0} jin",
+			"體重：{0}斤",
 			string.Empty,
 			string.Empty
 		});
@@ -1709,9 +1709,9 @@ public partial class MultiLanguageTable
 			string.Empty
 		});
 		table.Add("weight_effect_desc", new string[] {
-			"体重{0}kg",
-			"Weight {0}kg",
-			"體重{0}kg",
+			"体重{0}斤",
+			"Weight {0} jin",
+			"體重{0}斤",
 			string.Empty,
 			string.Empty
 		});
@@ -1772,16 +1772,16 @@ public partial class MultiLanguageTable
 			string.Empty
 		});
 		table.Add("snack_desc_in_wait_wnd", new string[] {
-			"疲劳-{0}%（体力{1}%）\n满意度+{2}%（当前{3}%）\n腰围+{4}cm（当前{5}cm）\n体重+{6}kg（当前{7}kg）",
-			"Tiredness -{0}% (energy {1}%)\nSatisfaction +{2}% (now {3}%)\nWaist +{4}cm (now {5}cm)\nWeight +{6}kg (now {7}kg)",
-			"疲勞-{0}%（體力{1}%）\n滿意度+{2}%（當前{3}%）\n腰圍+{4}cm（當前{5}cm）\n體重+{6}kg（當前{7}kg）",
+			"疲劳-{0}%（体力{1}%）\n满意度+{2}%（当前{3}%）\n腰围+{4}cm（当前{5}cm）\n体重+{6}斤（当前{7}斤）",
+			"Tiredness -{0}% (energy {1}%)\nSatisfaction +{2}% (now {3}%)\nWaist +{4}cm (now {5}cm)\nWeight +{6} jin (now {7} jin)",
+			"疲勞-{0}%（體力{1}%）\n滿意度+{2}%（當前{3}%）\n腰圍+{4}cm（當前{5}cm）\n體重+{6}斤（當前{7}斤）",
 			string.Empty,
 			string.Empty
 		});
 		table.Add("snack_desc_in_expection_wnd", new string[] {
-			"疲劳-{0}%\n满意度+{1}%\n腰围+{2}cm\n体重+{3}kg",
-			"Tiredness -{0}%\nSatisfaction +{1}%\nWaist +{2}cm\nWeight +{3}kg",
-			"疲勞-{0}%\n滿意度+{1}%\n腰圍+{2}cm\n體重+{3}kg",
+			"疲劳-{0}%\n满意度+{1}%\n腰围+{2}cm\n体重+{3}斤",
+			"Tiredness -{0}%\nSatisfaction +{1}%\nWaist +{2}cm\nWeight +{3} jin",
+			"疲勞-{0}%\n滿意度+{1}%\n腰圍+{2}cm\n體重+{3}斤",
 			string.Empty,
 			string.Empty
 		});
@@ -1828,9 +1828,9 @@ public partial class MultiLanguageTable
 			string.Empty
 		});
 		table.Add("fitness_result", new string[] {
-			"腰围-{0}cm（当前{1}cm）\n体重-{2}kg（当前{3}kg）",
-			"Waist -{0}cm (now {1}cm)\nWeight -{2}kg (now {3}kg)",
-			"腰圍-{0}cm（當前{1}cm）\n體重-{2}kg（當前{3}kg）",
+			"腰围-{0}cm（当前{1}cm）\n体重-{2}斤（当前{3}斤）",
+			"Waist -{0}cm (now {1}cm)\nWeight -{2} jin (now {3} jin)",
+			"腰圍-{0}cm（當前{1}cm）\n體重-{2}斤（當前{3}斤）",
 			string.Empty,
 			string.Empty
 		});
@@ -2689,9 +2689,9 @@ public partial class MultiLanguageTable
 			string.Empty
 		});
 		table.Add("snack_desc", new string[] {
-			"疲劳-{0}%，满意度+{1}%，腰围+{2}cm，体重+{3}kg",
-			"Tiredness -{0}%, satisfaction +{1}%, waist +{2}cm, weight +{3}kg",
-			"疲勞-{0}%，滿意度+{1}%，腰圍+{2}cm，體重+{3}kg",
+			"疲劳-{0}%，满意度+{1}%，腰围+{2}cm，体重+{3}斤",
+			"Tiredness -{0}%, satisfaction +{1}%, waist +{2}cm, weight +{3} jin",
+			"疲勞-{0}%，滿意度+{1}%，腰圍+{2}cm，體重+{3}斤",
 			string.Empty,
 			string.Empty
 		});
@@ -6971,9 +6971,9 @@ public partial class MultiLanguageTable
 			string.Empty
 		});
 		table.Add("average_fitness_weight_and_waist_end", new string[] {
-			"平均减重{0}kg，腰围减少{1}cm",
-			"Average weight lost: {0}kg, waist reduced by {1}cm",
-			"平均減重{0}kg，腰圍減少{1}cm",
+			"平均减重{0}斤，腰围减少{1}cm",
+			"Average weight lost: {0} jin, waist reduced by {1}cm",
+			"平均減重{0}斤，腰圍減少{1}cm",
 			string.Empty,
 			string.Empty
 		});
@@ -10393,6 +10393,73 @@ public partial class MultiLanguageTable
 			"点击升级办公室，租一个新房间吧。",
 			"Click to upgrade the office and rent a new room.",
 			"點擊升級辦公室，租一個新房間吧。",
+			string.Empty,
+			string.Empty
+		});
+		// the assistant's other lines: help refused (OfficeScene.jump_assist), the wait for a live report, the warnings before
+		// the first erotic news and before PUA, and the words before the game's ending
+		table.Add("not_need_help", new string[] {
+			"好的老板，这是公司的启动资金。",
+			"All right, boss. Here is the company's start-up cash.",
+			"好的老闆，這是公司的啟動資金。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("wait_report", new string[] {
+			"好的，她去直播了。请等待她的直播报告。",
+			"All right, she has gone live. Please wait for her live report.",
+			"好的，她去直播了。請等待她的直播報告。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("erotic_news_warning", new string[] {
+			"老板，桃色新闻会严重损害她的名声，真的要这么做吗？",
+			"Boss, erotic news can badly hurt her reputation. Do you really want to do it?",
+			"老闆，桃色新聞會嚴重損害她的名聲，真的要這麼做嗎？",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("PUA_warning", new string[] {
+			"老板，PUA是在玩弄主播们的感情，真的要学吗？",
+			"Boss, PUA means playing with the streamers' feelings. Do you really want to learn it?",
+			"老闆，PUA是在玩弄主播們的感情，真的要學嗎？",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("game_ending_assist_word", new string[] {
+			"恭喜老板！公司拿下了三座盛典大奖，我们成功了！来回顾一下这段日子吧。",
+			"Congratulations, boss! The company has won three ceremony awards. We made it! Let's look back on these days.",
+			"恭喜老闆！公司拿下了三座盛典大獎，我們成功了！來回顧一下這段日子吧。",
+			string.Empty,
+			string.Empty
+		});
+		// the platform's warning of a girl's exposure near its limit (PunishWarning)
+		table.Add("punish_warning", new string[] {
+			"平台警告：主播曝光度太高了，再高就要被处罚了。",
+			"The platform warns you: the streamer's exposure is too high. Any higher and she will be fined.",
+			"平臺警告：主播曝光度太高了，再高就要被處罰了。",
+			string.Empty,
+			string.Empty
+		});
+		// the kinds of news of the news window, one per ExposureData.name
+		table.Add("entertainment-news", new string[] {
+			"娱乐新闻",
+			"Entertainment news",
+			"娛樂新聞",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("wealth-news", new string[] {
+			"财经新闻",
+			"Wealth news",
+			"財經新聞",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("erotic-news", new string[] {
+			"桃色新闻",
+			"Erotic news",
+			"桃色新聞",
 			string.Empty,
 			string.Empty
 		});
