@@ -24,12 +24,21 @@ public static class SceneTable {
         Engine.shared_types.Add(typeof(SuitLayoutUI));   // the furniture window's one suit panel, which each suit's layout belongs to
         Engine.item_types.AddRange(new Type[] { typeof(Girl), typeof(Room), typeof(FurnitureGameObj) });
         Engine.prefabs["Prefabs/ArchiveItem"] = new Type[] { typeof(Button), typeof(ArchiveItem) };
+        Engine.prefab_parts["Prefabs/ArchiveItem"] = row => row.GetComponent<ArchiveItem>().btn = row.GetComponent<Button>();   // the row is its button
         Engine.prefabs["Particles/effect_singing"] = new Type[] { typeof(ParticleSystem) };
         Engine.prefabs["Particles/effect_make_news"] = new Type[] { typeof(ParticleSystem) };
         Engine.prefabs["UI/MsgBox"] = new Type[] { typeof(MsgBox) };
         foreach (FurnitureSubType sub_type in Enum.GetValues(typeof(FurnitureSubType))) {
             Engine.prefabs["Prefabs/Furniture/" + sub_type] = new Type[] { typeof(FurnitureGameObj), typeof(BoxCollider) };
         }
+        // the live desk's model holds the food and the book of her eating and homework programs, and the chair she sits on for them
+        Engine.prefab_parts["Prefabs/Furniture/" + FurnitureSubType.桌子_直播用桌] = desk => {
+            GameObject model = new GameObject("desk_model");
+            model.transform.SetParent(desk.transform, false);
+            foreach (string part in new string[] { "food", "book", "food_chair" }) {
+                new GameObject(part).transform.SetParent(model.transform, false);
+            }
+        };
         Engine.assets["UI/方正像素12"] = typeof(Font);
         Engine.assets["UI/FZCuYuan-M03T"] = typeof(Font);
         for (int i = 0; i < girls_in_office; i++) {
@@ -66,7 +75,11 @@ public static class SceneTable {
         Engine.Add<Canvas>(office.force_assist_root);
         Engine.Add<TooltipController>(office.boss_ability_wnd_btn.gameObject);
         Engine.Add<Tooltip>(office.boss_ability_wnd_btn.gameObject);
-        Engine.Add<TypeWriterText>(office.not_need_help_obj);
+        Engine.Add<TypeWriterText>(office.not_need_help_obj).lines.Add("not_need_help");
+        // the offer's "no need help" button is step 0's (jump_assist hides the step); the assistant's reply waits hidden; the debug button is off
+        office.no_need_help_btn_in_need_help_or_not.transform.SetParent(office.force_assist[0].transform, false);
+        office.not_need_help_obj.SetActive(false);
+        office.test_fans_letter_btn.gameObject.SetActive(false);
         Engine.Add<UIMover>(office.cash_cost.gameObject);
         Engine.Add<UIMover>(office.EX_increase_tip.gameObject);
         Engine.Add<UIColorChanger>(office.EX_slider_slip.gameObject);
@@ -164,6 +177,7 @@ public static class SceneTable {
         WindowButton(menu.transform, "continue_btn", menu.ContinueGame);
         WindowButton(menu.transform, "quit_btn", menu.QuitToTitle);
         WindowButton(menu.save_complete.transform, "close_save_complete_btn", menu.close_save_complete);
+        menu.save_complete.SetActive(false);   // shown once the game is saved
         menu.look_game_ending_data_btn.onClick.AddListener(menu.LookGameEndingData);
 
         // the Recruit window's three resumes, each with its hire button
@@ -192,6 +206,10 @@ public static class SceneTable {
         TooltipController attractive_tool_tip = InWindow<TooltipController>(girl_info.transform, "attractive_ability");
         attractive_tool_tip.pop_data_type = TooltipController.PopDataType.AttractiveAbility;
         attractive_tool_tip.need_update = true;
+        // and so does her bad public opinion's, on its number, whose data also works out how fast the bad opinion goes down
+        TooltipController bad_news_tool_tip = Engine.Add<TooltipController>(girl_info.bad_public_opinion.gameObject);
+        bad_news_tool_tip.pop_data_type = TooltipController.PopDataType.BadNews;
+        bad_news_tool_tip.need_update = true;
         // its list of the fans' gift messages (and the live-with window's two): a pool of 40 rows, each with the fan's name, the gift's icon and count
         foreach (GiftsList gifts_list in new GiftsList[] { girl_info.gifts_list, office.live_with_wnd.host_gifts_list, office.live_with_wnd.another_gifts_list }) {
             for (int i = 0; i < 40; i++) {
@@ -217,6 +235,7 @@ public static class SceneTable {
         arrange.panel_right.SetActive(false);   // the voice and clothes panel waits hidden until a program is decided
         // the assistant's lines of "please wait for the report" and of "change the arrangement while waiting?" wait hidden in their panels
         arrange.wait_report_text.transform.SetParent(arrange.please_wait_report.transform, false);
+        arrange.wait_report_text.lines.Add("wait_report");
         arrange.please_wait_report.SetActive(false);
         girl_info.arrange_change_when_waiting_report_text.transform.SetParent(girl_info.arrange_change_when_waiting_report.transform, false);
         girl_info.arrange_change_when_waiting_report.SetActive(false);
@@ -265,6 +284,8 @@ public static class SceneTable {
         }
         train.wait_for_training_wnd = office.big_common_wnd.wait_for_training_UI;   // the pop-up's part, not a stray one of its own
         UnityEngine.Object.Destroy(train.transform.Find("wait_for_training_wnd").gameObject);
+        UnityEngine.Object.Destroy(train.shoes_option.gameObject);   // hidden in the inspector: Open finds it in the shoes layout
+        train.option_prefab.gameObject.SetActive(false);   // the template of the options, each copy shown
         // the snack pop-up's buttons of more and fewer snacks, on its amount bar; the shoes pop-up's option is a row of shoes
         WaitForSnack snack_UI = office.big_common_wnd.wait_for_snack_UI;
         InWindow<Button>(snack_UI.amount_slidebar.transform, "amount_increase_btn").onClick.AddPersistentListener(snack_UI.AmountIncrease);
@@ -344,6 +365,11 @@ public static class SceneTable {
         InWindow<Button>(fans_letter_UI.transform, "ignore_fans_btn").onClick.AddPersistentListener(fans_letter_UI.ignore_fans);
         // the platform's warning of a girl's exposure near its limit: its button closes it
         WindowButton(office.punish_warning.transform, "punish_warning_ok_btn", office.punish_warning.Close);
+        Globals.languageTable.SetText(InWindow<MultiLanguageUIText>(office.punish_warning.transform, "punish_warning_text"), "punish_warning");   // its words, keyed
+        // the punishment: the fine to accept, then the words after it
+        Punish punish = office.punish;
+        Into(punish.punish_root, punish.punish_text, punish.punish_effect_text, punish.accept_btn, punish.accept_btn_text);
+        Into(punish.after_punish_root, punish.after_punish_text, punish.after_punish_btn, punish.after_punish_btn_text);
 
         // the live-with window's row of a girl to choose: her name, fans, portrait and the choose button
         Transform live_with_girl = office.live_with_wnd.girl_prefab.transform;
@@ -369,6 +395,7 @@ public static class SceneTable {
             part.transform.SetParent(make_news_UI.assist_dark_panel.transform, false);
         }
         make_news_UI.assist_dark_panel.SetActive(false);
+        make_news_UI.assist_word.lines.Add("erotic_news_warning");
 
         // WeChat's templates of a message (hers, the client's, an emotion) and of the chat tip
         WeChat we_chat = office.we_chat;
@@ -396,9 +423,17 @@ public static class SceneTable {
         // the furniture window's shop item: a button, with the tooltip's pointer watch
         Engine.Add<Button>(office.edit_window.furniture_item_prefab.gameObject);
         Engine.Add<MouseOnObject>(office.edit_window.furniture_item_prefab.gameObject);
+        FurnitureItemOnUI fur_item = office.edit_window.furniture_item_prefab;
+        Into(fur_item.locked_icon.gameObject, fur_item.locked_subtype, fur_item.unlock_level);
+        Into(fur_item.furniture_unlocked_layout.gameObject, fur_item.subtype_text_in_button, fur_item.price_in_button, fur_item.present_stock_in_button);
+        // its tooltip, on the item that the pointer is on, brought up with the item's furniture data
+        fur_item.controller = Engine.Add<TooltipController>(fur_item.gameObject);
+        fur_item.controller.pop_data_type = TooltipController.PopDataType.Furniture;
+        fur_item.controller.tool_tip = Engine.Add<Tooltip>(fur_item.gameObject);
         // the furniture editor places on the rooms' floor (the room models' layer) and picks furniture on the default layer
         office.edit_window.controller.floor_layer = LayerMask.NameToLayer("RoomDataPanelCtrl");
         office.edit_window.controller.fur_layers = new int[] { 0 };
+        office.edit_window.controller.wall_layer = LayerMask.NameToLayer("Wall");   // and hangs wall pieces on the rooms' walls
         FurEditController fur_edit = office.edit_window.controller;
         fur_edit.current_choosen_shared_material = null;   // hidden in the inspector: no wall paint is chosen yet
         // the operate panel over a placed piece: move it, delete it
@@ -414,6 +449,7 @@ public static class SceneTable {
         foreach (Text num in new Text[] { room_data_panel.brightness_num, room_data_panel.comfort_num, room_data_panel.beauty_num }) {
             InPanel(num.transform);
             Engine.Add<TooltipController>(num.transform.parent.gameObject);
+            num.text = "0";   // the numbers start at 0, from where they count to the room's
         }
         office.edit_window.roomdata_panel_controller.current_room_obj = null;   // hidden in the inspector: no room is pointed at yet
         Engine.Add<TooltipController>(room_data_panel.fit_texts);
@@ -474,6 +510,9 @@ public static class SceneTable {
         Ceremony ceremony = office.ceremony;
         ceremony.jump_over_btn.onClick.AddListener(ceremony.jump_over_btn_clicked);
         ceremony.award_ui_end_btn.onClick.AddListener(ceremony.award_ui_panel_close);
+        Into(ceremony.award_ui_panel, ceremony.award_ui_end_btn);   // the award panel waits hidden with its end button, shown after the rank list
+        ceremony.award_ui_end_btn.gameObject.SetActive(false);
+        ceremony.award_ui_panel.SetActive(false);
         Engine.Add<MultiLanguageUIText>(ceremony.nomination_prefab);
         Engine.Add<RankItem>(ceremony.noraml_rank_item);
         Engine.Add<RankItem>(ceremony.self_rank_item);
@@ -492,6 +531,7 @@ public static class SceneTable {
         game_ending_wnd.close_btn.onClick.AddListener(game_ending_wnd.Close);
         game_ending_wnd.copy_btn.onClick.AddListener(game_ending_wnd.click_to_copy);
         game_ending_wnd.assist_word_text.click_continue_btn.name = "ending_continue_btn";
+        game_ending_wnd.assist_word_text.lines.Add("game_ending_assist_word");
 
         // the girl info's buttons for her salary, rest days, live-room managers and contract; her stage name renames her
         girl_info.salary_btn.onClick.AddListener(girl_info.AdjustSalary);
@@ -531,6 +571,24 @@ public static class SceneTable {
         RaiseSalaryUI raise_salary_UI = office.small_common_wnd.raise_salary_UI;
         raise_salary_UI.close_btn.onClick.AddPersistentListener(office.small_common_wnd.Close);
         raise_salary_UI.back_btn.onClick.AddPersistentListener(raise_salary_UI.Back);
+        // its choice panel, its amount panel and its tip of a lowered salary (waiting hidden), each with its parts
+        Into(raise_salary_UI.choose_panel, raise_salary_UI.main_words_in_choosed_panel, raise_salary_UI.raise_salary_btn, raise_salary_UI.give_money_btn,
+            raise_salary_UI.portrait_skeleton_graphic_in_choosed_panel, raise_salary_UI.girl_earned_during_month_text);
+        Into(raise_salary_UI.raise_panel, raise_salary_UI.main_words_in_raise_panel, raise_salary_UI.salary_ui, raise_salary_UI.delta_ui, raise_salary_UI.satisfaction_circle,
+            raise_salary_UI.satisfaction_delta_ui, raise_salary_UI.confirm_btn, raise_salary_UI.increase_btn, raise_salary_UI.decrease_btn, raise_salary_UI.portrait_skeleton_graphic_in_raise_panel);
+        Into(raise_salary_UI.decrease_salary_tip_obj, raise_salary_UI.decrease_salary_tip, raise_salary_UI.yes_btn, raise_salary_UI.no_btn);
+        raise_salary_UI.decrease_salary_tip_obj.SetActive(false);
+        // the boss ability's level-up pop-up: before and after the level-up, and the assistant's warning (hidden) before PUA
+        BossAbilityLevelUpUI level_up_UI = office.small_common_wnd.boss_ability_level_up_UI;
+        Into(level_up_UI.before_level_up_panel, level_up_UI.before_level_up_title, level_up_UI.current_ability_name, level_up_UI.current_ability_effect_desc,
+            level_up_UI.next_ability_name, level_up_UI.next_ability_effect_desc, level_up_UI.level_up_btn, level_up_UI.btn_text);
+        Into(level_up_UI.after_level_up_panel, level_up_UI.after_level_up_title, level_up_UI.after_up_ability_name, level_up_UI.after_up_ability_effect_desc, level_up_UI.after_level_up_btn);
+        Into(level_up_UI.assist_dark_panel, level_up_UI.assist_word, level_up_UI.just_do_it_btn, level_up_UI.let_me_think_btn);
+        level_up_UI.assist_dark_panel.SetActive(false);
+        level_up_UI.assist_word.lines.Add("PUA_warning");
+        // the manager's row that the hiring and renaming pop-ups are handed: none of their own
+        UnityEngine.Object.Destroy(wait_hire.room_mgr_item.gameObject);
+        UnityEngine.Object.Destroy(office.small_common_wnd.rename_live_mgr_name_UI.live_room_mgr_item_ref.gameObject);
         // the resigning girl's news closes her dialogue: she leaves (the window's Confirm is added by the code)
         LostGirlDialogueUI lost_girl = office.big_common_wnd.lost_girl_dialogue_UI;
         lost_girl.close_news_btn.onClick.AddPersistentListener(lost_girl.Close);
@@ -592,6 +650,13 @@ public static class SceneTable {
         T part = Engine.Place<T>(name);
         part.transform.SetParent(parent, false);
         return part;
+    }
+
+    // parts of a window, placed in the panel that the code shows and hides
+    static void Into(GameObject panel, params Component[] parts) {
+        foreach (Component part in parts) {
+            part.transform.SetParent(panel.transform, false);
+        }
     }
 
     // a button of a window, calling handler
@@ -663,7 +728,7 @@ public static class SceneTable {
         room.walls_able_to_paint = new List<MeshRenderer> { InWindow<MeshRenderer>(room.room_in_office.transform, "paintable_wall") };
         room.walls_able_to_paint[0].sharedMaterial = room.material_temp;
         room.EditableBlocksInInspector = RoomFloor(room, idx);
-        room.EditableBlocksByWallInInspector = new List<Vector3>();
+        room.EditableBlocksByWallInInspector = RoomWalls(room, idx);
         return room;
     }
 
@@ -682,6 +747,29 @@ public static class SceneTable {
         model.transform.localPosition = new Vector3(5, 0, 5);
         Engine.Add<BoxCollider>(model);
         Engine.Add<HighlightingSystem.Highlighter>(model);
+        return blocks;
+    }
+
+    // the room's two walls that pieces hang on, the far one (along x) and the left one (along z): each a thin box on the
+    // wall layer, in the room model's walls (where the editor looks for a room's own wall); the floor's blocks by them are
+    // where a wall piece may go
+    static List<Vector3> RoomWalls(Room room, int idx) {
+        GameObject walls = new GameObject("walls");
+        walls.transform.SetParent(room.room_in_office.transform, false);
+        walls.transform.localPosition = new Vector3(-5, 0, -5);   // at the floor's corner
+        BoxCollider far_wall = InWindow<BoxCollider>(walls.transform, "room_" + idx + "_far_wall");
+        far_wall.transform.localPosition = new Vector3(20, 15, 40);
+        far_wall.size = new Vector3(40, 30, 1);
+        BoxCollider left_wall = InWindow<BoxCollider>(walls.transform, "room_" + idx + "_left_wall");
+        left_wall.transform.localPosition = new Vector3(0, 15, 20);
+        left_wall.size = new Vector3(1, 30, 40);
+        far_wall.gameObject.layer = left_wall.gameObject.layer = LayerMask.NameToLayer("Wall");
+        List<Vector3> blocks = new List<Vector3>();
+        for (int i = 0; i < 4; i++) {
+            blocks.Add(new Vector3(idx * 6 + i, 0, 3));
+            if (i < 3)
+                blocks.Add(new Vector3(idx * 6, 0, i));   // the corner block is the far wall's
+        }
         return blocks;
     }
 

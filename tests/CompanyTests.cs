@@ -235,6 +235,7 @@ public class CompanyTests {
 
         GoToTheCeremony();
         Assert.True(office.game_ending_wnd.IsOpen());
+        Play.Do("wait 2");                                  // the assistant's words before the ending
         Play.Do("click ending_continue_btn");
         Play.Do("wait 90");
 

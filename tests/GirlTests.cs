@@ -70,6 +70,7 @@ public class GirlTests {
         Assert.Contains("voice_name: 正经", shown);
         Assert.Contains("clothes_name: 甜心偶像装", shown);
         Play.Do("click confirm_btn");
+        Play.Do("wait 2");                                  // the assistant's line of the wait for the report
         Play.Do("click click_continue_btn");
         Assert.Equal(LiveProgramData.LiveProgram.sleep, girl.live_programs.current);
         Assert.Equal(VoiceData.VoiceStyle.serious, girl.voices.current);

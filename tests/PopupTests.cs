@@ -30,7 +30,7 @@ public class PopupTests {
     [InlineData(true, "confirmed")]
     [InlineData(false, "closed")]
     public void A_big_pop_up_runs_the_function_of_the_button_pressed(bool confirm, string result) {
-        OfficeScene office = Play.NewGame("PopupButtons");
+        OfficeScene office = Play.NewGame("PopupButtons" + result);   // a company of its own for each case
         string done = "";
         BigCommonWnd.open_thank_boss_UI("title", "thanks", "respond", "data", null, null, () => done += "confirmed", () => done += "closed");
         Play.Do("wait 1");

@@ -99,6 +99,7 @@ public class WiringTests {
         Play.Do("click all_decided_btn");
         Play.Do("wait 1");
         Play.Do("click confirm_btn");
+        Play.Do("wait 2");
         Play.Do("click click_continue_btn");
         Assert.Contains(girl.girl_data, Globals.self.wait_for_report_girls);
 

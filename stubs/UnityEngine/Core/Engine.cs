@@ -14,6 +14,7 @@ namespace UnityEngine {
         public static List<Type> shared_types = new List<Type>();                             // scene-wide types: one instance serves every field
         public static List<Type> item_types = new List<Type>();                               // the scene table's own items: a field of such a type stays null
         public static Dictionary<string, Type[]> prefabs = new Dictionary<string, Type[]>();  // Resources path -> the components of that prefab
+        public static Dictionary<string, Action<GameObject>> prefab_parts = new Dictionary<string, Action<GameObject>>();  // Resources path -> the prefab's own children and references, set before the blank fill
         public static Dictionary<string, Type> assets = new Dictionary<string, Type>();       // Resources path -> the asset type an untyped Load answers (default: a prefab)
         public static bool quit_requested;                                                    // set by Application.Quit
 
@@ -402,12 +403,16 @@ namespace UnityEngine {
             return go;
         }
 
-        // A blank prefab for Resources: a template outside the scene, carrying the components prefabs names for path.
+        // A blank prefab for Resources: a template outside the scene, carrying the components prefabs names for path
+        // and the parts that prefab_parts gives it.
         internal static GameObject template(string path) {
             GameObject go = new GameObject(path.Substring(path.LastIndexOf('/') + 1), typeof(RectTransform));
             Type[] types;
             if (prefabs.TryGetValue(path, out types)) {
-                foreach (Type type in types) fill(go.add(type), new List<Type> { type });
+                foreach (Type type in types) go.add(type);
+                Action<GameObject> parts;
+                if (prefab_parts.TryGetValue(path, out parts)) parts(go);
+                for (int i = 1; i <= types.Length; i++) fill(go.components[i], new List<Type> { types[i - 1] });
             }
             return go;
         }
