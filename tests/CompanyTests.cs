@@ -215,6 +215,7 @@ public class CompanyTests {
         Play.Do("click close_btn");
         Play.Do("click go_ceremony_btn");
         Assert.True(Globals.office_scene.ceremony.IsOpen());
+        Assert.DoesNotContain("award_ui_end_btn", Commands.Show());   // it waits for an award's result
         Play.Do("click jump_over_btn");
         for (int award = 0; award < 3; award++) {
             Play.Do("click jump_over_btn");

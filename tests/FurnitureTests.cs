@@ -120,6 +120,41 @@ public class FurnitureTests {
         Assert.StartsWith((room.get_room_tired_decrease_effect() * 100 - 100).ToString("F1") + "%", comfort_tooltip.right_str);
     }
 
+    // her eating program needs a live desk in her room
+    [Fact]
+    public void A_live_desk_placed_in_her_room_lets_her_eat_on_live() {
+        Girl girl = Play.Hire("FurnitureDesk");
+        string room = girl.girl_data.room_data_ref.room_ref.room_in_office.name;
+        Play.Do("click furniture_btn");
+        Play.Do("point " + room);
+        Play.Do("click 桌子_直播用桌");
+        Play.Do("click " + room);
+        Play.Do("key Escape");
+
+        Play.Choose(girl);
+        Play.Do("click arrange_live_btn");
+        Play.Do("wait 1");
+        Play.Do("click option_prefab(Clone) 3");            // eat
+        Play.Do("click decide_program_btn");
+        Assert.True(Globals.office_scene.arrange_live_program_wnd.panel_right.activeSelf);   // on to her voice and clothes
+    }
+
+    // a wall piece hangs on the block by a wall, facing into the room, and nowhere else
+    [Fact]
+    public void A_shelf_is_placed_by_the_wall_of_a_room() {
+        OfficeScene office = Play.NewGame("FurnitureWall");
+        Play.Do("click furniture_btn");
+        Play.Do("point room_1_in_office");
+        Play.Do("click 壁架_超朴实壁架");
+        Play.Do("click room_1_in_office 10 10");             // the floor's middle
+        Assert.Empty(office.office_list[0].rooms[1].room_data_ref.fur_datas);
+        Play.Do("click room_1_in_office 10 30");             // by the far wall
+
+        FurData shelf = office.office_list[0].rooms[1].room_data_ref.fur_datas.Single();
+        Assert.Equal(new Vector3(75, 0, 35), shelf.pos);
+        Assert.Equal(2, shelf.rotate_state);
+    }
+
     [Fact]
     public void Furniture_of_a_bigger_office_cannot_be_picked_yet() {
         Play.NewGame("FurnitureLocked");

@@ -84,6 +84,14 @@ public class GirlTests {
         Assert.Contains("title: " + MultiLanguageTable.GetText("arrange_data_reported_title"), Commands.Show());
     }
 
+    // her bad public opinion goes down too, from the session she is hired in
+    [Fact]
+    public void Her_bad_opinion_stays_within_100_percent_over_days() {
+        GirlData girl = Play.Choose(Play.Hire("GirlBadOpinion")).girl_data;
+        Play.Do("wait 60");
+        Assert.InRange(girl.bad_public_opinion_data.index, 0f, 1f);
+    }
+
     [Fact]
     public void An_arrangement_already_reported_needs_no_new_report() {
         GirlData girl = Play.Choose(Play.Hire("GirlArrangeKnown")).girl_data;

@@ -10,6 +10,7 @@ public class TitleTests {
         string shown = Commands.Show();
         Assert.Contains("clock_time: 2018年1月1日", shown);
         Assert.Contains("cash: ￥50000", shown);
+        Assert.DoesNotContain("no_need_help_btn_in_need_help_or_not", shown);   // the offer of help is refused once
         Play.Do("wait 5");
         Assert.NotEqual(new System.DateTime(2018, 1, 1), Globals.self.date);
         System.DateTime date = Globals.self.date;
