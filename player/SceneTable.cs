@@ -493,6 +493,7 @@ public static class SceneTable {
         boss_ability_wnd.business_talk_options = AbilityOptions(boss_ability_wnd, "business_talk");
         boss_ability_wnd.PUA_options = AbilityOptions(boss_ability_wnd, "PUA");
         boss_ability_wnd.ability_level_up_btn.onClick.AddListener(boss_ability_wnd.up_current_ability_level);
+        UnityEngine.Object.Destroy(boss_ability_wnd.current_choosed_option.gameObject);   // hidden in the inspector: the option that the player chooses
 
         // the boss jail's backdrop fades in and out; the assistant's welcome back, with its button, waits in its panel
         BossJailUI boss_jail_UI = office.small_common_wnd.boss_jail_UI;
