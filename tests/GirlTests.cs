@@ -70,6 +70,7 @@ public class GirlTests {
         Assert.Contains("voice_name: 正经", shown);
         Assert.Contains("clothes_name: 甜心偶像装", shown);
         Play.Do("click confirm_btn");
+        Play.Do("wait 2");                                  // the assistant's line of the wait for the report
         Play.Do("click click_continue_btn");
         Assert.Equal(LiveProgramData.LiveProgram.sleep, girl.live_programs.current);
         Assert.Equal(VoiceData.VoiceStyle.serious, girl.voices.current);
@@ -81,6 +82,14 @@ public class GirlTests {
         Assert.DoesNotContain(girl, Globals.self.wait_for_report_girls);
         Assert.True(PlayerInfo.ArrangeHistoryList.is_arrange_contained(girl.generate_history()));
         Assert.Contains("title: " + MultiLanguageTable.GetText("arrange_data_reported_title"), Commands.Show());
+    }
+
+    // her bad public opinion goes down too, from the session she is hired in
+    [Fact]
+    public void Her_bad_opinion_stays_within_100_percent_over_days() {
+        GirlData girl = Play.Choose(Play.Hire("GirlBadOpinion")).girl_data;
+        Play.Do("wait 60");
+        Assert.InRange(girl.bad_public_opinion_data.index, 0f, 1f);
     }
 
     [Fact]
