@@ -120,6 +120,7 @@ public static class SceneTable {
             Girl girl = Engine.Place<Girl>(i.ToString());
             Engine.Add<MeshRenderer>(girl.bag);
             girl.talk_in_live_with = null;   // a girl is in no live-with until LiveWith hands her its talk text
+            girl.last_chating_tip_obj = null;   // no chat tip of hers until her first chat in WeChat
             girl.hired_voices = new AudioClip[] { new AudioClip() };
             girl.agree_voices = new AudioClip[] { new AudioClip() };
             girl.grateful_voices = new AudioClip[] { new AudioClip() };
