@@ -43,7 +43,7 @@ public static class Commands {
         if (target == null) {
             return Missing(name, n);
         }
-        Input.click(target, Vector3.zero);
+        Press(target, Vector3.zero);
         return "";
     }
 
@@ -53,8 +53,16 @@ public static class Commands {
         if (target == null) {
             return Missing(name, 1);
         }
-        Input.click(target, new Vector3(x, 0, z));
+        Press(target, new Vector3(x, 0, z));
         return "";
+    }
+
+    // the pointer comes onto the point of target for a frame, then the mouse button goes down there, as a hand moves
+    // the mouse before it clicks
+    static void Press(GameObject target, Vector3 offset) {
+        Input.point(target, offset);
+        Engine.Frame();
+        Input.click(target, offset);
     }
 
     // move the pointer onto the n-th active object named name, without pressing

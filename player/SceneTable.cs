@@ -594,8 +594,9 @@ public static class SceneTable {
         // the resigning girl's news closes her dialogue: she leaves (the window's Confirm is added by the code)
         LostGirlDialogueUI lost_girl = office.big_common_wnd.lost_girl_dialogue_UI;
         lost_girl.close_news_btn.onClick.AddPersistentListener(lost_girl.Close);
-        // the thanks UI's own close button, which no code wires, named apart from the close button of its window
+        // the thanks UI's own close button, which no code wires, named apart from the close button of its window: it closes the window
         office.big_common_wnd.thank_boss_UI.close_btn.name = "thanks_close_btn";
+        office.big_common_wnd.thank_boss_UI.close_btn.onClick.AddPersistentListener(office.big_common_wnd.Close);
         // the bill's pop-ups: the overdue debt collected, the bankrupt's farewell (its button carries its words),
         // the cost beyond the cash (its button too) and the loan, which can be refused
         CollectDebtUI collect_debt_UI = office.small_common_wnd.collect_debt_UI;

@@ -121,6 +121,7 @@ public class WiringTests {
         Play.Do("click confirm_btn");                       // go and see her
         Assert.True(Globals.office_scene.girl_info.IsOpen());
         Assert.Same(girl, Globals.office_scene.choosen_girl);
+        Assert.DoesNotContain("title: " + MultiLanguageTable.GetText("arrange_data_reported_title"), Commands.Show());
     }
 
     [Fact]
