@@ -108,7 +108,8 @@ public static class Commands {
     }
 
     // the texts that the active objects show, under the name of the object that holds them, then the names of the
-    // buttons to press (a name once, with how many there are when more than one) and of the input fields to type in
+    // buttons to press (a name once, with how many there are when more than one), of the objects to touch and of the
+    // input fields to type in
     public static string Show() {
         List<string> lines = new List<string>();
         foreach (Text text in Active<Text>()) {
@@ -121,16 +122,25 @@ public static class Commands {
         }
         List<string> buttons = Active<Button>().Where(b => b.interactable).Select(b => b.name).ToList();
         if (buttons.Count > 0) {
-            lines.Add("buttons: " + string.Join(", ", buttons.Distinct().Select(name => {
-                int count = buttons.Count(b => b == name);
-                return count > 1 ? name + " (" + count + ")" : name;
-            })));
+            lines.Add("buttons: " + Counted(buttons));
+        }
+        List<string> touchable = Active<Collider>().Where(c => c.enabled).Select(c => c.name).ToList();
+        if (touchable.Count > 0) {
+            lines.Add("objects: " + Counted(touchable));
         }
         List<string> fields = Active<InputField>().Where(f => f.interactable).Select(f => f.name).Distinct().ToList();
         if (fields.Count > 0) {
             lines.Add("input fields: " + string.Join(", ", fields));
         }
         return string.Join("\n", lines);
+    }
+
+    // each name once, with how many there are when more than one
+    static string Counted(List<string> names) {
+        return string.Join(", ", names.Distinct().Select(name => {
+            int count = names.Count(b => b == name);
+            return count > 1 ? name + " (" + count + ")" : name;
+        }));
     }
 
     public static IEnumerable<T> Active<T>() {

@@ -126,6 +126,7 @@ public static class SceneTable {
             girl.grateful_voices = new AudioClip[] { new AudioClip() };
             girl.greeting_voices = new AudioClip[] { new AudioClip() };
             girl.gameObject.layer = 8;   // touched on her own collider, on the layer that the office's finger ray looks at
+            UnityEngine.Object.Destroy(girl.box_collider.gameObject);   // her collider is her own, not a blank part's
             girl.box_collider = Engine.Add<BoxCollider>(girl.gameObject);
             // the clips of her rest, whose lengths time it
             girl.animator.runtimeAnimatorController.animationClips = new AnimationClip[] {
