@@ -69,6 +69,7 @@ public static class SceneTable {
             if (i != 17)   // the assistant's line of the step; NextAssist never shows step 17
                 step.lines.Add("force_assist_" + i);
         }
+        Engine.Add<MultiLanguageUIText>(office.force_assist[18].GetComponent<TypeWriterText>().click_continue_btn.gameObject);   // the start-up cash's button carries its words
 
         Engine.Add<Window>(office.mainCanvas.gameObject);
         Engine.Add<Canvas>(office.top_label);

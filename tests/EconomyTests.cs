@@ -324,6 +324,19 @@ public class EconomyTests {
         Play.Do("click click_continue_btn");
         Assert.Equal(PlayerInfo.AssistTutorial.this_is_fans_number, Globals.self.assist_idx);
         Assert.True(Globals.office_scene.force_assist[7].activeSelf);
+        // her first program (another voice than her own), time going on again, then her report: its go-and-see closes it and the tutorial goes on
+        foreach (string line in new[] { "wait 5", "click click_continue_btn", "wait 5", "click click_continue_btn", "click arrange_live_btn",
+                "wait 5", "click click_continue_btn", "click decide_program_btn", "wait 5", "click click_continue_btn", "click option_prefab(Clone) 3",
+                "click all_decided_btn", "wait 3", "click confirm_btn", "wait 3", "click click_continue_btn", "wait 5", "click click_continue_btn",
+                "click pause_and_go_on_icon", "wait 8" }) {
+            Play.Do(line);
+        }
+        Assert.Contains("title: " + MultiLanguageTable.GetText("arrange_data_reported_title"), Commands.Show());
+        Play.Do("click confirm_btn");
+        Play.Do("wait 2");
+        Assert.Equal(PlayerInfo.AssistTutorial.try_collect_gift, Globals.self.assist_idx);
+        Assert.DoesNotContain("title: " + MultiLanguageTable.GetText("arrange_data_reported_title"), Commands.Show());
+        Assert.Contains("force_assist_12: ", Commands.Show());
     }
 
     [Fact]
