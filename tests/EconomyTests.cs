@@ -337,6 +337,15 @@ public class EconomyTests {
         Assert.Equal(PlayerInfo.AssistTutorial.try_collect_gift, Globals.self.assist_idx);
         Assert.DoesNotContain("title: " + MultiLanguageTable.GetText("arrange_data_reported_title"), Commands.Show());
         Assert.Contains("force_assist_12: ", Commands.Show());
+        // her gifts collected, a program learnt and a facility bought for her room: the company's start-up cash is offered
+        foreach (string line in new[] { "click click_continue_btn", "click collect_gifts_btn", "click collect_btn", "click collected_btn", "wait 2",
+                "click click_continue_btn", "wait 5", "click click_continue_btn", "click transfigure_btn", "wait 1", "click btn_dev 2", "click confirm_btn", "wait 2",
+                "click confirm_btn", "wait 5", "click click_continue_btn", "wait 5", "click click_continue_btn", "click facilities_tab_btn", "click btn_dev 4",
+                "wait 10", "click confirm_btn", "wait 2", "click confirm_btn", "wait 30", "click confirm_btn", "wait 5" }) {
+            Play.Do(line);
+        }
+        Assert.Equal(PlayerInfo.AssistTutorial.start_up_cash, Globals.self.assist_idx);
+        Assert.Contains("click_continue_btn: " + MultiLanguageTable.GetText("click_to_get_init_cash_by_company", Globals.initial_cash_by_company.ToString()), Commands.Show());
     }
 
     [Fact]
