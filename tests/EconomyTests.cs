@@ -272,6 +272,8 @@ public class EconomyTests {
         Assert.True(new IniFile("EconomyBroke/ini").get("is_game_over", false));
         Assert.Contains("company_name: EconomyBroke", Commands.Show());
         Play.Do("click EconomyBroke");
+        Play.Do("type company_name_input EconomyBroke");    // nor as a new company of its name
+        Play.Do("click normal_btn");
         Play.Do("wait 1");
         Assert.Equal("Title", SceneManager.GetActiveScene().name);
     }

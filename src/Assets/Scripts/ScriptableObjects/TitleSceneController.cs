@@ -80,6 +80,9 @@ public class TitleSceneController : LevelController {
     }
 
     public void start_game(string archive_name, PlayerInfo.Difficulty difficulty) {
+        if (new IniFile(archive_name + "/ini").get("is_game_over", false)) {
+            return;   // a bankrupt company's archive is over, typed as a new company's name too
+        }
         Globals.create_self_archive(archive_name, difficulty);
         SceneManager.LoadScene("office");
     }
