@@ -82,6 +82,10 @@ public class LiveTests {
         Girl girl = Play.Hire();
         GirlData.BadPublicOpinionData opinion = girl.girl_data.bad_public_opinion_data;
         opinion.index = 0.02f;
+        girl.girl_data.EQ = 70;   // her bad opinion neither falls nor rises by itself meanwhile: only the hits move it
+        girl.girl_data.get_current_program().bad_public_opinion_increase = 0;
+        girl.girl_data.get_current_voice().bad_public_opinion_increase = 0;
+        girl.girl_data.get_current_cloth().bad_public_opinion_increase = 0;
         Play.Choose(girl);
         Play.Do("click bad_public_opinion_shooter_btn");
         BadPublicOpinionShooterWnd shooter = office.bad_public_opinion_shooter_wnd;
