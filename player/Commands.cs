@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
+using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
 
 // the typed commands: the stand-in for the mouse, the keyboard and the screen
@@ -13,7 +14,7 @@ public static class Commands {
         string answer = "";
         string[] numbers = words.Length > 2 ? words[2].Split(' ', StringSplitOptions.RemoveEmptyEntries) : new string[0];
         switch (words[0]) {
-            case "click": answer = numbers.Length == 2 ? Touch(words[1], Number(numbers[0]), Number(numbers[1])) : Click(words[1], Nth(numbers)); break;
+            case "click": answer = numbers.Length == 2 ? Touch(words[1], 1, new Vector3(Number(numbers[0]), 0, Number(numbers[1]))) : Click(words[1], Nth(numbers)); break;
             case "point": answer = Point(words[1], Nth(numbers)); break;
             case "type": answer = Type(words[1], words.Length > 2 ? words[2] : ""); break;
             case "key": Input.press(Enum.Parse<KeyCode>(words[1])); break;
@@ -30,7 +31,7 @@ public static class Commands {
     public static string Click(string name, int n) {
         Button btn = Active<Button>().Where(b => b.name == name && b.interactable).ElementAtOrDefault(n - 1);
         if (btn != null) {
-            if (UnityEngine.EventSystems.EventSystem.current != null) UnityEngine.EventSystems.EventSystem.current.SetSelectedGameObject(btn.gameObject);   // the press selects it, as Unity's Selectable does
+            if (EventSystem.current != null) EventSystem.current.SetSelectedGameObject(btn.gameObject);   // the press selects it, as Unity's Selectable does
             Engine.Call(btn.onClick.Invoke);
             return "";
         }
@@ -39,30 +40,20 @@ public static class Commands {
             toggle.isOn = !toggle.isOn;   // a click turns the toggle over
             return "";
         }
+        return Touch(name, n, Vector3.zero);
+    }
+
+    // touch the n-th active object named name at the point offset from its position: the pointer comes onto it for a
+    // frame, then the mouse button goes down there, as a hand moves the mouse before it clicks
+    public static string Touch(string name, int n, Vector3 offset) {
         GameObject target = Named(name, n);
         if (target == null) {
             return Missing(name, n);
         }
-        Press(target, Vector3.zero);
-        return "";
-    }
-
-    // touch the first active object named name at the point x, z from its position
-    public static string Touch(string name, float x, float z) {
-        GameObject target = Named(name, 1);
-        if (target == null) {
-            return Missing(name, 1);
-        }
-        Press(target, new Vector3(x, 0, z));
-        return "";
-    }
-
-    // the pointer comes onto the point of target for a frame, then the mouse button goes down there, as a hand moves
-    // the mouse before it clicks
-    static void Press(GameObject target, Vector3 offset) {
         Input.point(target, offset);
         Engine.Frame();
         Input.click(target, offset);
+        return "";
     }
 
     // move the pointer onto the n-th active object named name, without pressing

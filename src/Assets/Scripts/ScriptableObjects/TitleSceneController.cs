@@ -65,7 +65,6 @@ public class TitleSceneController : LevelController {
             item.btn.onClick.AddListener(() => {
                 start_game(archive_name, difficulty);
             });
-            item.btn.interactable = !ini.get("is_game_over", false);   // a bankrupt company's archive is over: it can only be deleted
             item.delete_button.onClick.AddListener(() => {
                 delete_archive(archive_name);
             });
@@ -81,7 +80,7 @@ public class TitleSceneController : LevelController {
 
     public void start_game(string archive_name, PlayerInfo.Difficulty difficulty) {
         if (new IniFile(archive_name + "/ini").get("is_game_over", false)) {
-            return;   // a bankrupt company's archive is over, typed as a new company's name too
+            return;   // a bankrupt company's archive is over: it can only be deleted
         }
         Globals.create_self_archive(archive_name, difficulty);
         SceneManager.LoadScene("office");
