@@ -42,23 +42,6 @@ public class FansTests {
         Assert.DoesNotContain("fans_meeting_target", Globals.self.targets);
     }
 
-    [Fact]
-    public void A_girl_whose_new_fans_make_a_supreme_VIP_asks_the_boss_to_go_to_WeChat() {
-        Girl girl = Play.Hire("FansWechat");
-        GirlData data = girl.girl_data;
-        data.supreme_vips_delta_accumulate = 0.999f;        // her new fans have nearly made one supreme VIP
-        for (int i = 0; i < 20 && data.supreme_vips == 0; i++) {
-            Play.Do("wait 1");
-        }
-        Assert.Equal(1f, data.supreme_vips);
-        Assert.NotNull(data.client);
-        Play.Do("wait 1");
-        Assert.Contains(MultiLanguageTable.GetText("need-your-instructions", data.stage_name), Commands.Show());
-        Play.Do("click close_btn");
-        Assert.True(Globals.office_scene.we_chat.IsOpen());
-        Assert.Same(girl, Globals.office_scene.we_chat.girl);
-    }
-
     // game time runs until the active windows show the text
     static void WaitFor(string text) {
         for (int i = 0; i < 120 && !Commands.Show().Contains(text); i++) {
@@ -67,20 +50,25 @@ public class FansTests {
         Assert.Contains(text, Commands.Show());
     }
 
-    // the boss's instruction through WeChat's chat buttons: she answers the client, the next talk comes a day later,
-    // and the long-term backup wins the client for good (a client who isn't rich: the rich one's end is the boss's yes or no)
+    // a girl whose new fans make a supreme VIP asks the boss to go to WeChat; his instruction through WeChat's chat buttons:
+    // she answers the client, the next talk comes a day later, and the long-term backup wins the client for good
+    // (a client who isn't rich: the rich one's end is the boss's yes or no)
     [Fact]
-    public void The_boss_instructs_her_through_WeChat_her_answer_brings_the_next_talk_and_a_long_term_client() {
+    public void A_supreme_VIP_brings_her_to_WeChat_and_the_bosss_instructions_bring_the_next_talk_and_a_long_term_client() {
         Girl girl = Play.Hire("FansWechatChat");
         GirlData data = girl.girl_data;
-        data.supreme_vips_delta_accumulate = 0.999f;
-        for (int i = 0; i < 20 && data.client == null; i++) {
+        data.supreme_vips_delta_accumulate = 0.999f;        // her new fans have nearly made one supreme VIP
+        for (int i = 0; i < 20 && data.supreme_vips == 0; i++) {
             Play.Do("wait 1");
         }
+        Assert.Equal(1f, data.supreme_vips);
+        Assert.NotNull(data.client);
         data.client.client_type = ClientData.ClientType.normal;
         string ask = MultiLanguageTable.GetText("need-your-instructions", data.stage_name);
         WaitFor(ask);
         Play.Do("click close_btn");                         // the boss goes to WeChat
+        Assert.True(Globals.office_scene.we_chat.IsOpen());
+        Assert.Same(girl, Globals.office_scene.we_chat.girl);
         Play.Do("click social_halo_btn");
         WaitFor(MultiLanguageTable.GetText("social_train_working"));
         Play.Do("click confirm_btn");

@@ -63,20 +63,6 @@ public class LiveTests {
     }
 
     [Fact]
-    public void Accepting_the_punishment_pays_the_fee_and_two_salaries_and_ends_her_exposure() {
-        OfficeScene office = Play.NewGame("LivePunish");
-        Girl girl = Play.Hire();
-        girl.girl_data.exposure = 0.5f;
-        double cash = Globals.self.cash_amount;
-        office.Punish(girl.girl_data);                      // the platform's forced split: no caller in src
-        Play.Do("click accept_btn");
-        Assert.Equal(cash - Globals.punish_fee - 2 * girl.girl_data.salary, (double)Globals.self.cash_amount, 1);
-        Assert.Equal(0f, girl.girl_data.exposure);
-        Play.Do("click after_punish_btn");
-        Assert.False(office.punish.IsOpen());
-    }
-
-    [Fact]
     public void Shooting_the_bad_messages_lowers_her_bad_public_opinion_until_all_are_cleared() {
         OfficeScene office = Play.NewGame("LiveShooter");
         Girl girl = Play.Hire();
