@@ -50,6 +50,25 @@ public class EconomyTests {
         Assert.Contains("clock_time: 2018年1月1日 " + Globals.self.date.Hour + "时", Commands.Show());
     }
 
+    // a girl's timers run on the office's clock: still in a pause, four times as fast at X4
+    [Fact]
+    public void A_girls_fans_stand_still_in_a_pause_and_grow_with_the_speed() {
+        GirlData girl = Play.Hire("EconomyGirlClock").girl_data;
+        Play.Do("key Space");
+        float paused = girl.fans_data.fans_count;
+        Play.Do("wait 10");
+        Assert.Equal(paused, girl.fans_data.fans_count);
+        Play.Do("key Space");
+        float before = girl.fans_data.fans_count;
+        Play.Do("wait 10");
+        float at_x1 = girl.fans_data.fans_count - before;
+        Play.Do("key Alpha2");
+        Play.Do("key Alpha2");
+        before = girl.fans_data.fans_count;
+        Play.Do("wait 10");
+        Assert.InRange((girl.fans_data.fans_count - before) / at_x1, 2f, 8f);
+    }
+
     [Fact]
     public void The_speed_stays_between_x1_and_x4() {
         Play.NewGame("EconomySpeed");
@@ -340,7 +359,7 @@ public class EconomyTests {
         Assert.DoesNotContain("title: " + MultiLanguageTable.GetText("arrange_data_reported_title"), Commands.Show());
         Assert.Contains("force_assist_12: ", Commands.Show());
         // her gifts collected, a program learnt and a facility bought for her room: the company's start-up cash is offered
-        foreach (string line in new[] { "click click_continue_btn", "click collect_gifts_btn", "click collect_btn", "click collected_btn", "wait 2",
+        foreach (string line in new[] { "click click_continue_btn", "wait 5", "click collect_gifts_btn", "click collect_btn", "click collected_btn", "wait 2",
                 "click click_continue_btn", "wait 5", "click click_continue_btn", "click transfigure_btn", "wait 1", "click btn_dev 2", "click confirm_btn", "wait 2",
                 "click confirm_btn", "wait 5", "click click_continue_btn", "wait 5", "click click_continue_btn", "click facilities_tab_btn", "click btn_dev 4",
                 "wait 10", "click confirm_btn", "wait 2", "click confirm_btn", "wait 30", "click confirm_btn", "wait 5" }) {

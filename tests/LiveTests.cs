@@ -117,9 +117,10 @@ public class LiveTests {
         Play.Do("wait 3");
         RandomEventUI shown = Shown<RandomEventUI>();
         Assert.Same(data, shown.evt.girl_data_ref);
-        Assert.InRange(data.next_random_event_eta, 320, 480);   // the next event's time is drawn
         Play.Do("click confirm_btn");
         Assert.Empty(Commands.Active<RandomEventUI>());
+        Play.Do("wait 2");
+        Assert.InRange(data.next_random_event_eta, 320, 480);   // the next event's time is drawn once the clock runs again
     }
 
     [Fact]

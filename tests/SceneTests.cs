@@ -32,6 +32,9 @@ public class SceneTests {
         Assert.Equal(50000 - cost, (float)Globals.self.cash_amount);
         Play.Do("wait 10");
         Assert.Equal(2, light.level);
+        Play.Do("click confirm_btn");                       // the courier walks it in once the office's clock runs again
+        Play.Do("key Escape");
+        Play.Do("wait 5");
         Assert.True(girl.room.facility_objs["circle_light_2"].activeSelf);
         Assert.False(girl.room.facility_objs["circle_light_1"].activeSelf);
     }

@@ -17,8 +17,12 @@ public abstract class Cocos2dAction {
         completed = true;
     }
 
+    // an office actor's (a girl's, the courier's) actions run on the office's clock: at its speed, still while it is paused
     protected float get_time() {
-        return _ignore_time_scale ? Time.realtimeSinceStartup : Time.time;
+        if (_ignore_time_scale) {
+            return Time.realtimeSinceStartup;
+        }
+        return actor is ActorInOffice ? Globals.in_game_time_since_start : Time.time;
     }
 
     // 0 at start_time, 1 once duration has passed
