@@ -18,6 +18,7 @@ public static class Commands {
             case "point": answer = Point(words[1], Nth(numbers)); break;
             case "type": answer = Type(words[1], words.Length > 2 ? words[2] : ""); break;
             case "key": Input.press(Enum.Parse<KeyCode>(words[1])); break;
+            case "scroll": Input.scroll(Number(words[1])); break;
             case "wait": Engine.Run(Number(words[1])); break;
             case "show": return Show();
             default: return "unknown command: " + words[0];
@@ -100,7 +101,7 @@ public static class Commands {
 
     // the texts that the active objects show, under the name of the object that holds them, then the names of the
     // buttons to press (a name once, with how many there are when more than one), of the objects to touch and of the
-    // input fields to type in
+    // input fields to type in, and the camera: its pivot's position, its size and the wall-hide mode
     public static string Show() {
         List<string> lines = new List<string>();
         foreach (Text text in Active<Text>()) {
@@ -122,6 +123,10 @@ public static class Commands {
         List<string> fields = Active<InputField>().Where(f => f.interactable).Select(f => f.name).Distinct().ToList();
         if (fields.Count > 0) {
             lines.Add("input fields: " + string.Join(", ", fields));
+        }
+        CameraPivotController pivot = Active<CameraPivotController>().FirstOrDefault();
+        if (pivot != null) {
+            lines.Add("camera: " + pivot.transform.position + ", size " + pivot.cam_component.orthographicSize + ", walls " + pivot.wall_hide_mode);
         }
         return string.Join("\n", lines);
     }

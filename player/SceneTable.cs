@@ -87,6 +87,7 @@ public static class SceneTable {
         Engine.Add<Animator>(office.sf_express_prefab);
         Engine.Add<SfExpress>(office.sf_express_prefab);
         InWindow<MultiLanguageUIText>(office.red_point.transform, "ability_point_count");
+        PointerTooltip(office.first_target.gameObject, TooltipController.PopDataType.Target);   // the goal line's tooltip lists every goal
         office.not_need_help_confirm_btn_text.transform.SetParent(office.not_need_help_obj.transform, false);
         InPanel(office.day_to_ceremony.transform);
         InPanel(office.day_to_pay_debt.transform);
@@ -241,6 +242,7 @@ public static class SceneTable {
         arrange.wait_report_text.lines.Add("wait_report");
         arrange.please_wait_report.SetActive(false);
         girl_info.arrange_change_when_waiting_report_text.transform.SetParent(girl_info.arrange_change_when_waiting_report.transform, false);
+        girl_info.arrange_change_when_waiting_report_text.lines.Add("arrange_change_when_waiting_report");
         girl_info.arrange_change_when_waiting_report.SetActive(false);
         WindowButton(girl_info.arrange_change_when_waiting_report.transform, "yes_arrange_change_btn", girl_info.yes_arrange_change_when_waiting_report);
         WindowButton(girl_info.arrange_change_when_waiting_report.transform, "no_arrange_change_btn", girl_info.no_arrange_change_when_waiting_report);
@@ -294,7 +296,8 @@ public static class SceneTable {
         InWindow<Button>(snack_UI.amount_slidebar.transform, "amount_increase_btn").onClick.AddPersistentListener(snack_UI.AmountIncrease);
         InWindow<Button>(snack_UI.amount_slidebar.transform, "amount_decrease_btn").onClick.AddPersistentListener(snack_UI.AmountDecrease);
         Engine.Add<ShoesOptionUI>(office.small_common_wnd.exchange_shoes_UI.shoes_option_prefab);
-        Engine.Add<TooltipMouseTrigger>(girl_info.fans_meeting_ui_btn.gameObject);
+        // the fans meeting button's tooltip, which the girl info enables while the office is too small for a meeting
+        PointerTooltip(girl_info.fans_meeting_ui_btn.gameObject, TooltipController.PopDataType.Str).left_str = MultiLanguageTable.GetText("office_level_not_enough");
         // its buttons of the live jobs: collect the gifts, make news, clear the bad messages, her WeChat
         girl_info.collect_gifts_btn.onClick.AddListener(girl_info.CollectGift);
         girl_info.make_news_btn.onClick.AddListener(girl_info.MakeNewsClicked);
@@ -319,6 +322,7 @@ public static class SceneTable {
         }
         WindowButton(choose_meeting_session.transform, "meeting_confirm_btn", choose_meeting_session.confirm);
         WindowButton(choose_meeting_session.transform, "forget_it_btn", choose_meeting_session.forget_it);
+        fans_meeting_ui.desc_layout.SetParent(fans_meeting_ui.desc_scrollrect.transform, false);   // the story texts scroll in its scroll view, hidden with it
         fans_meeting_ui.desc_texts = new List<Text>();
         for (int i = 0; i < Enum.GetValues(typeof(MeetingSessions)).Length; i++) {
             fans_meeting_ui.desc_texts.Add(InWindow<Text>(fans_meeting_ui.desc_layout, "desc_text_" + i));
@@ -451,19 +455,19 @@ public static class SceneTable {
         RoomDataPanel room_data_panel = office.edit_window.room_data_panel;
         foreach (Text num in new Text[] { room_data_panel.brightness_num, room_data_panel.comfort_num, room_data_panel.beauty_num }) {
             InPanel(num.transform);
-            Engine.Add<TooltipController>(num.transform.parent.gameObject);
+            PointerTooltip(num.transform.parent.gameObject, TooltipController.PopDataType.Str);
             num.text = "0";   // the numbers start at 0, from where they count to the room's
         }
         office.edit_window.roomdata_panel_controller.current_room_obj = null;   // hidden in the inspector: no room is pointed at yet
-        Engine.Add<TooltipController>(room_data_panel.fit_texts);
-        Engine.Add<TooltipController>(room_data_panel.facescore_texts);
+        PointerTooltip(room_data_panel.fit_texts, TooltipController.PopDataType.Str);
+        PointerTooltip(room_data_panel.facescore_texts, TooltipController.PopDataType.Str);
         for (int suit = 0; suit < 7; suit++) {
             new GameObject(((SuitType)suit).ToString()).transform.SetParent(room_data_panel.owned_suit_list.transform, false);
         }
         // each suit's icon shows the suit's effect in its tooltip when the pointer is on it; the panel's close button
         for (int suit = 0; suit < 7; suit++) {
             GameObject suit_icon = room_data_panel.owned_suit_list.transform.GetChild(suit).gameObject;
-            Engine.Add<TooltipController>(suit_icon);
+            Engine.Add<TooltipController>(suit_icon).tool_tip = Engine.Add<Tooltip>(suit_icon);
             Engine.Add<MouseOnObject>(suit_icon);
             Engine.Add<RoomDataPanelSuitTooltipController>(suit_icon).type = (SuitType)suit;
         }
@@ -500,6 +504,7 @@ public static class SceneTable {
 
         // the boss jail's backdrop fades in and out; the assistant's welcome back, with its button, waits in its panel
         BossJailUI boss_jail_UI = office.small_common_wnd.boss_jail_UI;
+        Into(boss_jail_UI.jail_UI, boss_jail_UI.desc, boss_jail_UI.effect_text, boss_jail_UI.jail_UI_confirm_btn);   // the jail's words and confirm, hidden once confirmed
         Engine.Add<AlphaFadeUI>(boss_jail_UI.boss_jail_bg);
         boss_jail_UI.assist_welcome_words.transform.SetParent(boss_jail_UI.assist_welcome_boss.transform, false);
         boss_jail_UI.assist_welcome_confirm_btn.transform.SetParent(boss_jail_UI.assist_welcome_boss.transform, false);
@@ -532,6 +537,8 @@ public static class SceneTable {
         Engine.Add<MultiLanguageUIText>(game_ending_wnd.game_ending_data_item_prefab);
         InPanel(game_ending_wnd.scorll_bar.transform);
         Engine.Add<ScrollRect>(game_ending_wnd.scorll_bar.transform.parent.gameObject);
+        Into(game_ending_wnd.btn_group, game_ending_wnd.close_btn, game_ending_wnd.copy_btn);   // the buttons wait hidden until the ending has been shown
+        game_ending_wnd.btn_group.SetActive(false);
         game_ending_wnd.close_btn.onClick.AddListener(game_ending_wnd.Close);
         game_ending_wnd.copy_btn.onClick.AddListener(game_ending_wnd.click_to_copy);
         game_ending_wnd.assist_word_text.click_continue_btn.name = "ending_continue_btn";
@@ -643,11 +650,22 @@ public static class SceneTable {
         office.room_data_panel.gameObject.SetActive(false);
     }
 
-    // the scene's camera, under its pivot, looks down on the floor
+    // the scene's camera, under its pivot, looks down on the floor, its size within the pivot's zoom
     static void Look(LevelController level) {
         Camera cam = level.campivot.cam_component;
+        cam.orthographicSize = 40;
         cam.transform.localPosition = new Vector3(0, 100, -100);
         cam.transform.localRotation = Quaternion.Euler(45, 0, 0);
+    }
+
+    // a tooltip of the object's own, of the data type given, that the pointer on the object brings up
+    static TooltipController PointerTooltip(GameObject obj, TooltipController.PopDataType type) {
+        TooltipController tool_tip = Engine.Add<TooltipController>(obj);
+        tool_tip.pop_data_type = type;
+        tool_tip.tool_tip = Engine.Add<Tooltip>(obj);
+        Engine.Add<MouseOnObject>(obj);
+        Engine.Add<TooltipMouseTrigger>(obj);
+        return tool_tip;
     }
 
     // a part of a window, placed under parent

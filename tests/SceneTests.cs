@@ -19,6 +19,58 @@ public class SceneTests {
     }
 
     [Fact]
+    public void The_camera_line_follows_an_arrow_key_the_girl_list_and_the_wheel() {
+        Girl girl = Play.Hire("SceneCamera");
+        string before = CameraLine();
+        Play.Do("key UpArrow");
+        Assert.NotEqual(before, CameraLine());
+        Play.Do("click girl_list_btn");
+        Play.Do("click check_girl_in_office_btn");
+        Play.Do("wait 1");
+        Assert.Equal("camera: " + girl.transform.position + ", size 40, walls Close", CameraLine());
+        Play.Do("scroll 5");                                // zoomed in
+        Assert.EndsWith("size 35, walls Close", CameraLine());
+    }
+
+    static string CameraLine() {
+        return Commands.Show().Split('\n').Single(line => line.StartsWith("camera: "));
+    }
+
+    [Fact]
+    public void The_jails_confirm_hides_with_its_words_and_charges_the_fine_once() {
+        Play.Hire("SceneJail").girl_data.fans_data.fans_count = 9000;
+        Globals.self.cash_amount = 50000;
+        SmallCommonWnd.open_boss_jail_UI();                 // as check_jail does, on a chance drawn on the office's clock
+        Play.Do("wait 1");
+        DateTime date = Globals.self.date;
+        Play.Do("click jail_UI_confirm_btn");
+        double cash = Globals.self.cash_amount;
+        Assert.DoesNotContain("jail_UI_confirm_btn", Commands.Show());
+        Commands.Do(new[] { "click", "jail_UI_confirm_btn" });   // pressed again: nothing is there
+        Play.Do("wait 6");
+        Assert.InRange(50000 - cash, 8100, 9900);
+        Assert.Equal(cash, Globals.self.cash_amount);
+        Assert.Equal(date.AddDays(1), Globals.self.date);
+    }
+
+    [Fact]
+    public void The_room_panels_suit_icon_and_numbers_show_their_tooltips() {
+        Play.NewGame("SceneSuitTooltip");
+        Play.Do("click furniture_btn");                     // the table-and-chair suit in room 1: a chair, a table, a wall shelf
+        Play.Do("point room_1_in_office");
+        Play.Do("click 椅子_木质靠背椅");
+        Play.Do("click room_1_in_office");
+        Play.Do("click 桌子_木质桌子");
+        Play.Do("click room_1_in_office 20 20");
+        Play.Do("click 壁架_超朴实壁架");
+        Play.Do("click room_1_in_office 10 30");
+        Play.Do("point TableChair");
+        Assert.Contains("tooltip_text: " + MultiLanguageTable.GetText("TableChair_suit_eff_tooltip"), Commands.Show());
+        Play.Do("point beauty_num_panel");
+        Assert.Contains("tooltip_text: " + MultiLanguageTable.GetText("fan_increase_brought_by_beauty"), Commands.Show());
+    }
+
+    [Fact]
     public void A_facility_bought_in_train_arrives_in_her_room() {
         Girl girl = Play.Choose(Play.Hire("SceneFacility"));
         FacilityData light = girl.room.room_data_ref.facilities.get_option_data_by_style(FacilityData.Facility.circle_light);

@@ -104,6 +104,8 @@ public class WiringTests {
         Assert.Contains(girl.girl_data, Globals.self.wait_for_report_girls);
 
         Play.Do("click arrange_live_btn");                  // change the arrangement while waiting for the report?
+        Play.Do("wait 2");
+        Assert.Contains("arrange_change_when_waiting_report_text: " + MultiLanguageTable.GetText("arrange_change_when_waiting_report"), Commands.Show());
         Play.Do("click no_arrange_change_btn");
         DateTime date = Globals.self.date;
         Play.Do("wait 1");
@@ -150,6 +152,19 @@ public class WiringTests {
         Play.Do("point " + platform.personas[1].type);      // the second persona's slice: its line comes first
         Play.Do("wait 1");
         Assert.Contains("tooltip_text: " + MultiLanguageTable.GetText(platform.name) + "  \n" + MultiLanguageTable.GetText(platform.personas[1].type.ToString()) + "  ", Commands.Show());
+    }
+
+    [Fact]
+    public void The_locked_fans_meeting_button_tells_that_the_meeting_needs_the_bigger_office() {
+        Play.Choose(Play.Hire("WiringFansMeetingLocked"));
+        List<string> logged = new List<string>();
+        Application.LogCallback log = (condition, stack_trace, type) => logged.Add(condition);
+        Application.logMessageReceived += log;
+        Play.Do("point fans_meeting_ui_btn");
+        Play.Do("click fans_meeting_ui_btn");
+        Application.logMessageReceived -= log;
+        Assert.Empty(logged);
+        Assert.Contains("tooltip_text: " + MultiLanguageTable.GetText("office_level_not_enough").Split('\n')[0], Commands.Show());
     }
 
     // (the chats themselves need a client, whom no code brings, and the skill's window that Girl.social_train_working makes is

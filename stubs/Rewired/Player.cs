@@ -1,6 +1,6 @@
 // Stand-in for Rewired.Player (Rewired): a player's input actions. The keyboard's arrow keys are bound to the
-// actions Up, Down, Left and Right (held while UnityEngine.Input's stand-in has the key down); no axis is bound, so
-// every action axis (Mouse Scroll) rests at 0.
+// actions Up, Down, Left and Right (held while UnityEngine.Input's stand-in has the key down), and the mouse wheel
+// (UnityEngine.Input's axis "Mouse ScrollWheel") to the axis Mouse Scroll.
 using UnityEngine;
 
 namespace Rewired {
@@ -16,7 +16,7 @@ namespace Rewired {
         }
 
         public float GetAxis(string actionName) {
-            return 0f;
+            return actionName == "Mouse Scroll" ? Input.GetAxis("Mouse ScrollWheel") : 0f;
         }
     }
 }

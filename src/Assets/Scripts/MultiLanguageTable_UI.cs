@@ -10396,8 +10396,8 @@ public partial class MultiLanguageTable
 			string.Empty,
 			string.Empty
 		});
-		// the assistant's other lines: help refused (OfficeScene.jump_assist), the wait for a live report, the warnings before
-		// the first erotic news and before PUA, and the words before the game's ending
+		// the assistant's other lines: help refused (OfficeScene.jump_assist), the wait for a live report and the question of a
+		// change while it is pending, the warnings before the first erotic news and before PUA, and the words before the game's ending
 		table.Add("not_need_help", new string[] {
 			"好的老板，这是公司的启动资金。",
 			"All right, boss. Here is the company's start-up cash.",
@@ -10409,6 +10409,13 @@ public partial class MultiLanguageTable
 			"好的，她去直播了。请等待她的直播报告。",
 			"All right, she has gone live. Please wait for her live report.",
 			"好的，她去直播了。請等待她的直播報告。",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("arrange_change_when_waiting_report", new string[] {
+			"老板，她的直播报告还没出来。现在就要更改她的安排吗？",
+			"Boss, her live report isn't in yet. Do you want to change her arrangement now?",
+			"老闆，她的直播報告還沒出來。現在就要更改她的安排嗎？",
 			string.Empty,
 			string.Empty
 		});

@@ -1,5 +1,6 @@
 // Stand-in for UnityEngine.Input: answers from what the player was told: the mouse position, the object
-// the pointer is on (and the point of it), and the keys and mouse buttons pressed this frame.
+// the pointer is on (and the point of it), the keys and mouse buttons pressed this frame, and the mouse wheel's
+// turn this frame (the axis "Mouse ScrollWheel").
 using System.Collections.Generic;
 
 namespace UnityEngine {
@@ -9,6 +10,7 @@ namespace UnityEngine {
         public static Vector3 pointer_offset;   // the point of it that the pointer is on, from its position (host)
         static HashSet<KeyCode> keys_pressed = new HashSet<KeyCode>();
         static HashSet<int> buttons_down = new HashSet<int>();
+        static float scroll_wheel;
 
         public static bool GetKeyDown(KeyCode key) {
             return keys_pressed.Contains(key);
@@ -20,6 +22,10 @@ namespace UnityEngine {
 
         public static bool GetMouseButtonDown(int button) {
             return buttons_down.Contains(button);
+        }
+
+        public static float GetAxis(string axisName) {
+            return axisName == "Mouse ScrollWheel" ? scroll_wheel : 0f;
         }
 
         // Host: the key goes down and up during the next frame.
@@ -39,9 +45,15 @@ namespace UnityEngine {
             buttons_down.Add(button);
         }
 
+        // Host: the mouse wheel turns by value during the next frame.
+        public static void scroll(float value) {
+            scroll_wheel = value;
+        }
+
         internal static void end_frame() {
             keys_pressed.Clear();
             buttons_down.Clear();
+            scroll_wheel = 0f;
         }
     }
 }
