@@ -60,6 +60,7 @@ public class ClientData : ActorData
         }
 
         InitPortrait();
+        Globals.self.save_to_file();
     }
 
     public void InitPortrait()
@@ -80,8 +81,6 @@ public class ClientData : ActorData
         {
             portrait_wechat = Globals.self.GetNextClientPortrait(ref Globals.self.normal_client_idx, ref Globals.self.normal_client_portraits);
         }
-
-        Globals.self.save_to_file();
     }
 
     public void NextDialoguePhase()

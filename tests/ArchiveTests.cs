@@ -36,4 +36,27 @@ public class ArchiveTests {
         Assert.Equal(4321, read.girl_datas[2].salary);
         Assert.Same(read.girl_datas[2], read.room_data_list[1].girl_data_ref);
     }
+
+    // her client is read back with the portraits loaded, and the load doesn't save the girls not yet read
+    [Fact]
+    public void A_company_saved_while_a_girl_has_a_client_continues_with_all_its_girls_and_her_client() {
+        Play.Hire("ArchiveClient");
+        Play.Hire();
+        GirlData data = Globals.self.GetHiredGirlList()[0];   // the first of the two in the girls' list
+        data.supreme_vips_delta_accumulate = 0.999f;          // her new fans have nearly made a supreme VIP, who brings a client
+        for (int i = 0; i < 20 && data.client == null; i++) {
+            Play.Do("wait 1");
+        }
+        ClientData.ClientType client_type = data.client.client_type;
+        Play.Do("key Escape");
+        Play.Do("click save_btn");
+        Play.Do("click quit_btn");
+        Play.Do("wait 3");
+        Play.Do("click ArchiveClient");
+        Assert.Equal(2, Globals.self.GetHiredGirlList().Count);
+        GirlData read = Globals.self.GetHiredGirlList()[0];
+        Assert.Equal(data.name, read.name);
+        Assert.Equal(client_type, read.client.client_type);
+        Assert.NotNull(read.client.portrait_wechat);
+    }
 }

@@ -257,6 +257,26 @@ public class EconomyTests {
     }
 
     // job 10
+    // the fade to the Title runs with the scene's UI input off
+    [Fact]
+    public void The_bankruptcys_fade_to_the_Title_logs_no_exception() {
+        Play.NewGame("EconomyBrokeFade");
+        MonthEnd(10000, 50000, Globals.debt_month_have_to_pay);
+        Play.Do("click pay_btn");
+        CurrentPopUp<CannotPayUI>();
+        int exceptions = 0;
+        Application.LogCallback count = (message, stack, type) => { if (type == LogType.Exception) exceptions++; };
+        Application.logMessageReceived += count;
+        try {
+            Play.Do("click i_will_come_back_btn");
+            Play.Do("wait 3");
+        } finally {
+            Application.logMessageReceived -= count;
+        }
+        Assert.Equal("Title", SceneManager.GetActiveScene().name);
+        Assert.Equal(0, exceptions);
+    }
+
     [Fact]
     public void An_overdue_debt_beyond_the_cash_ends_the_game() {
         Play.NewGame("EconomyBroke");
@@ -348,6 +368,32 @@ public class EconomyTests {
         }
         Assert.Equal(PlayerInfo.AssistTutorial.start_up_cash, Globals.self.assist_idx);
         Assert.Contains("click_continue_btn: " + MultiLanguageTable.GetText("click_to_get_init_cash_by_company", Globals.initial_cash_by_company.ToString()), Commands.Show());
+    }
+
+    // the tutorial's first goals, from a company that continues at their step: the first is one gift to develop, and a developed
+    // gift reaches it
+    [Fact]
+    public void The_tutorials_first_goal_is_one_gift_to_develop_and_a_developed_gift_reaches_it() {
+        Play.NewGame("EconomyFirstGoal");
+        Globals.self.assist_idx = PlayerInfo.AssistTutorial.first_kpi;
+        Play.Do("key Escape");
+        Play.Do("click save_btn");
+        Play.Do("click quit_btn");
+        Play.Do("wait 3");
+        Play.Do("click EconomyFirstGoal");
+        Play.Do("wait 5");
+        Play.Do("click click_continue_btn");
+        Assert.Equal(PlayerInfo.AssistTutorial.first_kpi_player_move, Globals.self.assist_idx);
+        Assert.Contains("first_target: 研发1个礼物", Commands.Show());
+        Play.Do("click gifts_btn");
+        Play.Do("click btn_dev");
+        Play.Do("wait 1");
+        Play.Do("click confirm_btn");
+        Play.Do("wait 5");
+        Play.Do("click confirm_btn");
+        Play.Do("wait 1");
+        Assert.Contains("target_text: 研发1个礼物", Commands.Show());
+        Assert.DoesNotContain("研发1个礼物", Globals.self.targets);
     }
 
     [Fact]

@@ -54,4 +54,24 @@ public class PopupTests {
         Play.Do("wait 3");
         Assert.True(office.space_pausing);
     }
+
+    // a pop-up due by game time waits for the shown one even when that one's button was pressed before: the month's bill
+    // comes at midnight while the gift developed since 21h is shown, and shows when the gift's pop-up is closed
+    [Fact]
+    public void The_months_bill_waits_until_the_gift_pop_up_is_closed() {
+        Play.NewGame("PopupGiftBill");
+        Globals.self.date = new System.DateTime(2018, 1, 31, 21, 0, 0);
+        Play.Do("click gifts_btn");
+        Play.Do("click btn_dev");
+        Play.Do("wait 1");
+        Play.Do("click confirm_btn");
+        Play.Do("wait 5");
+        string bill = "title: 月底结算";
+        Assert.Equal(2, Globals.self.date.Month);
+        Assert.Contains("main_words: " + MultiLanguageTable.GetText("develop_gift_complete"), Commands.Show());
+        Assert.DoesNotContain(bill, Commands.Show());
+        Play.Do("click confirm_btn");
+        Play.Do("wait 1");
+        Assert.Contains(bill, Commands.Show());
+    }
 }

@@ -121,7 +121,7 @@ public class WaitForShoes : CommonWindowUI
         if (shoes_data.style == ShoesData.ShoesStyle.none_shoes)
         {
             Globals.languageTable.SetText(girl_words, "change_to_none_shoes");
-            Globals.languageTable.SetText(training_text, "height_has_not_up_in_tooltip");
+            Globals.languageTable.SetText(training_text, "height_has_not_up_in_tooltip", new string[]{girl_data.attractive_ability_data.look_data.height.ToString("F0")});
         }
         else
         {

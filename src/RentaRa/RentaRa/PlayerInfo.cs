@@ -185,6 +185,23 @@ public class PlayerInfo
         read_arrange_history_datas();
         read_suit_unlocked();
         read_furniture_stocks_from_file();
+        // 给个人无重复随机头像容器加载图片
+        normal_client_portraits.Add(Resources.Load("UI/icon_wechat_head_normal_0", typeof(Sprite)) as Sprite);
+        normal_client_portraits.Add(Resources.Load("UI/icon_wechat_head_normal_1", typeof(Sprite)) as Sprite);
+        normal_client_portraits.Add(Resources.Load("UI/icon_wechat_head_normal_2", typeof(Sprite)) as Sprite);
+
+        pathetic_client_portraits.Add(Resources.Load("UI/icon_wechat_head_pathetic_0", typeof(Sprite)) as Sprite);
+        pathetic_client_portraits.Add(Resources.Load("UI/icon_wechat_head_pathetic_1", typeof(Sprite)) as Sprite);
+
+        rich_client_portraits.Add(Resources.Load("UI/icon_wechat_head_rich_0", typeof(Sprite)) as Sprite);
+        rich_client_portraits.Add(Resources.Load("UI/icon_wechat_head_rich_1", typeof(Sprite)) as Sprite);
+        rich_client_portraits.Add(Resources.Load("UI/icon_wechat_head_rich_2", typeof(Sprite)) as Sprite);
+        rich_client_portraits.Add(Resources.Load("UI/icon_wechat_head_rich_3", typeof(Sprite)) as Sprite);
+        rich_client_portraits.Add(Resources.Load("UI/icon_wechat_head_rich_4", typeof(Sprite)) as Sprite);
+
+        dad_client_portraits.Add(Resources.Load("UI/icon_wechat_head_dad_0", typeof(Sprite)) as Sprite);
+        dad_client_portraits.Add(Resources.Load("UI/icon_wechat_head_dad_1", typeof(Sprite)) as Sprite);
+
         foreach (GirlData girl_data in girl_datas)
         {
             girl_data.read_file(this);
@@ -226,23 +243,6 @@ public class PlayerInfo
         pathetic_client_idx             = ini_file.get("pathetic_client_idx",pathetic_client_idx);
         normal_client_idx                 = ini_file.get("normal_client_idx",normal_client_idx);
         dad_client_idx                      = ini_file.get("dad_client_idx",dad_client_idx);
-
-        // 给个人无重复随机头像容器加载图片
-        normal_client_portraits.Add(Resources.Load("UI/icon_wechat_head_normal_0", typeof(Sprite)) as Sprite);
-        normal_client_portraits.Add(Resources.Load("UI/icon_wechat_head_normal_1", typeof(Sprite)) as Sprite);
-        normal_client_portraits.Add(Resources.Load("UI/icon_wechat_head_normal_2", typeof(Sprite)) as Sprite);
-
-        pathetic_client_portraits.Add(Resources.Load("UI/icon_wechat_head_pathetic_0", typeof(Sprite)) as Sprite);
-        pathetic_client_portraits.Add(Resources.Load("UI/icon_wechat_head_pathetic_1", typeof(Sprite)) as Sprite);
-
-        rich_client_portraits.Add(Resources.Load("UI/icon_wechat_head_rich_0", typeof(Sprite)) as Sprite);
-        rich_client_portraits.Add(Resources.Load("UI/icon_wechat_head_rich_1", typeof(Sprite)) as Sprite);
-        rich_client_portraits.Add(Resources.Load("UI/icon_wechat_head_rich_2", typeof(Sprite)) as Sprite);
-        rich_client_portraits.Add(Resources.Load("UI/icon_wechat_head_rich_3", typeof(Sprite)) as Sprite);
-        rich_client_portraits.Add(Resources.Load("UI/icon_wechat_head_rich_4", typeof(Sprite)) as Sprite);
-
-        dad_client_portraits.Add(Resources.Load("UI/icon_wechat_head_dad_0", typeof(Sprite)) as Sprite);
-        dad_client_portraits.Add(Resources.Load("UI/icon_wechat_head_dad_1", typeof(Sprite)) as Sprite);
 
         Globals.no_more_tip_in_arrange = ini_file.get("no_more_tip_in_arrange", false);
 

@@ -58,7 +58,7 @@ public class TitleSceneController : LevelController {
             item.transform.SetParent(archive_list, false);
             item.gameObject.SetActive(true);
             item.archive_item_idx.text = (i + 1).ToString();
-            item.difficulty.text = difficulty.ToString();
+            Globals.languageTable.SetText(item.difficulty, difficulty.ToString() + "_difficulty");
             item.company_name.text = archive_name;
             item.cashAmount.text = ((int)ini.get("cashAmount", (double)Globals.initial_cash_by_sys)).ToString();
             item.game_time.text = ini.get("date", Globals.date_at_first.ToString());

@@ -921,9 +921,9 @@ public class OfficeScene : LevelController
             force_assist[28].SetActive(true);
             force_assist[28].GetComponentInChildren<TypeWriterText>().Begin();
             Globals.self.targets.Clear();
-            if (!Globals.self.targets.Contains(("develop_a_gift")))
+            if (!Globals.self.targets.Contains(MultiLanguageTable.GetText("develop_a_gift", Globals.basic_gifts_develop_target.ToString())))
             {
-                Globals.self.targets.Add(("develop_a_gift"));
+                Globals.self.targets.Add(MultiLanguageTable.GetText("develop_a_gift", Globals.basic_gifts_develop_target.ToString()));
             }
             if (!Globals.self.targets.Contains(("one_girl_has_100_live_score")))
             {
@@ -933,9 +933,9 @@ public class OfficeScene : LevelController
             {
                 Globals.self.targets.Add(("up_platform_level"));
             }
-            if (!Globals.self.targets.Contains(("first_kpi_target")))
+            if (!Globals.self.targets.Contains(MultiLanguageTable.GetText("first_kpi_target", Globals.first_kpi_cash.ToString())))
             {
-                Globals.self.targets.Add(("first_kpi_target"));
+                Globals.self.targets.Add(MultiLanguageTable.GetText("first_kpi_target", Globals.first_kpi_cash.ToString()));
             }
             force_to_let_assist_on_the_top();
         }

@@ -17,12 +17,13 @@ public class PopWndsQueue {
     private bool current_opened;
     private float open_time;
     private bool current_ignore_time_scale;
+    private GameObject selected_last_frame;   // the selection when the queue last ran: a button selected since was pressed in this frame
 
     public void In(Window wnd, float delay, bool ignore_time_scale) {
         // a pop-up that the shown pop-up opens (its own next step, e.g. the wait for the news) comes on top of it:
-        // the button pressed is the shown pop-up's; any other pop-up waits its turn
+        // the button pressed in this frame is the shown pop-up's; any other pop-up waits its turn
         GameObject pressed = EventSystem.current != null ? EventSystem.current.currentSelectedGameObject : null;
-        if (current != null && current_opened && pressed != null && pressed.GetComponentInParent<Window>() == current) {
+        if (current != null && current_opened && pressed != null && pressed != selected_last_frame && pressed.GetComponentInParent<Window>() == current) {
             below.Add(current);
             current = wnd;
             current_opened = false;
@@ -55,6 +56,7 @@ public class PopWndsQueue {
 
     // called each frame by the level controller
     public void FrameFunc() {
+        selected_last_frame = EventSystem.current != null ? EventSystem.current.currentSelectedGameObject : null;
         if (current == null) {
             if (wait_list.Count == 0) {
                 return;
