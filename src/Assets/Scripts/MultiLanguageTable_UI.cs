@@ -1569,9 +1569,9 @@ public partial class MultiLanguageTable
 			string.Empty
 		});
 		table.Add("girl_change_shoes_words_none_shoes", new string[] {
-			"不穿高跟鞋真的可以吗？",
-			"Are you sure I should go without heels?",
-			"不穿高跟鞋真的可以嗎？",
+			"不穿鞋真的可以吗？",
+			"Are you sure I should go barefoot?",
+			"不穿鞋真的可以嗎？",
 			string.Empty,
 			string.Empty
 		});
@@ -1604,9 +1604,9 @@ public partial class MultiLanguageTable
 			string.Empty
 		});
 		table.Add("change_to_none_shoes", new string[] {
-			"我把高跟鞋脱掉了。",
-			"I've taken off my heels.",
-			"我把高跟鞋脫掉了。",
+			"我把鞋子脱掉了。",
+			"I've taken off my shoes.",
+			"我把鞋子脫掉了。",
 			string.Empty,
 			string.Empty
 		});
@@ -1618,9 +1618,9 @@ public partial class MultiLanguageTable
 			string.Empty
 		});
 		table.Add("height_effect_by_shoes", new string[] {
-			"身高+{0}cm，现在身高{1}cm",
-			"Height +{0}cm, now {1}cm",
-			"身高+{0}cm，現在身高{1}cm",
+			"身高+{0}cm，光脚身高{1}cm",
+			"Height +{0}cm, {1}cm barefoot",
+			"身高+{0}cm，光腳身高{1}cm",
 			string.Empty,
 			string.Empty
 		});
@@ -1933,9 +1933,9 @@ public partial class MultiLanguageTable
 			string.Empty
 		});
 		table.Add("name_ok", new string[] {
-			"好名字",
-			"Nice name",
-			"好名字",
+			"开始研发",
+			"Develop",
+			"開始研發",
 			string.Empty,
 			string.Empty
 		});
@@ -5093,9 +5093,9 @@ public partial class MultiLanguageTable
 		});
 		// the snacks' and fitness' tips and the girl's answers
 		table.Add("zero_snack", new string[] {
-			"零食已经吃完了",
-			"The snacks are all gone",
-			"零食已經吃完了",
+			"至少要买一份零食",
+			"At least one snack",
+			"至少要買一份零食",
 			string.Empty,
 			string.Empty
 		});
@@ -6710,9 +6710,23 @@ public partial class MultiLanguageTable
 			string.Empty
 		});
 		table.Add("try_settle_in", new string[] {
-			"熟悉公司",
-			"Settle in",
-			"熟悉公司",
+			"签约一个直播平台",
+			"Sign with a streaming platform",
+			"簽約一個直播平臺",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("Easy_difficulty", new string[] {
+			"简单",
+			"Easy",
+			"簡單",
+			string.Empty,
+			string.Empty
+		});
+		table.Add("Normal_difficulty", new string[] {
+			"普通",
+			"Normal",
+			"普通",
 			string.Empty,
 			string.Empty
 		});
