@@ -276,14 +276,15 @@ public class EconomyTests {
     }
 
     // job 10
-    // the fade to the Title runs with the scene's UI input off
     [Fact]
-    public void The_bankruptcys_fade_to_the_Title_logs_no_exception() {
-        Play.NewGame("EconomyBrokeFade");
+    public void An_overdue_debt_beyond_the_cash_ends_the_game() {
+        Play.NewGame("EconomyBroke");
+        int losses = GameEndingData.loser_times;
         MonthEnd(10000, 50000, Globals.debt_month_have_to_pay);
         Play.Do("click pay_btn");
-        CurrentPopUp<CannotPayUI>();
-        int exceptions = 0;
+        CannotPayUI cannot_pay = CurrentPopUp<CannotPayUI>();
+        Assert.True(cannot_pay.gameObject.activeSelf);
+        int exceptions = 0;                                 // the fade to the Title runs with the scene's UI input off
         Application.LogCallback count = (message, stack, type) => { if (type == LogType.Exception) exceptions++; };
         Application.logMessageReceived += count;
         try {
@@ -294,19 +295,6 @@ public class EconomyTests {
         }
         Assert.Equal("Title", SceneManager.GetActiveScene().name);
         Assert.Equal(0, exceptions);
-    }
-
-    [Fact]
-    public void An_overdue_debt_beyond_the_cash_ends_the_game() {
-        Play.NewGame("EconomyBroke");
-        int losses = GameEndingData.loser_times;
-        MonthEnd(10000, 50000, Globals.debt_month_have_to_pay);
-        Play.Do("click pay_btn");
-        CannotPayUI cannot_pay = CurrentPopUp<CannotPayUI>();
-        Assert.True(cannot_pay.gameObject.activeSelf);
-        Play.Do("click i_will_come_back_btn");
-        Play.Do("wait 3");
-        Assert.Equal("Title", SceneManager.GetActiveScene().name);
         Assert.Equal(losses + 1, GameEndingData.loser_times);
         Assert.True(new IniFile("EconomyBroke/ini").get("is_game_over", false));
         Assert.Contains("company_name: EconomyBroke", Commands.Show());

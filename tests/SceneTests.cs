@@ -16,18 +16,15 @@ public class SceneTests {
         Play.Do("click check_girl_in_office_btn");          // the first girl's row
         Play.Do("wait 1");
         Assert.Equal(girl.transform.position, Globals.office_scene.campivot.transform.position);
+        Assert.Equal("camera: " + girl.transform.position + ", size 40, walls Close", CameraLine());
     }
 
     [Fact]
-    public void The_camera_line_follows_an_arrow_key_the_girl_list_and_the_wheel() {
-        Girl girl = Play.Hire("SceneCamera");
+    public void The_camera_line_follows_an_arrow_key_and_the_wheel() {
+        Play.NewGame("SceneCamera");
         string before = CameraLine();
         Play.Do("key UpArrow");
         Assert.NotEqual(before, CameraLine());
-        Play.Do("click girl_list_btn");
-        Play.Do("click check_girl_in_office_btn");
-        Play.Do("wait 1");
-        Assert.Equal("camera: " + girl.transform.position + ", size 40, walls Close", CameraLine());
         Play.Do("scroll 5");                                // zoomed in
         Assert.EndsWith("size 35, walls Close", CameraLine());
     }
