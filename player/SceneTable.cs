@@ -542,6 +542,7 @@ public static class SceneTable {
         game_ending_wnd.close_btn.onClick.AddListener(game_ending_wnd.Close);
         game_ending_wnd.copy_btn.onClick.AddListener(game_ending_wnd.click_to_copy);
         game_ending_wnd.assist_word_text.click_continue_btn.name = "ending_continue_btn";
+        Into(game_ending_wnd.assist_word_obj, game_ending_wnd.assist_word_text, game_ending_wnd.assist_word_text.click_continue_btn);   // the assistant's words end as the ending begins
         game_ending_wnd.assist_word_text.lines.Add("game_ending_assist_word");
 
         // the girl info's buttons for her salary, rest days, live-room managers and contract; her stage name renames her
@@ -578,9 +579,10 @@ public static class SceneTable {
         office.big_common_wnd.wait_refresh_platform_UI.confirm_btn = office.big_common_wnd.confirm_btn;
         // the live report's own button: go and see her
         office.big_common_wnd.girl_reported_UI.confirm_btn.onClick.AddPersistentListener(office.big_common_wnd.girl_reported_UI.go_check);
-        // the salary pop-up's close button closes it; its back button leads back to the choice of a raise or a bonus
+        // the salary pop-up's close button is its window's; its back button leads back to the choice of a raise or a bonus
         RaiseSalaryUI raise_salary_UI = office.small_common_wnd.raise_salary_UI;
-        raise_salary_UI.close_btn.onClick.AddPersistentListener(office.small_common_wnd.Close);
+        raise_salary_UI.close_btn.gameObject.SetActive(false);
+        raise_salary_UI.close_btn = office.small_common_wnd.close_btn;
         raise_salary_UI.back_btn.onClick.AddPersistentListener(raise_salary_UI.Back);
         // its choice panel, its amount panel and its tip of a lowered salary (waiting hidden), each with its parts
         Into(raise_salary_UI.choose_panel, raise_salary_UI.main_words_in_choosed_panel, raise_salary_UI.raise_salary_btn, raise_salary_UI.give_money_btn,

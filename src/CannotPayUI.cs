@@ -46,6 +46,5 @@ public class CannotPayUI : CommonWindowUI
         Globals.self.is_game_over = true;
         Globals.self.save_to_file();
         Globals.office_scene.menu.QuitToTitle();
-        Globals.self = new PlayerInfo();
     }
 }

@@ -37,6 +37,30 @@ public class ArchiveTests {
         Assert.Same(read.girl_datas[2], read.room_data_list[1].girl_data_ref);
     }
 
+    // the office's windows add their lines to a language table made afresh for it
+    [Fact]
+    public void A_company_continued_in_the_same_run_opens_her_WeChat_with_its_news() {
+        Play.Choose(Play.Hire("ArchiveWeChatAgain"));
+        Play.Do("click wechat_btn");
+        Play.Do("key Escape");
+        Play.Do("key Escape");
+        Play.Do("key Escape");
+        Play.Do("click quit_btn");
+        Play.Do("wait 3");
+        Play.Do("click ArchiveWeChatAgain");
+        int exceptions = 0;
+        Application.LogCallback count = (message, stack, type) => { if (type == LogType.Exception) exceptions++; };
+        Application.logMessageReceived += count;
+        try {
+            Play.Choose(Globals.self.GetHiredGirlList()[0].girl_ref);
+            Play.Do("click wechat_btn");
+        } finally {
+            Application.logMessageReceived -= count;
+        }
+        Assert.Equal(0, exceptions);
+        Assert.Contains("pathetic_0", Globals.self.news_storage);
+    }
+
     // her client is read back with the portraits loaded, and the load doesn't save the girls not yet read
     [Fact]
     public void A_company_saved_while_a_girl_has_a_client_continues_with_all_its_girls_and_her_client() {

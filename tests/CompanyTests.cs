@@ -238,6 +238,7 @@ public class CompanyTests {
         Assert.True(office.game_ending_wnd.IsOpen());
         Play.Do("wait 2");                                  // the assistant's words before the ending
         Play.Do("click ending_continue_btn");
+        Assert.DoesNotContain("ending_continue_btn", Commands.Show());
         Play.Do("wait 90");
 
         Assert.True(Globals.self.has_seen_game_ending);

@@ -278,12 +278,16 @@ public class EconomyTests {
     // job 10
     [Fact]
     public void An_overdue_debt_beyond_the_cash_ends_the_game() {
-        Play.NewGame("EconomyBroke");
+        Play.Hire("EconomyBroke");
+        Play.Do("key Alpha2");                              // at X4, a girl ends her walk or her break during the fade
+        Play.Do("key Alpha2");
         int losses = GameEndingData.loser_times;
         MonthEnd(10000, 50000, Globals.debt_month_have_to_pay);
         Play.Do("click pay_btn");
         CannotPayUI cannot_pay = CurrentPopUp<CannotPayUI>();
         Assert.True(cannot_pay.gameObject.activeSelf);
+        string archives = Application.persistentDataPath + "/Archives/";
+        string[] written = Directory.GetFiles(archives);
         int exceptions = 0;                                 // the fade to the Title runs with the scene's UI input off
         Application.LogCallback count = (message, stack, type) => { if (type == LogType.Exception) exceptions++; };
         Application.logMessageReceived += count;
@@ -295,6 +299,7 @@ public class EconomyTests {
         }
         Assert.Equal("Title", SceneManager.GetActiveScene().name);
         Assert.Equal(0, exceptions);
+        Assert.All(Directory.GetFiles(archives).Except(written), file => Assert.Matches(@"(EconomyBroke\.zip|ini_globals_data\.txt)$", file));
         Assert.Equal(losses + 1, GameEndingData.loser_times);
         Assert.True(new IniFile("EconomyBroke/ini").get("is_game_over", false));
         Assert.Contains("company_name: EconomyBroke", Commands.Show());

@@ -67,6 +67,7 @@ public class GirlCareTests {
         Play.Do("click collect_btn");
         Play.Do("click collected_btn");
         Play.Do("wait 3");
+        Assert.DoesNotMatch(@"buttons: (.*, )?close_btn\b", Commands.Show());   // she must be answered
         Play.Do("click refuse_btn");
         Assert.Equal(0.7f, girl.satisfaction, 3);
         Assert.Equal(lowest + (int)((earned - earned % 100) * 0.3f), girl.lowest_salary);
@@ -193,5 +194,10 @@ public class GirlCareTests {
         Play.Do("click fire_btn");
         Assert.Single(girl.live_room_mgrs);
         Assert.Equal(0f, Cash());
+        Play.Do("key Escape");                              // the list and her info closed, the clock runs again
+        Play.Do("key Escape");
+        DateTime date = Globals.self.date;
+        Play.Do("wait 5");
+        Assert.True(Globals.self.date > date);
     }
 }

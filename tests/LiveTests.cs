@@ -75,15 +75,22 @@ public class LiveTests {
         Play.Choose(girl);
         Play.Do("click bad_public_opinion_shooter_btn");
         BadPublicOpinionShooterWnd shooter = office.bad_public_opinion_shooter_wnd;
-        Play.Do("wait 8");
+        // the messages come after random delays and cross in random times: a message is pressed once one of its kind is on the screen
+        void WaitFor(bool bad) {
+            for (int i = 0; i < 60 && !Commands.Active<BulletMsg>().Any(m => m.is_bad_msg == bad); i++) {
+                Play.Do("wait 0.5");
+            }
+        }
         // a press on a message hits it: a good one raises her bad opinion, a bad one lowers it
+        WaitFor(false);
         float index = opinion.index;
         Play.Do("click good_msg_prefab(Clone)");
         Assert.Equal(index + 0.01f, opinion.index, 4);
+        WaitFor(true);
         index = opinion.index;
         Play.Do("click bad_msg_prefab(Clone)");
         Assert.Equal(index - 0.01f, opinion.index, 4);
-        for (int i = 0; i < 30 && !shooter.cleared.gameObject.activeSelf; i++) {
+        for (int i = 0; i < 60 && !shooter.cleared.gameObject.activeSelf; i++) {
             Play.Do(Commands.Active<BulletMsg>().Any(m => m.is_bad_msg) ? "click bad_msg_prefab(Clone)" : "wait 1");
         }
         Assert.Contains("cleared: " + MultiLanguageTable.GetText("all_cleared"), Commands.Show());

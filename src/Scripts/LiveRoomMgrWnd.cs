@@ -15,7 +15,13 @@ public class LiveRoomMgrWnd : Window {
 
     public override void Open() {
         base.Open();
+        Globals.office_scene.PauseTime(true);
         UpdateUI();
+    }
+
+    public override void Close() {
+        base.Close();
+        Globals.office_scene.PauseTime(false);
     }
 
     public void UpdateUI() {

@@ -19,6 +19,8 @@ public class TitleSceneController : LevelController {
 
     public override void Awake() {
         Globals.title_scene_controller = this;
+        // the language table made afresh for each office, as its windows' Awakes add their lines to it
+        Globals.languageTable = new MultiLanguageTable();
         base.Awake();
         // Steam and Countly start once, with the first Title scene, and the zipped archives are extracted then
         if (!services_started) {
