@@ -23,9 +23,6 @@ public class Finger {
 
     // whether the UI object at position lies on one of the scene's canvases (LevelController.AddCanvas)
     public bool IsPositionOnCanvas(Vector3 position) {
-        if (EventSystem.current == null) {
-            return false;   // the scene's UI input is off (e.g. on the way to the Title)
-        }
         PointerEventData event_data = new PointerEventData(EventSystem.current);
         event_data.position = position;
         List<RaycastResult> results = new List<RaycastResult>();
