@@ -13,15 +13,19 @@ public static class Commands {
     public static string Do(string[] words) {
         string answer = "";
         string[] numbers = words.Length > 2 ? words[2].Split(' ', StringSplitOptions.RemoveEmptyEntries) : new string[0];
-        switch (words[0]) {
-            case "click": answer = numbers.Length == 2 ? Touch(words[1], 1, new Vector3(Number(numbers[0]), 0, Number(numbers[1]))) : Click(words[1], Nth(numbers)); break;
-            case "point": answer = Point(words[1], Nth(numbers)); break;
-            case "type": answer = Type(words[1], words.Length > 2 ? words[2] : ""); break;
-            case "key": Input.press(Enum.Parse<KeyCode>(words[1])); break;
-            case "scroll": Input.scroll(Number(words[1])); break;
-            case "wait": Engine.Run(Number(words[1])); break;
-            case "show": return Show();
-            default: return "unknown command: " + words[0];
+        try {
+            switch (words[0]) {
+                case "click": answer = numbers.Length == 2 ? Touch(words[1], 1, new Vector3(Number(numbers[0]), 0, Number(numbers[1]))) : Click(words[1], Nth(numbers)); break;
+                case "point": answer = Point(words[1], Nth(numbers)); break;
+                case "type": answer = Type(words[1], words.Length > 2 ? words[2] : ""); break;
+                case "key": Input.press(Enum.Parse<KeyCode>(words[1])); break;
+                case "scroll": Input.scroll(Number(words[1])); break;
+                case "wait": Engine.Run(Number(words[1])); break;
+                case "show": return Show();
+                default: return "unknown command: " + words[0];
+            }
+        } catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException || e is ArgumentException) {
+            return "bad arguments: " + e.Message;
         }
         Engine.Frame();
         return answer;
