@@ -518,7 +518,7 @@ public static class SceneTable {
         go_ceremony_btn.onClick.AddListener(ceremony_notice.Close);
         Ceremony ceremony = office.ceremony;
         ceremony.jump_over_btn.onClick.AddListener(ceremony.jump_over_btn_clicked);
-        ceremony.award_ui_end_btn.onClick.AddListener(ceremony.award_ui_panel_close);
+        ceremony.award_ui_end_btn.onClick.AddPersistentListener(ceremony.award_ui_panel_close);
         Into(ceremony.award_ui_panel, ceremony.award_ui_end_btn);   // the award panel waits hidden with its end button, shown after the rank list
         ceremony.award_ui_end_btn.gameObject.SetActive(false);
         ceremony.award_ui_panel.SetActive(false);

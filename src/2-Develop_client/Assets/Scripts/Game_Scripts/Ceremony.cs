@@ -726,6 +726,11 @@ public class Ceremony : Window
             }
 
             steps_list[(int)now].self_rank = self_ranking;
+            steps_list[(int)now].data_on_rank_list = girlList.ConvertAll(g => g.compare_num);
+            if (self_ranking != 0)
+            {
+                steps_list[(int)now].data_on_rank_list.RemoveAt(self_ranking - 1);
+            }
             steps_list[(int)now].self_data = self_data;
             steps_list[(int)now].self_real_data = self_real_data;
             steps_list[(int)now].winner_data = girlList[0].compare_num;
@@ -890,6 +895,7 @@ public class Ceremony : Window
         cash_increase_text.gameObject.SetActive(false);
         exposure_all_text.gameObject.SetActive(false);
         jump_over_btn.interactable = false;
+        award_ui_end_btn.onClick.RemoveAllListeners();
 
         host_words_object.SetActive(false);        
         award_ui_panel.SetActive(true);
