@@ -117,7 +117,10 @@ public class CameraPivotController : Actor
             new FunctionCall(() => { AutoMoving = false; })
             );
 
-        ClearAllActions();
+        if (!IsRotating)
+        {
+            ClearAllActions();
+        }
         AddAction(sq);
     }
 
