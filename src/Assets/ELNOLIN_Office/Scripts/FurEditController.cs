@@ -269,8 +269,11 @@ public class FurEditController : MonoBehaviour
                 furniture_data_pop_tip.world_space_tip("cannot_place_here", Color.red, Color.black, current_furniture.transform);
         }
 
-        live_table_lifted_from_other_room = false;    //取消该状态
-        live_table_room_temp = null;
+        if (current_placeable)
+        {
+            live_table_lifted_from_other_room = false;    //取消该状态
+            live_table_room_temp = null;
+        }
     }
 
     void rotate_fur(bool clockwise = true)    //Z键默认（+1），X键反向（-1）
@@ -311,6 +314,8 @@ public class FurEditController : MonoBehaviour
     {
         current_furniture.transform.position = current_furniture_pos_temp;   //恢复之前状态
         current_furniture.fur_data_ref.rotate_state = current_furniture_rotate_state_temp;
+
+        current_placeable = current_fur_placeable_check();
 
         if (current_furniture.fur_data_ref.type == FurnitureType.空调 ||
                 current_furniture.fur_data_ref.type == FurnitureType.电视 ||
