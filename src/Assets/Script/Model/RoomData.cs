@@ -46,7 +46,7 @@ public class RoomData {
 	public void init_editable_blocks_for_wall_deco (List<Vector3> blocksinput) {
 		editable_blocks_for_wall_deco_able.Clear ();
 		foreach (var item in blocksinput) {
-			editable_blocks_for_wall_deco_able.Add (item.ToString (), true);
+			editable_blocks_for_wall_deco_able[item.ToString ()] = true;
 		}
 	}
 
@@ -62,7 +62,7 @@ public class RoomData {
 		}
 
 
-			editable_blocks_able.Add (item.ToString (), true);
+			editable_blocks_able[item.ToString ()] = true;
 		}
 	}
 
@@ -236,7 +236,7 @@ public class RoomData {
 
 	public FacilityData get_next_unbought_facility_data () {
 		foreach (FacilityData fac_data in facilities.options) {
-			if (fac_data.level > 0) {
+			if (fac_data.level <= 0) {
 				return fac_data;
 			}
 		}
