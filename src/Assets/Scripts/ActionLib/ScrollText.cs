@@ -40,7 +40,7 @@ public class ScrollTextAction : Cocos2dAction {
 					delta = new Vector2(((_ignore_time_scale ? Time.realtimeSinceStartup : Globals.in_game_time_since_start) - _start_time) * _speed, 0);
 					_scroll_first.anchoredPosition = _origin_pos - delta;
 					_scroll_second.anchoredPosition = _scroll_first.anchoredPosition + _follow_distance;
-					if(Globals.Vector3AlmostEqual(_scroll_first.anchoredPosition, _dest_pos, _deviation))
+					if(Globals.Vector3AlmostEqual(_scroll_first.anchoredPosition, _dest_pos, _deviation) || (_origin_pos.x - _dest_pos.x) * (_scroll_first.anchoredPosition.x - _dest_pos.x) <= 0)
 					{
 						_scroll_first.anchoredPosition = _scroll_second.anchoredPosition + _follow_distance;
 						_origin_pos = _scroll_second.anchoredPosition;
@@ -52,7 +52,7 @@ public class ScrollTextAction : Cocos2dAction {
 					delta = new Vector2(((_ignore_time_scale ? Time.realtimeSinceStartup : Globals.in_game_time_since_start) - _start_time) * _speed, 0);
 					_scroll_second.anchoredPosition = _origin_pos - delta;
 					_scroll_first.anchoredPosition = _scroll_second.anchoredPosition + _follow_distance;
-					if(Globals.Vector3AlmostEqual(_scroll_second.anchoredPosition, _dest_pos, _deviation))
+					if(Globals.Vector3AlmostEqual(_scroll_second.anchoredPosition, _dest_pos, _deviation) || (_origin_pos.x - _dest_pos.x) * (_scroll_second.anchoredPosition.x - _dest_pos.x) <= 0)
 					{
 						_scroll_second.anchoredPosition = _scroll_first.anchoredPosition + _follow_distance;
 						EndAction();
