@@ -366,19 +366,19 @@ public class ArrangeLiveProgram : Window
         {
             Globals.languageTable.SetText(current_option_data.option_ref.result_desc, (current_option_data as LiveProgramData).trend.ToString() + "_desc_in_ability_up");
         }
-        if (!PlayerInfo.ArrangeHistoryList.is_voice_option_tried(history))
+        else if (girl_ref.girl_data.voices.is_data_contained(current_option_data as VoiceData) && !PlayerInfo.ArrangeHistoryList.is_voice_option_tried(history))
         {
             Globals.languageTable.SetText(current_option_data.option_ref.result_desc, "first_try_voice");
         }
-        else
+        else if (girl_ref.girl_data.voices.is_data_contained(current_option_data as VoiceData))
         {
             Globals.languageTable.SetText(current_option_data.option_ref.result_desc, result.voice_x_program.ToString() + "_voice_x_program");
         }
-        if (!PlayerInfo.ArrangeHistoryList.is_cloth_option_tried(history))
+        else if (girl_ref.girl_data.clothes.is_data_contained(current_option_data as ClothStyleData) && !PlayerInfo.ArrangeHistoryList.is_cloth_option_tried(history))
         {
             Globals.languageTable.SetText(current_option_data.option_ref.result_desc, "first_try_cloth");
         }
-        else
+        else if (girl_ref.girl_data.clothes.is_data_contained(current_option_data as ClothStyleData))
         {
             Globals.languageTable.SetText(current_option_data.option_ref.result_desc, result.clothes_x_program.ToString() + "_clothes_x_program");
         }
