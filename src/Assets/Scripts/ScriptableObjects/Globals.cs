@@ -497,6 +497,11 @@ public class Globals{
 
 	public static int GetNoRepeatRandomNumber(ref int originPrevRandNum, int length)
 	{
+		if (length <= 1)
+		{
+			originPrevRandNum = 0;
+			return 0;
+		}
 		int nextRandom = UnityEngine.Random.Range(0, length);
 		if (originPrevRandNum != nextRandom)
 		{
