@@ -57,6 +57,7 @@ public class Dissolve : MonoBehaviour {
         }));
 
         if (recover) {
+            sequence_actions.Add(new SleepFor(dissolve_range_y, false));
             sequence_actions.Add(new FunctionCall(delegate () {
                 DissolveRecover(dissolve_range_x, dissolve_range_y);
             }));
