@@ -28,6 +28,7 @@ public class CameraVignetteIntensity : Cocos2dAction
     {
         if (!completed)
         {
+            _target.intensity = Mathf.Lerp(_vignetting.x, _vignetting.y, (Time.time - _start_time) / _duration);
             _target.blur = Mathf.Lerp(_blur_corners.x, _blur_corners.y, (Time.time - _start_time) / _duration);
             if (Time.time - _start_time >= _duration)
             {
