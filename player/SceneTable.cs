@@ -388,9 +388,11 @@ public static class SceneTable {
         // the rows wait in the choice's scroll view, which LiveWith hides while the live runs
         office.live_with_wnd.girls_layout.transform.SetParent(office.live_with_wnd.Choose_another_Scroll_View.transform, false);
 
-        // the news window: a label and a price for each kind of news (entertainment, wealth, erotic), and the news pop-ups
+        // the news window: in its options panel a label and a button with its price for each kind of news (entertainment,
+        // wealth, erotic), and the news pop-ups
         MakeNewsUI make_news_UI = office.small_common_wnd.make_news_UI;
         foreach (Button news_btn in new Button[] { make_news_UI.EntertainmentNews_btn, make_news_UI.WealthNews_btn, make_news_UI.EroticNews_btn }) {
+            Into(make_news_UI.options_panel, news_btn);
             make_news_UI.options.Add(InWindow<MultiLanguageUIText>(make_news_UI.options_panel.transform, news_btn.name.Replace("_btn", "_name")));
             make_news_UI.option_btn_texts.Add(InWindow<MultiLanguageUIText>(news_btn.transform, news_btn.name.Replace("_btn", "_price")));
         }

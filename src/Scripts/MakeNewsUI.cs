@@ -185,7 +185,7 @@ public class MakeNewsUI : CommonWindowUI
                 confirm_btn.gameObject.SetActive(true);
                  small_common_wnd.allow_esc_close = true;
             });
-            options_panel.SetActive(true);
+            options_panel.SetActive(false);
             Globals.languageTable.SetText(small_common_wnd.assist_words, "news-spreading");
         }
     }
