@@ -36,7 +36,7 @@ public class BGMPlayer : MonoBehaviour {
             int rand_num = Globals.GetNoRepeatRandomNumber(ref prevRandNum, BGM.Length);
             tmp = BGM[rand_num];
         }
-        while (tmp == Globals.previous_safehouse_bgm);
+        while (BGM.Length > 1 && tmp == Globals.previous_safehouse_bgm);
         Globals.previous_safehouse_bgm = tmp;
         audioSource.clip = tmp;
         audioSource.Play();
