@@ -300,6 +300,14 @@ public class LiveWith : Window {
 
 		host_girl_ref.talk_in_live_with = null ;
 		host_girl_ref.another_girl_live_with.talk_in_live_with = null;
+
+		if (host_gift_count + another_gift_count <= 0) {
+			//告诉双方本次结束
+			host_girl_ref.EndLiveWith ();
+			host_girl_ref.another_girl_live_with.EndLiveWith ();
+			host_girl_ref.another_girl_live_with.another_girl_live_with = null;
+			host_girl_ref.another_girl_live_with = null;
+		}
 	}
 
 	public void CollectAll () {
