@@ -2416,7 +2416,6 @@ public class GirlData : ActorData
 					left_text += MultiLanguageTable.GetText( "talk_score", null ) + "\n";
 					right_text += "+" + ( this.girl_data_ref.attractive_ability_data.live_score_effect_talk() * 0.2f ).ToString( "F0" ) + "\n";
 
-					right_text += "\n\n";
 					left_text += MultiLanguageTable.GetText( "talk_skilled_inc_dec", null ) + "-\n";
 					left_text += MultiLanguageTable.GetText( "game_skilled_inc_dec", null ) + "--\n";
 					left_text += MultiLanguageTable.GetText( "art_skilled_inc_dec", null ) + "++\n";
@@ -3271,7 +3270,7 @@ public class GirlData : ActorData
 		   ( voice_style == VoiceData.VoiceStyle.spicy    		&& program == LiveProgramData.LiveProgram.dota ) ||
 		   ( voice_style == VoiceData.VoiceStyle.cool     		&& program == LiveProgramData.LiveProgram.dota ) ||
 		   ( voice_style == VoiceData.VoiceStyle.sweet    		&& program == LiveProgramData.LiveProgram.taobao ) ||
-		   ( voice_style != VoiceData.VoiceStyle.friendly 		&& program == LiveProgramData.LiveProgram.taobao ) ||
+		   ( voice_style == VoiceData.VoiceStyle.friendly 		&& program == LiveProgramData.LiveProgram.taobao ) ||
 		   ( voice_style == VoiceData.VoiceStyle.wordless 		&& program == LiveProgramData.LiveProgram.sleep ) ||
 		   ( voice_style == VoiceData.VoiceStyle.dirty 			&& program == LiveProgramData.LiveProgram.talk ) ||
 		   ( voice_style == VoiceData.VoiceStyle.feminine 		&& program == LiveProgramData.LiveProgram.talk ) ||
