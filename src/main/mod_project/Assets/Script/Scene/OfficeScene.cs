@@ -1769,6 +1769,8 @@ public class OfficeScene : LevelController
             campivot.Restriction_min = office_list[Globals.self.office_level].camera_restriction;
             room_data_panel.controller_ref.room_list_ref = office_list[Globals.self.office_level].rooms;
             FunctionsCallOnceInAWhile();
+            LoopFunctionsBegin();
+            VoiceReady();
             Globals.self.save_to_file();
             string event_key = "office_level_up";
             Dictionary<string, object> segmentation = new Dictionary<string, object>();
