@@ -180,10 +180,12 @@ public class CompanyTests {
     public void On_the_fifteenth_of_an_even_month_the_company_goes_to_the_ceremony_and_wins_the_income_award() {
         OfficeScene office = Play.NewGame("CompanyCeremony");
         Globals.self.cash_increase_during_quarter = 1000000;
+        int ex = Globals.self.boss_data.EXP;
 
         GoToTheCeremony();
 
         Assert.False(office.ceremony.IsOpen());
+        Assert.Equal(ex + BossExIncreaseDatas.ceremony_winner + 2 * BossExIncreaseDatas.ceremony_loser, Globals.self.boss_data.EXP);   // each award's once
         Assert.True(Globals.self.win_highest_quarterly_income_company_award);
         Assert.Equal(3, Globals.self.ceremony_times);
         Assert.Equal(0, Globals.self.cash_increase_during_quarter);

@@ -97,6 +97,26 @@ public class FurnitureTests {
     }
 
     [Fact]
+    public void A_piece_being_moved_goes_back_to_its_own_room_on_Escape() {
+        OfficeScene office = Play.NewGame("FurnitureMoveBack");
+        Play.Do("click furniture_btn");
+        PlaceChairInRoom1();
+        Play.Do("key Escape");
+        FurData placed = office.office_list[0].rooms[1].room_data_ref.fur_datas.Single();
+        Vector3 pos = placed.pos;
+
+        Play.Do("click furniture_btn");
+        Play.Do("click " + chair + "(Clone)");
+        Play.Do("click move_btn");
+        Play.Do("point room_2_in_office");                  // it follows the pointer into the next room
+        Play.Do("key Escape");
+
+        Assert.Same(placed, office.office_list[0].rooms[1].room_data_ref.fur_datas.Single());
+        Assert.Equal(pos, placed.pos);
+        Assert.Empty(office.office_list[0].rooms[2].room_data_ref.fur_datas);
+    }
+
+    [Fact]
     public void Escape_closes_the_room_data_panel_and_clicking_a_room_shows_it() {
         OfficeScene office = Play.NewGame("FurnitureRoomPanel");
         Play.Do("click furniture_btn");

@@ -55,6 +55,7 @@ public class LiveTests {
         Assert.Equal(cash - news.GetPrice(), (double)Globals.self.cash_amount, 1);
         Assert.Equal(0f, girl.girl_data.exposure);
         Play.Do("wait 5");                                  // the news is out after three game hours
+        Assert.DoesNotContain("EntertainmentNews_btn", Commands.Show());   // no second news is bought while it spreads
         Play.Do("wait 2");                                  // its pop-ups show, one after another
         Play.Do("click confirm_btn");
         Assert.True(girl.girl_data.exposure > 0);
