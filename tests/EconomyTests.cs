@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-// jobs 5 to 12: the clock, the girls' live data, cash and EXP, the month's bill, debt, bankruptcy, the tutorial, the pause menu
+// the clock, the girls' live data, cash and EXP, the month's bill, debt, bankruptcy, the tutorial, the pause menu
 public class EconomyTests {
 
     // the game hours that pass while the player waits a second: one an hour at x1
@@ -35,7 +35,6 @@ public class EconomyTests {
         return Play.PopUp().GetComponentInChildren<T>();
     }
 
-    // job 5
     [Fact]
     public void Time_runs_on_the_clock_faster_with_key_2_and_stops_on_the_pause_button() {
         OfficeScene office = Play.NewGame("EconomyClock");
@@ -94,7 +93,6 @@ public class EconomyTests {
         AssertSpeed(1);
     }
 
-    // job 6
     [Fact]
     public void A_hired_girl_gains_fans_and_gifts_as_time_runs() {
         Girl her = Play.Hire("EconomyGirl");
@@ -125,7 +123,6 @@ public class EconomyTests {
         Assert.True(girl.girl_ref.room.tired_icon.activeSelf);
     }
 
-    // job 7
     [Fact]
     public void Hiring_earns_boss_EXP_and_a_paid_bill_shows_its_cost_on_the_cash() {
         OfficeScene office = Play.NewGame("EconomyCash");
@@ -165,7 +162,6 @@ public class EconomyTests {
         Assert.IsType(pop_up, CurrentPopUp<CommonWindowUI>());
     }
 
-    // job 8
     [Fact]
     public void At_the_month_end_the_bill_is_paid_and_the_month_starts_anew() {
         OfficeScene office = Play.NewGame("EconomyBill");
@@ -197,7 +193,6 @@ public class EconomyTests {
         Assert.Contains("detail_cost_number: ￥" + Globals.self.GetSalarySum(), shown);
     }
 
-    // job 9
     [Fact]
     public void A_loan_covers_the_bill_and_is_repaid_from_the_bill() {
         Play.NewGame("EconomyDebt");
@@ -275,7 +270,6 @@ public class EconomyTests {
         Assert.Equal(50000 - fees, (float)Globals.self.cash_amount);
     }
 
-    // job 10
     [Fact]
     public void An_overdue_debt_beyond_the_cash_ends_the_game() {
         Play.Hire("EconomyBroke");
@@ -326,7 +320,6 @@ public class EconomyTests {
         Assert.False(girl.voice_audio.isPlaying);
     }
 
-    // job 11
     [Fact]
     public void The_tutorial_steps_on_with_the_players_clicks() {
         Play.Title();
@@ -419,7 +412,6 @@ public class EconomyTests {
         Assert.False(office.not_need_help_obj.activeSelf);
     }
 
-    // job 12
     [Fact]
     public void Escape_opens_the_pause_menu_which_saves_and_goes_on() {
         OfficeScene office = Play.NewGame("EconomyMenu");

@@ -2,8 +2,8 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// the girl's fans and the platform: the fans meeting (job 34), the supreme VIPs who want her on WeChat (job 36),
-// the platform's warning and fine for her exposure (job 31)
+// the girl's fans and the platform: the fans meeting, the supreme VIPs who want her on WeChat,
+// the platform's warning and fine for her exposure
 public class FansTests {
 
     // news about the chosen girl: bought, and out after three game hours

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-// the care of a hired girl (JOBS.md 21 to 27): her backdrop, salary, rest days, contract, stage name, live-room managers
+// the care of a hired girl: her backdrop, salary, rest days, contract, stage name, live-room managers
 public class GirlCareTests {
 
     static float Cash() {
@@ -18,7 +18,7 @@ public class GirlCareTests {
     }
 
     [Fact]
-    public void Job21_the_boss_exchanges_her_background_board() {
+    public void The_boss_exchanges_her_background_board() {
         GirlData girl = Play.Choose(Play.Hire("CareBoard")).girl_data;
         var boards = girl.room_data_ref.bg_board_datas;
         BackgroundBoard.BackgroundBoardStyle before = boards.current;
@@ -39,7 +39,7 @@ public class GirlCareTests {
     }
 
     [Fact]
-    public void Job22_the_boss_raises_her_salary_and_gives_her_a_bonus() {
+    public void The_boss_raises_her_salary_and_gives_her_a_bonus() {
         GirlData girl = Play.Choose(Play.Hire("CareSalary")).girl_data;
         int salary = girl.salary;
         Play.Do("click salary_btn");
@@ -56,7 +56,7 @@ public class GirlCareTests {
     }
 
     [Fact]
-    public void Job22_she_asks_for_a_raise_after_earning_five_salaries_and_a_refusal_costs_her_satisfaction() {
+    public void She_asks_for_a_raise_after_earning_five_salaries_and_a_refusal_costs_her_satisfaction() {
         GirlData girl = Play.Hire("CareAsked").girl_data;
         GiftGain gain = girl.gift_gain_list[0];
         gain.count = (int)Math.Ceiling(5f * girl.salary / gain.data_ref.value);
@@ -74,7 +74,7 @@ public class GirlCareTests {
     }
 
     [Fact]
-    public void Job23_an_underpaid_girl_asks_for_her_salary_at_midnight_and_is_paid() {
+    public void An_underpaid_girl_asks_for_her_salary_at_midnight_and_is_paid() {
         GirlData girl = Play.Hire("CareUnderpaid").girl_data;
         Underpaid(girl);
         float cash = Cash();
@@ -84,7 +84,7 @@ public class GirlCareTests {
     }
 
     [Fact]
-    public void Job23_an_underpaid_girl_refused_resigns_when_her_days_to_leave_are_over() {
+    public void An_underpaid_girl_refused_resigns_when_her_days_to_leave_are_over() {
         GirlData girl = Play.Hire("CareResign").girl_data;
         Underpaid(girl);
         Play.Do("click refuse_btn");
@@ -101,7 +101,7 @@ public class GirlCareTests {
     }
 
     [Fact]
-    public void Job24_she_rests_for_the_days_chosen_and_comes_back_rested() {
+    public void She_rests_for_the_days_chosen_and_comes_back_rested() {
         GirlData girl = Play.Choose(Play.Hire("CareRest")).girl_data;
         girl.tired = 0.8f;
         Play.Do("click rest_days_btn");
@@ -120,7 +120,7 @@ public class GirlCareTests {
     [Theory]
     [InlineData("increase_days_btn", 10, 7)]
     [InlineData("decrease_days_btn", 1, 1)]
-    public void Job24_her_rest_lasts_one_to_seven_days(string button, int clicks, int days) {
+    public void Her_rest_lasts_one_to_seven_days(string button, int clicks, int days) {
         GirlData girl = Play.Choose(Play.Hire("CareRest_" + button)).girl_data;
         Play.Do("click rest_days_btn");
         for (int i = 0; i < clicks; i++) {
@@ -131,7 +131,7 @@ public class GirlCareTests {
     }
 
     [Fact]
-    public void Job25_the_boss_ends_her_contract() {
+    public void The_boss_ends_her_contract() {
         GirlData girl = Play.Choose(Play.Hire("CareFire")).girl_data;
         Room room = girl.girl_ref.room;
         Play.Do("click fire_girl_btn");
@@ -144,7 +144,7 @@ public class GirlCareTests {
     }
 
     [Fact]
-    public void Job26_the_boss_renames_her_stage_name_in_seven_characters_without_separators() {
+    public void The_boss_renames_her_stage_name_in_seven_characters_without_separators() {
         GirlData girl = Play.Choose(Play.Hire("CareRenameChars")).girl_data;
         Play.Do("click girl_stage_name_text");
         Play.Do("type msg Li_ly+Rose&Mary");
@@ -153,7 +153,7 @@ public class GirlCareTests {
     }
 
     [Fact]
-    public void Job26_an_empty_stage_name_is_refused() {
+    public void An_empty_stage_name_is_refused() {
         GirlData girl = Play.Choose(Play.Hire("CareRenameEmpty")).girl_data;
         string name = girl.stage_name;
         Play.Do("click girl_stage_name_text");
@@ -163,7 +163,7 @@ public class GirlCareTests {
     }
 
     [Fact]
-    public void Job27_the_boss_hires_renames_and_fires_a_live_room_manager() {
+    public void The_boss_hires_renames_and_fires_a_live_room_manager() {
         GirlData girl = Play.Choose(Play.Hire("CareMgr")).girl_data;
         Play.Do("click live_room_mgr_btn");
         Play.Do("click hire_btn");
@@ -184,7 +184,7 @@ public class GirlCareTests {
     }
 
     [Fact]
-    public void Job27_a_manager_is_not_fired_without_the_cash_for_his_salary() {
+    public void A_manager_is_not_fired_without_the_cash_for_his_salary() {
         GirlData girl = Play.Choose(Play.Hire("CareMgrPoor")).girl_data;
         Play.Do("click live_room_mgr_btn");
         Play.Do("click hire_btn");

@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// jobs 13 to 20: recruit a girl, her info panel, the girl list, her live program, train, snack, fitness and shoes
+// recruit a girl, her info panel, the girl list, her live program, train, snack, fitness and shoes
 public class GirlTests {
 
     // the train window of the chosen girl, on its snack tab (snacks, fitness and shoes)

@@ -7,7 +7,7 @@ using Xunit;
 
 public class InfraTests {
 
-    // job 47: the Title scene started the Steam client; the office level-up unlocks its achievement there
+    // the Title scene started the Steam client; the office level-up unlocks its achievement there
     [Fact]
     public void Leveling_up_the_office_unlocks_its_Steam_achievement() {
         Play.NewGame("InfraSteam");
@@ -19,7 +19,7 @@ public class InfraTests {
         Assert.True(achieved);
     }
 
-    // job 48: Countly began a session with the game's server, and records the office level-up with its data
+    // Countly began a session with the game's server, and records the office level-up with its data
     [Fact]
     public void The_office_level_up_is_recorded_as_a_Countly_event() {
         Play.NewGame("InfraCountly");
@@ -33,7 +33,7 @@ public class InfraTests {
         Assert.Equal(Globals.self.date.ToString("yyyy-MM-dd"), recorded.Value["game_date"]);
     }
 
-    // job 49: E turns the camera a quarter clockwise, Q back; after a turn the walls are set for the view
+    // E turns the camera a quarter clockwise, Q back; after a turn the walls are set for the view
     [Fact]
     public void E_and_Q_turn_the_camera_a_quarter_and_set_the_walls() {
         OfficeScene office = Play.NewGame("InfraCamera");
@@ -53,7 +53,7 @@ public class InfraTests {
         Assert.Equal(0, pivot.Pivot_Rotate_State);
     }
 
-    // job 50: the office plays one of its tracks, and when it ends another one
+    // the office plays one of its tracks, and when it ends another one
     [Fact]
     public void The_BGM_plays_a_track_and_then_another() {
         Play.NewGame("InfraBgm");
@@ -67,7 +67,7 @@ public class InfraTests {
         Assert.NotSame(first, source.clip);
     }
 
-    // job 53: a random event that befalls a girl gets its own copies (Globals.Clone) of the event's effects
+    // a random event that befalls a girl gets its own copies (Globals.Clone) of the event's effects
     [Fact]
     public void A_random_event_befalls_a_girl_with_its_own_copies_of_the_effects() {
         Play.NewGame("InfraClone");
@@ -84,7 +84,7 @@ public class InfraTests {
         Assert.All(prefab.effects, e => Assert.Null(e.evt));
     }
 
-    // job 48: Countly hears the game's log once, however often the Title scene (which starts it) was loaded
+    // Countly hears the game's log once, however often the Title scene (which starts it) was loaded
     [Fact]
     public void A_log_line_reaches_Countly_once_however_often_the_Title_scene_loaded() {
         Play.Title();
@@ -93,11 +93,11 @@ public class InfraTests {
         Assert.Single(Countly.breadcrumbs, line => line == "InfraTests log line");
     }
 
-    // job 50: the BGM is muted while the nearest hired girl dances live, and heard again when she stops
+    // the BGM is muted while the nearest hired girl dances live, and heard again when she stops
     [Fact]
     public void The_BGM_is_muted_near_a_girl_whose_live_program_has_music() {
         GirlData girl = Play.Hire("InfraBgmMute").girl_data;
-        girl.live_programs.set_current(LiveProgramData.LiveProgram.dance);   // as an arranged program would (job 16)
+        girl.live_programs.set_current(LiveProgramData.LiveProgram.dance);   // as an arranged program would
         Play.Do("wait 0.1");
         Assert.True(Globals.bgm_player.audioSource.mute);
         Assert.False(girl.girl_ref.audioSource.mute);

@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// the live jobs (JOBS.md 28-37): gifts, news, punishment, live-with, the shooter, fans letters, random events
+// the live jobs: gifts, news, punishment, live-with, the shooter, fans letters, random events
 public class LiveTests {
     static T Shown<T>() where T : Component {
         return Commands.Active<T>().Single();

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// job 51: the pop-ups wait in the level controller's queue and are shown one at a time
+// the pop-ups wait in the level controller's queue and are shown one at a time
 public class PopupTests {
 
     [Fact]

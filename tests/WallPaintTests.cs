@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// the wall paint of the furniture window (job 44)
+// the wall paint of the furniture window
 public class WallPaintTests {
 
     [Fact]
