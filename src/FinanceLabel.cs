@@ -253,22 +253,22 @@ public class Finance : Window
     {
 	    int out_cash = Globals.self.GetAllFeeMonthly();	//获取总支出费用
 
-        Globals.self.cash_increase_previous_month = Globals.self.cash_increase_during_month;
-        Globals.self.cash_increase_during_month = 0.0f;
-        //每位女性月收入重置
-        foreach( GirlData data in Globals.self.girl_datas )
-        {
-            data.money_earned_during_month = 0;
-            GameEndingData.total_girl_income += data.salary;
-            data.last_month_salary = data.salary;
-            if(data.last_month_salary < data.lowest_salary)
-            {
-                data.days_to_get_suitable_salary = UnityEngine.Random.Range(2, 7 );
-            }
-        }
-
         if(Globals.office_scene.ChangeCash(-out_cash, pay_btn, true))
         {
+            Globals.self.cash_increase_previous_month = Globals.self.cash_increase_during_month;
+            Globals.self.cash_increase_during_month = 0.0f;
+            //每位女性月收入重置
+            foreach( GirlData data in Globals.self.girl_datas )
+            {
+                data.money_earned_during_month = 0;
+                GameEndingData.total_girl_income += data.salary;
+                data.last_month_salary = data.salary;
+                if(data.last_month_salary < data.lowest_salary)
+                {
+                    data.days_to_get_suitable_salary = UnityEngine.Random.Range(2, 7 );
+                }
+            }
+
             Close();
             close_btn.gameObject.SetActive(true);
             pay_btn.gameObject.SetActive(false);

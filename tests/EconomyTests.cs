@@ -149,15 +149,17 @@ public class EconomyTests {
         Assert.True(office.red_point.activeSelf);
     }
 
-    // a payment beyond the cash is refused: a first time, a loan is offered; in debt already, a warning
+    // a payment beyond the cash is refused, and the month's income stays: a first time, a loan is offered; in debt already, a warning
     [Theory]
     [InlineData(0, typeof(ReceiveDebtUI))]
     [InlineData(50000, typeof(OverCostUI))]
     public void A_payment_beyond_the_cash_is_refused(int debt, Type pop_up) {
         Play.NewGame("EconomyOverCost" + debt);
+        Globals.self.cash_increase_during_month = 3000;
         Finance finance = MonthEnd(1000, debt);
         Play.Do("click pay_btn");
         Assert.Equal(1000, (float)Globals.self.cash_amount);
+        Assert.Equal(3000, (float)Globals.self.cash_increase_during_month);   // the month isn't over until its bill is paid
         Assert.True(finance.IsOpen());
         Assert.IsType(pop_up, CurrentPopUp<CommonWindowUI>());
     }
