@@ -210,11 +210,10 @@ public static class GameEndingData {
     }
 
     public static void save_globals_file() {
-        ini_globals_file.clear();
-
         if (ini_globals_file == null) {
             ini_globals_file = new IniFile("/ini_globals_data");
         }
+        ini_globals_file.clear();
 
 
         ini_globals_file.set("loser_times", loser_times);
@@ -255,11 +254,10 @@ public static class GameEndingData {
     }
 
     public static void save_file() {
-        ini_file.clear();
-
         if (ini_file == null) {
             ini_file = new IniFile(Globals.self.company_name + "/ini_game_ending");
         }
+        ini_file.clear();
 
         ini_file.set("girl_rest_days_count", girl_rest_days_count);
         ini_file.set("game_monthes", game_monthes);
